@@ -1,0 +1,156 @@
+using AutoMapper;
+using BLL.ERP._IAppServices.Common;
+using DAL.ERP;
+using DAL.ERP.Entities;
+using DAL.ERP.Model.Common;
+using Models.ERP.Common;
+using Models.ERP.Resource;
+using SharedKernel.ERP;
+using DALTATO.ExtensionMethods.Paging;
+
+namespace BLL.ERP.AppServices.Common
+{
+    /// <summary>
+    /// Application service for suppliers, stored as Person rows whose RowType is the supplier
+    /// person type.
+    /// </summary>
+    public class SupplierAppService : ISupplierAppService
+    {
+        #region Injection
+        private readonly IMapper _mapper;
+        private readonly IUnitOfWork _unitOfWork;
+
+        public LogData LogData { get; set; }
+
+        public SupplierAppService(IUnitOfWork unitOfWork, IMapper mapper)
+        {
+            _unitOfWork = unitOfWork;
+            _mapper = mapper;
+        }
+        #endregion
+
+        #region GetById
+        public PersonDto GetById(int id)
+        {
+            // When the person has no account chart code, the group's code is copied onto the
+            // loaded entity so callers see the effective account; nothing here commits it.
+            var model = _unitOfWork.PersonRepo.GetById(id);
+            // In case If we want to fix the record to sync its group (Not commited to DB)
+            if (model is not null && !model.AccountsChartCode.HasValue)
+            {
+                {
+                    // Assumes PersonGroup is loaded; a person without a code and without a group
+                    // would throw here.
+                    model.AccountsChartCode = model.PersonGroup.AccountsChartCode;
+                }
+            }
+
+            if (model is not null)
+                return _mapper.Map<PersonDto>(model);
+
+            throw new DALTATO.Exceptions.CustomException(INVCommonRes.SupplierNotExist);
+        }
+        #endregion
+
+        #region GetAll
+        public List<PersonDto> GetAll()
+        {
+            // Filters on the literal 1, the supplier row type used by Save through
+            // PersonTypeEnum.Supplier.
+            var model = _unitOfWork.PersonRepo.GetAll().Where(p => p.RowType == 1);
+            var targetMethod = _mapper.Map<List<PersonDto>>(model);
+
+            // Display names are prefixed with the serial, e.g. serial "S-7" and name "Nile" give
+            // "S-7 - Nile"; only the returned DTOs change.
+            targetMethod.ForEach(p =>
+            {
+                p.Name = p.PersonSerial + " - " + p.Name;
+                p.Arabic_Name = p.PersonSerial + " - " + p.Arabic_Name;
+            }
+                );
+
+            return targetMethod;
+        }
+        #endregion
+
+        #region Save
+        /// <summary>
+        /// Saves a supplier: id 0 adds a new row, any other id edits the row with that code.
+        /// Returns the Commit result and writes the stored code back into model.PersonCode.
+        /// </summary>
+        public int Save(PersonDto model, int id = 0)
+        {
+            _unitOfWork.LogData = LogData;
+
+            // At least one contact row is required; an empty list is rejected before any write.
+            if (model.PersonContactData.Count == 0)
+                throw new DALTATO.Exceptions.CustomException(INVCommonRes.SupplierShouldContianAtLeastOneContactData);
+
+            // The payable account and the advance payment account must differ; two null values
+            // also count as equal and are rejected.
+            if (model.AccountsChartCode == model.AdvancePaymentsAccountChartCode)
+                throw new DALTATO.Exceptions.CustomException(INVCommonRes.AccountNoShouldnotEqualAdvancePaymentNo);
+
+            // The serial must be unique among suppliers; the current PersonCode is passed so the
+            // edited record does not clash with itself.
+            if (_unitOfWork.PersonRepo.CheckSerialNoExistInStore(model.PersonSerial, model.PersonCode, (int)PersonTypeEnum.Supplier))
+                throw new DALTATO.Exceptions.CustomException(INVCommonRes.MsgSupplierCodeAlreadyExist);
+
+            // The row type is forced before mapping so a caller cannot save a supplier as another
+            // person type.
+            model.RowType = (int)PersonTypeEnum.Supplier;
+            var dalModel = _mapper.Map<Person>(model);
+            if (id == 0)
+            {
+                _unitOfWork.PersonRepo.Add(dalModel);
+
+            }
+            else
+            {
+                // The id argument wins over any PersonCode carried in the DTO.
+                dalModel.PersonCode = id;
+                _unitOfWork.PersonRepo.Edit(dalModel);
+            }
+
+            var result = _unitOfWork.Commit();
+
+            // Read after Commit so an added row carries its generated code back to the caller.
+            model.PersonCode = dalModel.PersonCode;
+            return result;
+
+        }
+        #endregion
+
+        #region Remove
+        public int Remove(int id)
+        {
+            _unitOfWork.LogData = LogData;
+
+            var model = _unitOfWork.PersonRepo.GetById(id);
+
+            if (model is null)
+                throw new DALTATO.Exceptions.CustomException(INVCommonRes.SupplierNotExist);
+            _unitOfWork.PersonRepo.Remove(model);
+            return _unitOfWork.Commit();
+        }
+        #endregion
+
+        #region GetSupplier
+        public PagingResult<PersonDto> GetSupplier(SearchPersonModel search)
+        {
+            // The row type filter is overwritten, so this search only ever returns suppliers.
+            search.SrchRowType = (int?)PersonTypeEnum.Supplier;
+            var suppPageRes = _unitOfWork.PersonRepo.GetPerson(search);
+            return _mapper.Map<PagingResult<PersonDto>>(suppPageRes);
+        }
+        #endregion
+
+        #region GetNextSerialNo
+        public string GetNextSerialNo()
+        {
+            return _unitOfWork.PersonRepo.GetNextSerialNo((int)PersonTypeEnum.Supplier);
+        }
+        #endregion
+
+    }
+}

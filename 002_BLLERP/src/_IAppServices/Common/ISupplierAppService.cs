@@ -1,0 +1,15 @@
+using Models.ERP.Common;
+using DALTATO.ArchitectureBase.Service.Contarct;
+using DALTATO.ExtensionMethods.Paging;
+
+namespace BLL.ERP._IAppServices.Common
+{
+    public interface ISupplierAppService : IAppServiceBase<PersonDto>, ILogData
+    {
+        /// <summary>
+        /// Paged supplier search; the implementation forces the supplier row type.
+        /// </summary>
+        PagingResult<PersonDto> GetSupplier(DAL.ERP.Model.Common.SearchPersonModel search);
+        string GetNextSerialNo();
+    }
+}

@@ -1,0 +1,13 @@
+using Models.ERP.PUR;
+
+namespace BLL.ERP._IAppServices.PUR
+{
+    /// <summary>
+    /// Holds a single settings record with no id, so Get and Save take no key.
+    /// </summary>
+    public interface IPurchasesSettingService : ILogData
+    {
+        PurchasesSettingDto Get();
+        int Save(PurchasesSettingDto model);
+    }
+}

@@ -1,0 +1,735 @@
+using DAL.ERP.ApplicationContext;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.ChangeTracking;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage;
+using System;
+using System.Linq.Expressions;
+
+namespace Migrations.ERP.Migrations
+{
+    [DbContext(typeof(InventoryContext))]
+    [Migration("20200826093319_AddBillMaterial")]
+    partial class AddBillMaterial
+    {
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            modelBuilder
+                .HasAnnotation("ProductVersion", "3.1.0")
+                .HasAnnotation("Relational:MaxIdentifierLength", 128)
+                .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+            modelBuilder.Entity("DAL.ERP.Entities.BillMaterial", b =>
+                {
+                    b.Property<int>("BillMaterialCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<DateTime>("Date")
+                        .HasColumnType("datetime");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("Quantity")
+                        .HasColumnType("float");
+
+                    b.Property<int>("RecipeCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("SerialNo")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(100)")
+                        .HasMaxLength(100);
+
+                    b.HasKey("BillMaterialCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.HasIndex("RecipeCode");
+
+                    b.ToTable("BillMaterial","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.BillMaterialItemContent", b =>
+                {
+                    b.Property<int>("BillMaterialItemContentCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("BillMaterialCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("Quantity")
+                        .HasColumnType("float");
+
+                    b.HasKey("BillMaterialItemContentCode");
+
+                    b.HasIndex("BillMaterialCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.ToTable("BillMaterialItemContent","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCard", b =>
+                {
+                    b.Property<int?>("ItemCardCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<double?>("DemandLimit")
+                        .HasColumnType("float");
+
+                    b.Property<string>("DescriptionAr")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("DescriptionEn")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<double?>("ExpireAlarm")
+                        .HasColumnType("float");
+
+                    b.Property<bool>("HaveExpireDate")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("ItemCategoryCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("ItemCode")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("ItemGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("ItemImage")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("ItemTypeCode")
+                        .HasColumnType("int");
+
+                    b.Property<double?>("MaximumUnit")
+                        .HasColumnType("float");
+
+                    b.Property<double?>("MinimumUnit")
+                        .HasColumnType("float");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int>("NatureItemCode")
+                        .HasColumnType("int");
+
+                    b.Property<double?>("SlackPeriod")
+                        .HasColumnType("float");
+
+                    b.HasKey("ItemCardCode");
+
+                    b.HasIndex("ItemCategoryCode");
+
+                    b.HasIndex("ItemGroupCode");
+
+                    b.HasIndex("ItemTypeCode");
+
+                    b.HasIndex("NatureItemCode");
+
+                    b.ToTable("ItemCard","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardAlternative", b =>
+                {
+                    b.Property<int>("ItemCardAlternativeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("AlternativeItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemCardAlternativeCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.ToTable("ItemCardAlternative","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardUnit", b =>
+                {
+                    b.Property<int>("ItemCardUnitCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<double>("Factor")
+                        .HasColumnType("float");
+
+                    b.Property<bool>("IsDefault")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("PurchasePrice")
+                        .HasColumnType("float");
+
+                    b.Property<double>("SellPrice")
+                        .HasColumnType("float");
+
+                    b.HasKey("ItemCardUnitCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.ToTable("ItemCardUnit","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardUnitBarCode", b =>
+                {
+                    b.Property<int>("ItemCardUnitBarCodeId")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("BarCode")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemCardUnitBarCodeId");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.ToTable("ItemCardUnitBarCode","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCategory", b =>
+                {
+                    b.Property<int>("ItemCategoryCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("ItemCategoryCode");
+
+                    b.ToTable("ItemCategory","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemGroup", b =>
+                {
+                    b.Property<int>("ItemGroupCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemGroupCode");
+
+                    b.ToTable("ItemGroup","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemType", b =>
+                {
+                    b.Property<int>("ItemTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemTypeCode");
+
+                    b.ToTable("ItemType","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemUnit", b =>
+                {
+                    b.Property<int>("ItemUnitCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("ItemUnitCode");
+
+                    b.ToTable("ItemUnit","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.NatureItem", b =>
+                {
+                    b.Property<int>("NatureItemCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("NatureItemCode");
+
+                    b.ToTable("NatureItem","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Recipe", b =>
+                {
+                    b.Property<int?>("RecipeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("RecipeCode");
+
+                    b.ToTable("Recipe","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SupplierGroup", b =>
+                {
+                    b.Property<int>("SupplierGroupCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("SupplierGroupCode");
+
+                    b.ToTable("SupplierGroup","Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.BillMaterial", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("BillMaterial")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("BillMaterial")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.Recipe", "Recipe")
+                        .WithMany("BillMaterial")
+                        .HasForeignKey("RecipeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("BillMaterialCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("BillMaterialCode");
+
+                            b1.ToTable("BillMaterial");
+
+                            b1.WithOwner()
+                                .HasForeignKey("BillMaterialCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.BillMaterialItemContent", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.BillMaterial", "BillMaterial")
+                        .WithMany("BillMaterialItemContent")
+                        .HasForeignKey("BillMaterialCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("BillMaterialItemContent")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("BillMaterialItemContent")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCard", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCategory", "ItemCategory")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("ItemCategoryCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemGroup", "ItemGroup")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("ItemGroupCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemType", "ItemType")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("ItemTypeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.NatureItem", "NatureItem")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("NatureItemCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemCardCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemCardCode");
+
+                            b1.ToTable("ItemCard");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemCardCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardAlternative", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("ItemCardAlternative")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardUnit", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("ItemCardUnit")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("ItemCardUnit")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardUnitBarCode", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("ItemCardUnitBarCode")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("ItemCardUnitBarCode")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCategory", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemCategoryCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemCategoryCode");
+
+                            b1.ToTable("ItemCategory");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemCategoryCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemGroup", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemGroupCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemGroupCode");
+
+                            b1.ToTable("ItemGroup");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemGroupCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemType", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemTypeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemTypeCode");
+
+                            b1.ToTable("ItemType");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemTypeCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemUnit", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemUnitCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemUnitCode");
+
+                            b1.ToTable("ItemUnit");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemUnitCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SupplierGroup", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("SupplierGroupCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("SupplierGroupCode");
+
+                            b1.ToTable("SupplierGroup");
+
+                            b1.WithOwner()
+                                .HasForeignKey("SupplierGroupCode");
+                        });
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using DAL.ERP.ApplicationContext;
+
+#nullable disable
+
+namespace Migrations.ERP.Migrations
+{
+    [DbContext(typeof(InventoryContext))]
+    [Migration("20251210082118_AddCashTransReasonsTable")]
+    public partial class AddCashTransReasonsTable : Migration
+    {
+    }
+}

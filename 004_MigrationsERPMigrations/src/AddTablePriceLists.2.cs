@@ -1,0 +1,13 @@
+using DAL.ERP.ApplicationContext;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.ERP.Migrations {
+    [DbContext(typeof(InventoryContext))]
+    [Migration("20251012105040_AddTablePriceLists")]
+    public partial class AddTablePriceLists : Migration {
+    }
+}

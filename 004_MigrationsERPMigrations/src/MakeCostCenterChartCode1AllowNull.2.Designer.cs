@@ -1,0 +1,14 @@
+using DAL.ERP.ApplicationContext;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+
+#nullable disable
+
+namespace Migrations.ERP.Migrations
+{
+    public partial class MakeCostCenterChartCode1AllowNull : Migration
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.ERP.Migrations
+{
+    /// <inheritdoc />
+    public partial class ModificationToSupplierAndSupplierGroup : Migration
+    {
+
+    }
+}

@@ -1,0 +1,16 @@
+using DAL.ERP.ApplicationContext;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.ERP.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(InventoryContext))]
+    [Migration("20251103080022_ModifyReturnTables")]
+    public partial class ModifyReturnTables : Migration
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.ERP.Migrations
+{
+    /// <inheritdoc />
+    public partial class ModifySalesInvoiceTableAddPriceListCodeColumn : Migration
+    {
+    }
+}

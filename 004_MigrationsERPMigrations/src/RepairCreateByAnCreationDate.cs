@@ -1,0 +1,2869 @@
+using System;
+using System.Text;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using DAL.ERP.ApplicationContext;
+
+namespace Migrations.ERP.Migrations
+{
+    /// <summary>
+    /// Records this migration against InventoryContext. Its body backfills missing creator and
+    /// creation-date audit values on the listed Inv and Acc tables, then makes those two columns
+    /// NOT NULL.
+    /// </summary>
+    [DbContext(typeof(InventoryContext))]
+    [Migration("20220313133026_RepairCreateByAnCreationDate")]
+    public class RepairCreateByAnCreationDate : Migration
+    {
+        /// <summary>
+        /// Builds the SQL for every table first and sends it in one call. Each table gets the same
+        /// pair of steps: fill Audit_CreatedBy, then fill Audit_CreationDate. Each step first
+        /// updates the column and then alters it in the same string.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Collects every statement, one per line, so Up issues a single Sql call instead of
+            // one per table.
+            var b = new StringBuilder();
+
+            // The UPDATE has to run before the ALTER. SQL Server refuses to change a column to NOT
+            // NULL while any row still holds NULL there. The subquery must return exactly one row.
+            // If no user is named 'sysadmin', it yields NULL, the update fills nothing, and the
+            // ALTER then fails. If several users share that name, the subquery itself raises an
+            // error.
+            b.AppendLine("UPDATE Inv.BillMaterial SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.BillMaterial ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            // GETDATE() gives the server's local date and time. The fill value is therefore the
+            // moment the migration runs, not the moment the row was created. The column is altered
+            // as datetime, the same type the model gives CreationDate.
+            b.AppendLine("UPDATE Inv.BillMaterial SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.BillMaterial ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            // Same two steps for the branch table. The type in each ALTER has to match the model
+            // below, int for CreatedBy and datetime for CreationDate, or the schema and the model
+            // would disagree.
+            b.AppendLine("UPDATE Inv.FinancialBranches SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.FinancialBranches ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.FinancialBranches SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.FinancialBranches ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            // ItemCard is referenced by many detail tables. Altering nullability here touches only
+            // ItemCard's own audit columns, so those foreign keys are unaffected.
+            b.AppendLine("UPDATE Inv.ItemCard SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.ItemCard ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.ItemCard SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.ItemCard ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Inv.ItemCategory SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.ItemCategory ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.ItemCategory SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.ItemCategory ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Inv.ItemGroup SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.ItemGroup ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.ItemGroup SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.ItemGroup ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Inv.ItemType SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.ItemType ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.ItemType SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.ItemType ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Inv.ItemUnit SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.ItemUnit ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.ItemUnit SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.ItemUnit ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Inv.PurchasesOrders SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.PurchasesOrders ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.PurchasesOrders SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.PurchasesOrders ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Inv.PurchasesQuotations SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.PurchasesQuotations ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.PurchasesQuotations SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.PurchasesQuotations ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            // StocktakingMaster maps its Audit to Creation rather than CreateModify, so it has
+            // only CreatedBy and CreationDate. It needs no other audit columns here.
+            b.AppendLine("UPDATE Inv.StocktakingMaster SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.StocktakingMaster ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.StocktakingMaster SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.StocktakingMaster ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Inv.Store SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.Store ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.Store SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.Store ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Inv.StoreTransactionMaster SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.StoreTransactionMaster ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.StoreTransactionMaster SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.StoreTransactionMaster ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            // StoreUserPrivilege also uses the smaller Creation audit type. Only creator and
+            // creation date exist on this table.
+            b.AppendLine("UPDATE Inv.StoreUserPrivilege SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.StoreUserPrivilege ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.StoreUserPrivilege SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.StoreUserPrivilege ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Inv.Supplier SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.Supplier ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.Supplier SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.Supplier ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Inv.SupplierGroup SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.SupplierGroup ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.SupplierGroup SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.SupplierGroup ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Inv.TransactionType SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.TransactionType ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.TransactionType SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.TransactionType ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Inv.TransactionTypeUserPrivilege SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Inv.TransactionTypeUserPrivilege ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Inv.TransactionTypeUserPrivilege SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Inv.TransactionTypeUserPrivilege ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            // The ledger tables live in the Acc schema. The schema prefix must match each entity's
+            // ToTable call, or the UPDATE targets a table that does not exist.
+            b.AppendLine("UPDATE Acc.AccountsChart SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Acc.AccountsChart ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Acc.AccountsChart SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Acc.AccountsChart ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Acc.Banks SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Acc.Banks ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Acc.Banks SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Acc.Banks ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Acc.CostCenterChart SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Acc.CostCenterChart ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Acc.CostCenterChart SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Acc.CostCenterChart ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Acc.CostCenterStatus SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Acc.CostCenterStatus ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Acc.CostCenterStatus SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Acc.CostCenterStatus ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Acc.FollowList SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Acc.FollowList ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Acc.FollowList SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Acc.FollowList ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Acc.JournalType SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Acc.JournalType ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Acc.JournalType SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Acc.JournalType ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Acc.Safes SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Acc.Safes ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Acc.Safes SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Acc.Safes ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            b.AppendLine("UPDATE Acc.TaxesType SET Audit_CreatedBy=(SELECT SecurityUserCode FROM SecurityUser WHERE UserName='sysadmin') WHERE Audit_CreatedBy IS NULL ;ALTER TABLE Acc.TaxesType ALTER COLUMN Audit_CreatedBy int NOT NULL;");
+            b.AppendLine("UPDATE Acc.TaxesType SET Audit_CreationDate=GETDATE() WHERE Audit_CreationDate IS NULL ;ALTER TABLE Acc.TaxesType ALTER COLUMN Audit_CreationDate datetime NOT NULL;");
+
+            // Ends the batch text after the last table's statements.
+            b.AppendLine("GO");
+
+            // Passing false as the second argument keeps the SQL inside the migration's
+            // transaction. A failure on any table, such as a missing 'sysadmin' user, then leaves
+            // the whole migration unapplied instead of half done.
+            migrationBuilder.Sql(b.ToString(), false);
+        }
+
+        /// <summary>
+        /// Rolling back does nothing, so the columns stay NOT NULL and the filled values stay in
+        /// place.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+        }
+
+        /// <summary>
+        /// Snapshot of the model as it stands after this migration. EF Core compares the next
+        /// migration against it. It is not run against the database.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // Key values default to SQL Server identity columns. Identifiers are limited to 128
+            // characters, the SQL Server limit.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "3.1.0")
+                .HasAnnotation("Relational:MaxIdentifierLength", 128)
+                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+            // BillMaterial links an item, a unit and a recipe. All three foreign keys are indexed,
+            // and their relationships are declared further down.
+            modelBuilder.Entity("DAL.ERP.Entities.BillMaterial", b =>
+                {
+                    b.Property<int>("BillMaterialCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<DateTime>("Date")
+                        .HasColumnType("datetime");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("Quantity")
+                        .HasColumnType("float");
+
+                    b.Property<int>("RecipeCode")
+                        .HasColumnType("int");
+
+                    // The max length of 100 sits on an int column. It gives no limit in the int
+                    // column type shown here.
+                    b.Property<int>("SerialNo")
+                        .HasColumnType("int")
+                        .HasMaxLength(100);
+
+                    b.HasKey("BillMaterialCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.HasIndex("RecipeCode");
+
+                    b.ToTable("BillMaterial", "Inv");
+                });
+
+
+            // Content lines of a BillMaterial. Each line needs a parent BillMaterial, an item and
+            // a unit, all required further down.
+            modelBuilder.Entity("DAL.ERP.Entities.BillMaterialItemContent", b =>
+                {
+                    b.Property<int>("BillMaterialItemContentCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("BillMaterialCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("Quantity")
+                        .HasColumnType("float");
+
+                    b.HasKey("BillMaterialItemContentCode");
+
+                    b.HasIndex("BillMaterialCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.ToTable("BillMaterialItemContent", "Inv");
+                });
+
+            // FinancialBranch is stored in the Inv schema, even though it relates to accounting.
+            // The Up SQL uses Inv.FinancialBranches to match.
+            modelBuilder.Entity("DAL.ERP.Entities.FinancialBranch", b =>
+                {
+                    b.Property<int>("FinancialBranchCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("BranchSerial")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(50)")
+                        .HasMaxLength(50);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("FinancialBranchCode");
+
+                    b.ToTable("FinancialBranches", "Inv");
+                });
+
+            // The key is declared as int? but is generated as an identity on insert.
+            // AccountsChartCode is int? with IsRequired, so the column is still NOT NULL.
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.AccountChartTaxesType", b =>
+                {
+                    b.Property<int?>("AccountChartTaxesTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int?>("AccountsChartCode")
+                        .IsRequired()
+                        .HasColumnType("int");
+
+                    b.Property<int>("TaxesTypeCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("AccountChartTaxesTypeCode");
+
+                    b.HasIndex("AccountsChartCode");
+
+                    b.HasIndex("TaxesTypeCode");
+
+                    b.ToTable("AccountChartTaxesTypes", "Acc");
+                });
+
+            // Accounts form a tree through ParentId. SerialNo is unique across all accounts, so
+            // two accounts can never share a serial.
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.AccountsChart", b =>
+                {
+                    b.Property<int>("AccountsChartCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<int?>("CostCenterChartCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("CostCenterStatusCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("FollowListCode")
+                        .HasColumnType("int");
+
+                    // IsMain is true and IsRelatedToTaxes is false by database default when a row
+                    // is inserted without a value.
+                    b.Property<bool>("IsMain")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(true);
+
+                    b.Property<bool>("IsRelatedToTaxes")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    b.Property<bool>("IsVisible")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    // Required and unique through the index below. An empty string still counts as
+                    // a value, so only one account may hold it.
+                    b.Property<string>("SerialNo")
+                                .IsRequired()
+                        .HasColumnType("nvarchar(100)")
+                        .HasMaxLength(100);
+
+                    b.HasKey("AccountsChartCode");
+
+                    b.HasIndex("CostCenterChartCode");
+
+                    b.HasIndex("CostCenterStatusCode");
+
+                    b.HasIndex("FollowListCode");
+
+                    b.HasIndex("ParentId");
+
+                    // This unique index has no filter. The column is NOT NULL, so every row takes
+                    // part.
+                    b.HasIndex("SerialNo")
+                        .IsUnique();
+
+                    b.ToTable("AccountsChart", "Acc");
+                });
+
+
+            // Each bank owns a collection of BanksAccount rows, declared in the relationships
+            // section. SwiftCode is required, with at most 200 characters.
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.Bank", b =>
+                {
+                    b.Property<int>("BankCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<bool>("IsVisible")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(true);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<string>("SwiftCode")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(200)")
+                        .HasMaxLength(200);
+
+                    b.HasKey("BankCode");
+
+                    b.ToTable("Banks", "Acc");
+                });
+
+            // CurrencyCode has no relationship declared in this model, so it is stored as a plain
+            // int.
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.BanksAccount", b =>
+                {
+                    b.Property<int>("BanksAccountCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("AccountNumber")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(200)")
+                        .HasMaxLength(200);
+
+                    b.Property<int>("BankCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("CurrencyCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("IsVisible")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(true);
+
+                    b.HasKey("BanksAccountCode");
+
+                    b.HasIndex("BankCode");
+
+                    b.ToTable("BanksAccounts", "Acc");
+                });
+
+            // Cost centers form their own tree through ParentId, with a unique SerialNo, the same
+            // as the accounts chart.
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.CostCenterChart", b =>
+                {
+                    b.Property<int>("CostCenterChartCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<bool>("IsMain")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(true);
+
+                    b.Property<bool>("IsVisible")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.Property<string>("SerialNo")
+                                .IsRequired()
+                        .HasColumnType("nvarchar(100)")
+                        .HasMaxLength(100);
+
+                    b.HasKey("CostCenterChartCode");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("SerialNo")
+                        .IsUnique();
+
+                    b.ToTable("CostCenterChart", "Acc");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.CostCenterStatus", b =>
+                {
+                    b.Property<int>("CostCenterStatusCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.HasKey("CostCenterStatusCode");
+
+                    b.ToTable("CostCenterStatus", "Acc");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.FollowList", b =>
+                {
+                    b.Property<int>("FollowListCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<bool>("PostToNextYear")
+                        .HasColumnType("bit");
+
+                    b.HasKey("FollowListCode");
+
+                    b.ToTable("FollowList", "Acc");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.JournalType", b =>
+                {
+                    b.Property<int>("JournalTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<string>("SerialNo")
+                                .IsRequired()
+                        .HasColumnType("nvarchar(100)")
+                        .HasMaxLength(100);
+
+                    b.HasKey("JournalTypeCode");
+
+                    b.ToTable("JournalType", "Acc");
+                });
+
+            // Each safe points at exactly one account. Deleting that account is restricted while a
+            // safe still refers to it.
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.Safe", b =>
+                {
+                    b.Property<int>("SafeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("AccountsChartCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<bool>("IsVisible")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(true);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.HasKey("SafeCode");
+
+                    b.HasIndex("AccountsChartCode");
+
+                    b.ToTable("Safes", "Acc");
+                });
+
+            // TaxValue is a real, single precision, so decimal rates are stored only
+            // approximately.
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.TaxesType", b =>
+                {
+                    b.Property<int>("TaxesTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("AccountsChartCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<bool>("IsVisible")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(true);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<float>("TaxValue")
+                        .HasColumnType("real");
+
+                    b.HasKey("TaxesTypeCode");
+
+                    b.HasIndex("AccountsChartCode");
+
+                    b.ToTable("TaxesType", "Acc");
+                });
+
+            // The unique index on ItemCardSerial is filtered to non-NULL values. Any number of
+            // items may have no serial, but two items can never share the same serial.
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCard", b =>
+                {
+                    b.Property<int>("ItemCardCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<double?>("DemandLimit")
+                        .HasColumnType("float");
+
+                    b.Property<string>("DescriptionAr")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("DescriptionEn")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<double?>("ExpireAlarm")
+                        .HasColumnType("float");
+
+                    b.Property<bool>("HaveExpireDate")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    // nvarchar(450) keeps the key within SQL Server's 900-byte index key limit.
+                    // That is 450 characters at two bytes each.
+                    b.Property<string>("ItemCardSerial")
+                        .HasColumnType("nvarchar(450)");
+
+                    b.Property<int>("ItemCategoryCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("ItemImage")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("ItemTypeCode")
+                        .HasColumnType("int");
+
+                    b.Property<double?>("MaximumUnit")
+                        .HasColumnType("float");
+
+                    b.Property<double?>("MinimumUnit")
+                        .HasColumnType("float");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int>("NatureItemCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("Overdraft")
+                        .HasColumnType("bit");
+
+                    b.Property<double?>("OverdraftQuantity")
+                        .HasColumnType("float");
+
+                    b.Property<bool>("ShowInRequest")
+                        .HasColumnType("bit");
+
+                    b.Property<double?>("SlackPeriod")
+                        .HasColumnType("float");
+
+                    b.Property<int>("SortNo")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemCardCode");
+
+                    // The filter text must name the column in brackets exactly as SQL Server
+                    // stores it, or the index is created without its NULL exemption.
+                    b.HasIndex("ItemCardSerial")
+                        .IsUnique()
+                        .HasFilter("[ItemCardSerial] IS NOT NULL");
+
+                    b.HasIndex("ItemCategoryCode");
+
+                    b.HasIndex("ItemGroupCode");
+
+                    b.HasIndex("ItemTypeCode");
+
+                    b.HasIndex("NatureItemCode");
+
+                    b.ToTable("ItemCard", "Inv");
+                });
+
+            // AlternativeItemCardCode has no relationship in this model. Only ItemCardCode is
+            // linked back to ItemCard.
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardAlternative", b =>
+                {
+                    b.Property<int>("ItemCardAlternativeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("AlternativeItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemCardAlternativeCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.ToTable("ItemCardAlternative", "Inv");
+                });
+
+            // Factor relates this unit to the item's other units. The model defines no constraint
+            // on it, so zero or negative values are not rejected here.
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardUnit", b =>
+                {
+                    b.Property<int>("ItemCardUnitCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<double>("Factor")
+                        .HasColumnType("float");
+
+                    b.Property<bool>("IsDefault")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("PurchasePrice")
+                        .HasColumnType("float");
+
+                    b.Property<double>("SellPrice")
+                        .HasColumnType("float");
+
+                    b.HasKey("ItemCardUnitCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.ToTable("ItemCardUnit", "Inv");
+                });
+
+            // BarCode is nvarchar(max), so no index is defined on it. Barcodes are not enforced to
+            // be unique by the database.
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardUnitBarCode", b =>
+                {
+                    b.Property<int>("ItemCardUnitBarCodeId")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("BarCode")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemCardUnitBarCodeId");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.ToTable("ItemCardUnitBarCode", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCategory", b =>
+                {
+                    b.Property<int>("ItemCategoryCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("ItemCategoryCode");
+
+                    b.ToTable("ItemCategory", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemGroup", b =>
+                {
+                    b.Property<int>("ItemGroupCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemGroupCode");
+
+                    b.ToTable("ItemGroup", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemType", b =>
+                {
+                    b.Property<int>("ItemTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemTypeCode");
+
+                    b.ToTable("ItemType", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemUnit", b =>
+                {
+                    b.Property<int>("ItemUnitCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("ItemUnitCode");
+
+                    b.ToTable("ItemUnit", "Inv");
+                });
+            modelBuilder.Entity("DAL.ERP.Entities.NatureItem", b =>
+                {
+                    b.Property<int>("NatureItemCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("NatureItemCode");
+
+                    b.ToTable("NatureItem", "Inv");
+                });
+
+            // Status, StatusBy, StatusComment and StatusDate track approval separately from the
+            // Audit creator fields. Only the Audit fields are backfilled by Up.
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesOrder", b =>
+                {
+                    b.Property<int>("PurchasesOrderCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int?>("ConslidatedPurchasesRequestCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Notes")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<DateTime>("PurchasesOrderDate")
+                        .HasColumnType("date");
+
+                    b.Property<int?>("PurchasesQuotationCode")
+                        .HasColumnType("int");
+
+                    b.Property<DateTime>("ShipmentDate")
+                        .HasColumnType("date");
+
+                    b.Property<byte>("Status")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("StatusBy")
+                        .HasColumnType("int");
+
+                    b.Property<string>("StatusComment")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<DateTime?>("StatusDate")
+                        .HasColumnType("datetime");
+
+                    b.Property<int>("SupplierCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("PurchasesOrderCode");
+
+                    b.HasIndex("SupplierCode");
+
+                    b.ToTable("PurchasesOrders", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesOrderDetail", b =>
+                {
+                    b.Property<int>("PurchasesOrderDetailCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("PurchasesOrderCode")
+                        .HasColumnType("int");
+
+                    // Purchase amounts use decimal(18,2), so values are rounded to two places. For
+                    // example, 3 × 1.005 stored as UnitPrice becomes 3 × 1.01 (UnitPrice 1.01).
+                    b.Property<decimal>("Quantity")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.Property<byte>("Status")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("StatusBy")
+                        .HasColumnType("int");
+
+                    b.Property<string>("StatusComment")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<DateTime?>("StatusDate")
+                        .HasColumnType("datetime");
+
+                    b.Property<decimal>("TotalPrice")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.Property<decimal>("UnitPrice")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.HasKey("PurchasesOrderDetailCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.HasIndex("PurchasesOrderCode");
+
+                    b.ToTable("PurchasesOrderDetails", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesQuotation", b =>
+                {
+                    b.Property<int>("PurchasesQuotationCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("ConslidatedPurchasesRequestCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Notes")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<DateTime>("PurchasesQuotationDate")
+                        .HasColumnType("date");
+
+                    b.Property<DateTime>("ShipmentDate")
+                        .HasColumnType("date");
+
+                    b.Property<int>("SupplierCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("PurchasesQuotationCode");
+
+                    b.HasIndex("SupplierCode");
+
+                    b.ToTable("PurchasesQuotations", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesQuotationDetail", b =>
+                {
+                    b.Property<int>("PurchasesQuotationDetailCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("PurchasesQuotationCode")
+                        .HasColumnType("int");
+
+                    b.Property<decimal>("Quantity")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.Property<decimal>("TotalPrice")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.Property<decimal>("UnitPrice")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.HasKey("PurchasesQuotationDetailCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.HasIndex("PurchasesQuotationCode");
+
+                    b.ToTable("PurchasesQuotationDetails", "Inv");
+                });
+
+            // The key is int? like AccountChartTaxesType's, and is still identity-generated.
+            // BillMaterial's RecipeCode is int and required.
+            modelBuilder.Entity("DAL.ERP.Entities.Recipe", b =>
+                {
+                    b.Property<int?>("RecipeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+
+
+                    b.HasKey("RecipeCode");
+
+                    b.ToTable("Recipe", "Inv");
+                });
+            // Mapped to SecurityUser with no schema, so it uses the default schema. The Up
+            // subquery also names SecurityUser unqualified, so both resolve the same way. UserName
+            // is nvarchar(max) and has no unique index, so nothing in the model stops two users
+            // from sharing 'sysadmin'.
+            modelBuilder.Entity("DAL.ERP.Entities.SecurityUser", b =>
+                {
+                    b.Property<int>("SecurityUserCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("DefaultMenuCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Email")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("EmployeeCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsAdmin")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsEditable")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Lang")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("MaxStorageSize")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Password")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<bool>("RecieveEmailNotifications")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("SecurityGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("SecurityLevel")
+                        .HasColumnType("int");
+
+                    b.Property<string>("SignaturePhoto")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Skin")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("UserImage")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("UserName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("UserTypeCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("SecurityUserCode");
+
+                    b.ToTable("SecurityUser");
+                });
+
+            // Balances are floats. Difference is stored rather than computed, so the database does
+            // not enforce that it equals the actual balance minus the book balance.
+            modelBuilder.Entity("DAL.ERP.Entities.StocktakingDetail", b =>
+                {
+                    b.Property<int>("StocktakingDetailCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<double>("ActualBalance")
+                        .HasColumnType("float");
+
+                    b.Property<double>("BookBalance")
+                        .HasColumnType("float");
+
+                    b.Property<double>("Difference")
+                        .HasColumnType("float");
+
+                    b.Property<DateTime?>("ExpireDate")
+                        .HasColumnType("date");
+
+                    b.Property<int>("ItemCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StocktakingMasterCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("UnitCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("StocktakingDetailCode");
+
+                    b.HasIndex("ItemCode");
+
+                    b.HasIndex("StocktakingMasterCode");
+
+                    b.HasIndex("UnitCode");
+
+                    b.ToTable("StocktakingDetail", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StocktakingMaster", b =>
+                {
+                    b.Property<int>("StocktakingMasterCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<DateTime>("StocktakingDate")
+                        .HasColumnType("date");
+
+                    b.Property<int>("StoreCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("StocktakingMasterCode");
+
+                    b.HasIndex("StoreCode");
+
+                    b.ToTable("StocktakingMaster", "Inv");
+                });
+
+            // The unique index on StoreSerial is filtered to non-NULL values, the same rule as
+            // ItemCardSerial.
+            modelBuilder.Entity("DAL.ERP.Entities.Store", b =>
+                {
+                    b.Property<int>("StoreCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int?>("AccountCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("AddressAr")
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("AddressEn")
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int>("CostCenterCode")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("FinancialBranchCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.Property<string>("ResponsiblePerson")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("StoreSerial")
+                        .HasColumnType("nvarchar(450)");
+
+                    b.HasKey("StoreCode");
+
+                    b.HasIndex("FinancialBranchCode");
+
+                    b.HasIndex("StoreSerial")
+                        .IsUnique()
+                        .HasFilter("[StoreSerial] IS NOT NULL");
+
+                    b.ToTable("Store", "Inv");
+                });
+
+            // There is no identity key. One row exists per item, store and TransactionDate, so the
+            // same item and store can hold one cost per timestamp. TransactionDate is datetime2,
+            // unlike the datetime audit columns.
+            modelBuilder.Entity("DAL.ERP.Entities.StoreItemWeightedAverageCost", b =>
+                {
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StoreCode")
+                        .HasColumnType("int");
+
+                    b.Property<DateTime>("TransactionDate")
+                        .HasColumnType("datetime2");
+
+                    b.Property<double>("WeightedAverageCost")
+                        .HasColumnType("float");
+
+                    // This key order lets the primary key serve lookups by item. StoreCode gets
+                    // its own index below for lookups by store.
+                    b.HasKey("ItemCardCode", "StoreCode", "TransactionDate");
+
+                    b.HasIndex("StoreCode");
+
+                    b.ToTable("StoreItemWeightedAverageCost", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StoreTransactionDetail", b =>
+                {
+                    b.Property<int>("StoreTransactionDetailCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<double?>("AdditionalUnit")
+                        .HasColumnType("float");
+
+                    b.Property<DateTime?>("ExpireDate")
+                        .HasColumnType("date");
+
+                    b.Property<int>("Indicator")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("NoteAr")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("NoteEn")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<double>("Quantity")
+                        .HasColumnType("float");
+
+                    b.Property<int>("StoreCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StoreTransactionMasterCode")
+                        .HasColumnType("int");
+
+                    b.Property<byte>("TransactionStatus")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("TransactionStatusBy")
+                        .HasColumnType("int");
+
+                    b.Property<string>("TransactionStatusComment")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<DateTime?>("TransactionStatusDate")
+                        .HasColumnType("datetime");
+
+                    b.Property<int>("UnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("UnitPrice")
+                        .HasColumnType("float");
+
+                    b.HasKey("StoreTransactionDetailCode");
+
+                    b.HasIndex("ItemCode");
+
+                    b.HasIndex("StoreCode");
+
+                    b.HasIndex("StoreTransactionMasterCode");
+
+                    b.HasIndex("UnitCode");
+
+                    b.ToTable("StoreTransactionDetail", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StoreTransactionMaster", b =>
+                {
+                    b.Property<int>("StoreTransactionMasterCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int?>("AccountCode")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("CostCenterCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("DescriptionAr")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("DescriptionEn")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("DocumentNo")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("MasterRequestCode")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("PurchasesOrderCode")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("StocktakingMasterCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StoreTransactionMasterSerial")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("SupplierCode")
+                        .HasColumnType("int");
+
+                    b.Property<DateTime>("TransactionDate")
+                        .HasColumnType("date");
+
+                    b.Property<byte>("TransactionStatus")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("TransactionStatusBy")
+                        .HasColumnType("int");
+
+                    b.Property<string>("TransactionStatusComment")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<DateTime?>("TransactionStatusDate")
+                        .HasColumnType("datetime");
+
+                    b.Property<int>("TransactionStoreCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("TransactionTypeCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("StoreTransactionMasterCode");
+
+                    b.HasIndex("PurchasesOrderCode");
+
+                    b.HasIndex("StocktakingMasterCode");
+
+                    b.HasIndex("SupplierCode");
+
+                    b.HasIndex("TransactionStoreCode");
+
+                    b.HasIndex("TransactionTypeCode");
+
+                    b.ToTable("StoreTransactionMaster", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StoreUserPrivilege", b =>
+                {
+                    b.Property<int>("StoreUserPrivilegeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("SecurityUserCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StoreCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("StoreUserPrivilegeCode");
+
+                    b.HasIndex("StoreCode");
+
+                    b.ToTable("StoreUserPrivilege", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Supplier", b =>
+                {
+                    b.Property<int>("SupplierCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int?>("AccountNoCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int>("SupplierGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("SupplierSerial")
+                        .HasColumnType("nvarchar(450)");
+
+                    b.Property<string>("TaxFileNo")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("TaxIdNo")
+                        .HasColumnType("nvarchar(max)");
+
+
+
+                    b.HasKey("SupplierCode");
+
+                    b.HasIndex("SupplierGroupCode");
+
+                    b.HasIndex("SupplierSerial")
+                        .IsUnique()
+                        .HasFilter("[SupplierSerial] IS NOT NULL");
+
+                    b.ToTable("Supplier", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SupplierContactData", b =>
+                {
+                    b.Property<int>("SupplierContactDataCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Email")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Fax")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("PersonName")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Phone1")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Phone2")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Position")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("SupplierCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("SupplierContactDataCode");
+
+                    b.HasIndex("SupplierCode");
+
+                    b.ToTable("SupplierContactData", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SupplierGroup", b =>
+                {
+                    b.Property<int>("SupplierGroupCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int?>("AccountCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("SupplierGroupCode");
+
+                    b.ToTable("SupplierGroup", "Inv");
+                });
+
+            // AccountCode and CostCenterCode here are strings of up to 50 characters, not int
+            // keys. They are not linked to AccountsChart or CostCenterChart. IsSynced defaults to
+            // false in the database.
+            modelBuilder.Entity("DAL.ERP.Entities.SyncJournal", b =>
+                {
+                    b.Property<int>("SyncJournalCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("AccountCode")
+                        .HasColumnType("nvarchar(50)")
+                        .HasMaxLength(50);
+
+                    b.Property<decimal?>("Amount")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.Property<string>("CostCenterCode")
+                        .HasColumnType("nvarchar(50)")
+                        .HasMaxLength(50);
+
+                    b.Property<int?>("FinancialBranchCode")
+                        .HasColumnType("int");
+
+                    b.Property<byte?>("IndicatorType")
+                        .HasColumnType("tinyint");
+
+                    b.Property<bool>("IsSynced")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    // LineType holds a single character.
+                    b.Property<string>("LineType")
+                        .HasColumnType("nvarchar(1)")
+                        .HasMaxLength(1);
+
+                    b.Property<string>("Notes")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<int?>("StoreTransactionMasterCode")
+                        .HasColumnType("int");
+
+                    b.Property<DateTime?>("SyncDateTime")
+                        .HasColumnType("datetime");
+
+                    b.Property<DateTime?>("TransactionDate")
+                        .HasColumnType("date");
+
+                    b.Property<int?>("TransactionTypeCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("SyncJournalCode");
+
+                    b.HasIndex("StoreTransactionMasterCode");
+
+                    b.ToTable("SyncJournals", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SystemMenu", b =>
+                {
+                    b.Property<int>("SystemMenuCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("ActionName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Arabic_Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("ControllerName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("HTTPMethod")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("ImageURL")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<bool>("IsVisible")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("ParentID")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("Sequence")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("ShowInPrivilegePage")
+                        .HasColumnType("bit");
+
+                    b.HasKey("SystemMenuCode");
+
+                    b.ToTable("SystemMenu");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.TransactionType", b =>
+                {
+                    b.Property<int>("TransactionTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Color")
+                        .HasColumnType("nvarchar(50)")
+                        .HasMaxLength(50);
+
+                    b.Property<byte>("IndicatorType")
+                        .HasColumnType("tinyint");
+
+                    b.Property<bool>("IsPredefined")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<byte>("ShownPrice")
+                        .HasColumnType("tinyint");
+
+                    b.HasKey("TransactionTypeCode");
+
+                    b.ToTable("TransactionType", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.TransactionTypeUserPrivilege", b =>
+                {
+                    b.Property<int>("TransactionTypeUserPrivilegeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<bool>("CanEdit")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("SecurityUserCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("TransactionTypeCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("ViewPrice")
+                        .HasColumnType("bit");
+
+                    b.HasKey("TransactionTypeUserPrivilegeCode");
+
+                    b.HasIndex("TransactionTypeCode");
+
+                    b.ToTable("TransactionTypeUserPrivilege", "Inv");
+                });
+
+            // The relationships section. Most links use Restrict, so a referenced row cannot be
+            // deleted while dependants exist. Links without OnDelete fall back to EF Core's
+            // default for their required or optional status.
+            modelBuilder.Entity("DAL.ERP.Entities.BillMaterial", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("BillMaterial")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("BillMaterial")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.Recipe", "Recipe")
+                        .WithMany("BillMaterial")
+                        .HasForeignKey("RecipeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    // Audit is an owned CreateModify stored in BillMaterial's own table. Its
+                    // columns get the Audit_ prefix, such as Audit_CreatedBy, which is why Up
+                    // updates columns by those names. The owned key column is the owner's key,
+                    // shared one to one.
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("BillMaterialCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            // CreatedBy and CreationDate are non-nullable here. That matches the
+                            // NOT NULL columns Up produces. ModifiedBy and ModificationDate stay
+                            // nullable because a row may never have been modified.
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("BillMaterialCode");
+
+                            b1.ToTable("BillMaterial");
+
+                            b1.WithOwner()
+                                .HasForeignKey("BillMaterialCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.BillMaterialItemContent", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.BillMaterial", "BillMaterial")
+                        .WithMany("BillMaterialItemContent")
+                        .HasForeignKey("BillMaterialCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("BillMaterialItemContent")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("BillMaterialItemContent")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.FinancialBranch", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("FinancialBranchCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("FinancialBranchCode");
+
+                            b1.ToTable("FinancialBranches");
+
+                            b1.WithOwner()
+                                .HasForeignKey("FinancialBranchCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.AccountChartTaxesType", b =>
+                {
+                    // Neither this link nor the one below gives OnDelete. Required relationships
+                    // then use EF Core's cascade default instead of Restrict.
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.AccountsChart", "AccountCharttNavigation")
+                        .WithMany("AccountChartTaxesTypeNavigation")
+                        .HasForeignKey("AccountsChartCode")
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.TaxesType", "TaxesTypeNavigation")
+                        .WithMany("AccountChartTaxesTypeNavigation")
+                        .HasForeignKey("TaxesTypeCode")
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.AccountsChart", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.CostCenterChart", "CostCenterChartNavigation")
+                        .WithMany("AccountsChartNavigation")
+                        .HasForeignKey("CostCenterChartCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.CostCenterStatus", "CostCenterStatusNavigation")
+                        .WithMany("AccountsChartNavigation")
+                        .HasForeignKey("CostCenterStatusCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.FollowList", "FollowListNavigation")
+                        .WithMany("AccountsChartNavigation")
+                        .HasForeignKey("FollowListCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    // The self-reference through ParentId is optional, so root accounts carry a
+                    // NULL parent.
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.AccountsChart", "ParentNavigation")
+                        .WithMany("AccountsChartNavigation")
+                        .HasForeignKey("ParentId");
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("AccountsChartCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("AccountsChartCode");
+
+                            b1.ToTable("AccountsChart");
+
+                            b1.WithOwner()
+                                .HasForeignKey("AccountsChartCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.Bank", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("BankCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("BankCode");
+
+                            b1.ToTable("Banks");
+
+                            b1.WithOwner()
+                                .HasForeignKey("BankCode");
+                        });
+                });
+            // BanksAccount has no Audit owned type, so Up leaves that table alone.
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.BanksAccount", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.Bank", "Bank")
+                        .WithMany("BankAccounts")
+                        .HasForeignKey("BankCode")
+                        .IsRequired();
+                });
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.CostCenterChart", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.CostCenterChart", "ParentNavigation")
+                        .WithMany("CostCenterChartNavigation")
+                        .HasForeignKey("ParentId");
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("CostCenterChartCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("CostCenterChartCode");
+
+                            b1.ToTable("CostCenterChart");
+
+                            b1.WithOwner()
+                                .HasForeignKey("CostCenterChartCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.CostCenterStatus", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("CostCenterStatusCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("CostCenterStatusCode");
+
+                            b1.ToTable("CostCenterStatus");
+
+                            b1.WithOwner()
+                                .HasForeignKey("CostCenterStatusCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.FollowList", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("FollowListCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("FollowListCode");
+
+                            b1.ToTable("FollowList");
+
+                            b1.WithOwner()
+                                .HasForeignKey("FollowListCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.JournalType", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("JournalTypeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("JournalTypeCode");
+
+                            b1.ToTable("JournalType");
+
+                            b1.WithOwner()
+                                .HasForeignKey("JournalTypeCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.Safe", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.AccountsChart", "AccountsChart")
+                        .WithMany("Saves")
+                        .HasForeignKey("AccountsChartCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("SafeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("SafeCode");
+
+                            b1.ToTable("Safes");
+
+                            b1.WithOwner()
+                                .HasForeignKey("SafeCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.TaxesType", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.AccountsChart", "AccountsChartNavigation")
+                        .WithMany("TaxesTypes")
+                        .HasForeignKey("AccountsChartCode")
+                        .IsRequired();
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("TaxesTypeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("TaxesTypeCode");
+
+                            b1.ToTable("TaxesType");
+
+                            b1.WithOwner()
+                                .HasForeignKey("TaxesTypeCode");
+                        });
+                });
+
+            // ItemCard requires a category, group, type and nature. Deleting any of those is
+            // restricted while an item still refers to it.
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCard", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCategory", "ItemCategory")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("ItemCategoryCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemGroup", "ItemGroup")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("ItemGroupCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemType", "ItemType")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("ItemTypeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.NatureItem", "NatureItem")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("NatureItemCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemCardCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemCardCode");
+
+                            b1.ToTable("ItemCard");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemCardCode");
+                        });
+                });
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardAlternative", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("ItemCardAlternative")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardUnit", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("ItemCardUnit")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("ItemCardUnit")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardUnitBarCode", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("ItemCardUnitBarCode")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("ItemCardUnitBarCode")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCategory", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemCategoryCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemCategoryCode");
+
+                            b1.ToTable("ItemCategory");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemCategoryCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemGroup", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemGroupCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemGroupCode");
+
+                            b1.ToTable("ItemGroup");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemGroupCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemType", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemTypeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemTypeCode");
+
+                            b1.ToTable("ItemType");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemTypeCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemUnit", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemUnitCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemUnitCode");
+
+                            b1.ToTable("ItemUnit");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemUnitCode");
+                        });
+                });
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesOrder", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.Supplier", "Supplier")
+                        .WithMany("PurchasesOrders")
+                        .HasForeignKey("SupplierCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("PurchasesOrderCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("PurchasesOrderCode");
+
+                            b1.ToTable("PurchasesOrders");
+
+                            b1.WithOwner()
+                                .HasForeignKey("PurchasesOrderCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesOrderDetail", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("PurchasesOrderDetails")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("PurchasesOrderDetails")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.Purchases.PurchasesOrder", "PurchasesOrder")
+                        .WithMany("PurchasesOrderDetails")
+                        .HasForeignKey("PurchasesOrderCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesQuotation", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.Supplier", "Supplier")
+                        .WithMany("PurchasesQuotations")
+                        .HasForeignKey("SupplierCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("PurchasesQuotationCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("PurchasesQuotationCode");
+
+                            b1.ToTable("PurchasesQuotations");
+
+                            b1.WithOwner()
+                                .HasForeignKey("PurchasesQuotationCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesQuotationDetail", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("PurchasesQuotationDetails")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("PurchasesQuotationDetails")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.Purchases.PurchasesQuotation", "PurchasesQuotation")
+                        .WithMany("PurchasesQuotationDetails")
+                        .HasForeignKey("PurchasesQuotationCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+
+
+            modelBuilder.Entity("DAL.ERP.Entities.StocktakingDetail", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "Item")
+                        .WithMany("StocktakingDetails")
+                        .HasForeignKey("ItemCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.StocktakingMaster", "StocktakingMaster")
+                        .WithMany("StocktakingDetails")
+                        .HasForeignKey("StocktakingMasterCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "Unit")
+                        .WithMany("StocktakingDetails")
+                        .HasForeignKey("UnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StocktakingMaster", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.Store", "Store")
+                        .WithMany("StocktakingMasters")
+                        .HasForeignKey("StoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    // The owned type here is Creation, with no modification fields. Only two audit
+                    // columns live in StocktakingMaster.
+                    b.OwnsOne("SharedKernel.Global.Entities.Creation", "Audit", b1 =>
+                        {
+                            b1.Property<int>("StocktakingMasterCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.HasKey("StocktakingMasterCode");
+
+                            b1.ToTable("StocktakingMaster");
+
+                            b1.WithOwner()
+                                .HasForeignKey("StocktakingMasterCode");
+                        });
+                });
+
+            // FinancialBranch is optional for a store, so deleting a branch is restricted only for
+            // stores that actually refer to it.
+            modelBuilder.Entity("DAL.ERP.Entities.Store", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.FinancialBranch", "FinancialBranch")
+                        .WithMany("Stores")
+                        .HasForeignKey("FinancialBranchCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("StoreCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("StoreCode");
+
+                            b1.ToTable("Store");
+
+                            b1.WithOwner()
+                                .HasForeignKey("StoreCode");
+                        });
+                });
+            modelBuilder.Entity("DAL.ERP.Entities.StoreItemWeightedAverageCost", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("StoreItemWeightedAverageCosts")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.Store", "Store")
+                        .WithMany("StoreItemWeightedAverageCosts")
+                        .HasForeignKey("StoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StoreTransactionDetail", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "Item")
+                        .WithMany("StoreTransactionDetails")
+                        .HasForeignKey("ItemCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.Store", "Store")
+                        .WithMany("StoreTransactionDetails")
+                        .HasForeignKey("StoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.StoreTransactionMaster", "StoreTransactionMaster")
+                        .WithMany("StoreTransactionDetails")
+                        .HasForeignKey("StoreTransactionMasterCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "Unit")
+                        .WithMany("StoreTransactionDetails")
+                        .HasForeignKey("UnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            // Purchase order, stocktaking and supplier links are optional. A transaction may come
+            // from any one of them or from none. The store and transaction type are required.
+            modelBuilder.Entity("DAL.ERP.Entities.StoreTransactionMaster", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.Purchases.PurchasesOrder", "PurchasesOrder")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("PurchasesOrderCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("DAL.ERP.Entities.StocktakingMaster", "StocktakingMaster")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("StocktakingMasterCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("DAL.ERP.Entities.Supplier", "Supplier")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("SupplierCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("DAL.ERP.Entities.Store", "TransactionStore")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("TransactionStoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.TransactionType", "TransactionType")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("TransactionTypeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("StoreTransactionMasterCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("StoreTransactionMasterCode");
+
+                            b1.ToTable("StoreTransactionMaster");
+
+                            b1.WithOwner()
+                                .HasForeignKey("StoreTransactionMasterCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StoreUserPrivilege", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.Store", "Store")
+                        .WithMany("StoreUserPrivileges")
+                        .HasForeignKey("StoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    // The smaller Creation audit type again. Its key is StoreUserPrivilegeCode,
+                    // shared with the owner row.
+                    b.OwnsOne("SharedKernel.Global.Entities.Creation", "Audit", b1 =>
+                        {
+                            b1.Property<int>("StoreUserPrivilegeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.HasKey("StoreUserPrivilegeCode");
+
+                            b1.ToTable("StoreUserPrivilege");
+
+                            b1.WithOwner()
+                                .HasForeignKey("StoreUserPrivilegeCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Supplier", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.SupplierGroup", "SupplierGroup")
+                        .WithMany("Supplier")
+                        .HasForeignKey("SupplierGroupCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("SupplierCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("SupplierCode");
+
+                            b1.ToTable("Supplier");
+
+                            b1.WithOwner()
+                                .HasForeignKey("SupplierCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SupplierContactData", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.Supplier", "Supplier")
+                        .WithMany("SupplierContactData")
+                        .HasForeignKey("SupplierCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SupplierGroup", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("SupplierGroupCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("SupplierGroupCode");
+
+                            b1.ToTable("SupplierGroup");
+
+                            b1.WithOwner()
+                                .HasForeignKey("SupplierGroupCode");
+                        });
+                });
+
+            // The link to the store transaction is optional, so journal lines can exist without a
+            // source transaction.
+            modelBuilder.Entity("DAL.ERP.Entities.SyncJournal", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.StoreTransactionMaster", "StoreTransactionMaster")
+                        .WithMany("SyncJournals")
+                        .HasForeignKey("StoreTransactionMasterCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.TransactionType", b =>
+                {
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("TransactionTypeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("TransactionTypeCode");
+
+                            b1.ToTable("TransactionType");
+
+                            b1.WithOwner()
+                                .HasForeignKey("TransactionTypeCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.TransactionTypeUserPrivilege", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.TransactionType", "TransactionType")
+                        .WithMany("TransactionTypeUserPrivileges")
+                        .HasForeignKey("TransactionTypeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("TransactionTypeUserPrivilegeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime>("CreationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("TransactionTypeUserPrivilegeCode");
+
+                            b1.ToTable("TransactionTypeUserPrivilege");
+
+                            b1.WithOwner()
+                                .HasForeignKey("TransactionTypeUserPrivilegeCode");
+                        });
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Metadata;
+
+#nullable disable
+
+namespace Migrations.ERP.Migrations
+{
+    /// <inheritdoc />
+    public partial class addJournalType : Migration
+    {
+    }
+}

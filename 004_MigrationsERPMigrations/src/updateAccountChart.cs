@@ -1,0 +1,2488 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using System;
+using DAL.ERP.ApplicationContext;
+using DAL.ERP.Entities;
+
+namespace Migrations.ERP.Migrations
+{
+    /// <summary>
+    /// The DbContext attribute binds this migration to InventoryContext, so only that context's
+    /// migration list applies it. The Migration id orders it among the others by its timestamp
+    /// prefix, and the same id is written to the migrations history table once it has run.
+    /// </summary>
+    [DbContext(typeof(InventoryContext))]
+    [Migration("20220215120104_updateAccountChart")]
+    public class updateAccountChart : Migration
+    {
+        /// <summary>
+        /// Makes the account chart's parent index non-unique, so several accounts may point at the
+        /// same parent. Rows with a null ParentId are unaffected either way.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // SQL Server cannot change an index's uniqueness in place. The old index must be
+            // dropped first, because the new one reuses the same name, and creating it while the
+            // old one exists fails.
+            migrationBuilder.DropIndex(
+                name: "IX_AccountsChart_ParentId",
+                schema: "Acc",
+                table: "AccountsChart");
+
+            // This has no unique flag and no filter, so duplicate ParentId values and any number
+            // of nulls are allowed. Between the drop and this create the column has no index, so
+            // both steps should run in the same migration transaction.
+            migrationBuilder.CreateIndex(
+                name: "IX_AccountsChart_ParentId",
+                schema: "Acc",
+                table: "AccountsChart",
+                column: "ParentId");
+        }
+
+        /// <summary>
+        /// Restores the one-child-per-parent rule. The rollback fails if two or more accounts
+        /// already share a ParentId, because the unique index cannot be built over duplicate keys.
+        /// Such rows must be re-parented or removed before reverting.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // The drop comes first for the same reason as in Up: the restored index has the same
+            // name.
+            migrationBuilder.DropIndex(
+                name: "IX_AccountsChart_ParentId",
+                schema: "Acc",
+                table: "AccountsChart");
+
+            // The filter keeps null ParentId rows out of the index. Without it, SQL Server would
+            // treat NULLs as equal keys and would allow only one root account. With the filter,
+            // any number of roots can exist while each non-null parent still appears at most once.
+            migrationBuilder.CreateIndex(
+                name: "IX_AccountsChart_ParentId",
+                schema: "Acc",
+                table: "AccountsChart",
+                column: "ParentId",
+                unique: true,
+                filter: "[ParentId] IS NOT NULL");
+        }
+
+        /// <summary>
+        /// Snapshot of the whole model as it stands after Up. The next migration is diffed against
+        /// this, so it must agree with what Up leaves in the database. Here that means the ParentId
+        /// index on AccountsChart is declared without IsUnique.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // The 128 limit is SQL Server's identifier length. Identity is the default key
+            // generation strategy, so keys not configured otherwise get IDENTITY columns.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "3.1.0")
+                .HasAnnotation("Relational:MaxIdentifierLength", 128)
+                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+            modelBuilder.Entity("DAL.ERP.Entities.BillMaterial", b =>
+                {
+                    b.Property<int>("BillMaterialCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<DateTime>("Date")
+                        .HasColumnType("datetime");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("Quantity")
+                        .HasColumnType("float");
+
+                    b.Property<int>("RecipeCode")
+                        .HasColumnType("int");
+
+                    // The MaxLength setting has no effect on an int column; the column type stays
+                    // int.
+                    b.Property<int>("SerialNo")
+                        .HasColumnType("int")
+                        .HasMaxLength(100);
+
+                    b.HasKey("BillMaterialCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.HasIndex("RecipeCode");
+
+                    b.ToTable("BillMaterial", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.BillMaterialItemContent", b =>
+                {
+                    b.Property<int>("BillMaterialItemContentCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("BillMaterialCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("Quantity")
+                        .HasColumnType("float");
+
+                    b.HasKey("BillMaterialItemContentCode");
+
+                    b.HasIndex("BillMaterialCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.ToTable("BillMaterialItemContent", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.FinancialBranch", b =>
+                {
+                    b.Property<int>("FinancialBranchCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("BranchSerial")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(50)")
+                        .HasMaxLength(50);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("FinancialBranchCode");
+
+                    b.ToTable("FinancialBranches", "Inv");
+                });
+
+            // The account chart is a self-referencing tree through ParentId; the relationship is
+            // declared further down in this method.
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.AccountsChart", b =>
+                {
+                    b.Property<int>("AccountsChartCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<int?>("CostCenterChartCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("CostCenterStatusCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("FollowListCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("IsVisible")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    // Nullable: a null ParentId marks a top-level account.
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.Property<string>("SerialNo")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(100)")
+                        .HasMaxLength(100);
+
+                    b.HasKey("AccountsChartCode");
+
+                    b.HasIndex("CostCenterChartCode");
+
+                    b.HasIndex("CostCenterStatusCode");
+
+                    b.HasIndex("FollowListCode");
+
+                    // Not unique, matching the index Up creates. The relationship for it is
+                    // one-to-many, so a parent can list many children.
+                    b.HasIndex("ParentId");
+
+                    // Every account needs a SerialNo, and no two accounts may share one. Because
+                    // the column is required, no filter is needed.
+                    b.HasIndex("SerialNo")
+                        .IsUnique();
+
+                    b.ToTable("AccountsChart", "Acc");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.CostCenterChart", b =>
+                {
+                    b.Property<int>("CostCenterChartCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<bool>("IsVisible")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.Property<string>("SerialNo")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(100)")
+                        .HasMaxLength(100);
+
+                    b.HasKey("CostCenterChartCode");
+
+                    // The cost center chart keeps the filtered unique parent index. Each cost
+                    // center can be the parent of at most one other row, while any number of rows
+                    // can have no parent.
+                    b.HasIndex("ParentId")
+                        .IsUnique()
+                        .HasFilter("[ParentId] IS NOT NULL");
+
+                    b.HasIndex("SerialNo")
+                        .IsUnique();
+
+                    b.ToTable("CostCenterChart", "Acc");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.CostCenterStatus", b =>
+                {
+                    b.Property<int>("CostCenterStatusCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.HasKey("CostCenterStatusCode");
+
+                    b.ToTable("CostCenterStatus", "Acc");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.FollowList", b =>
+                {
+                    b.Property<int>("FollowListCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(150)")
+                        .HasMaxLength(150);
+
+                    b.Property<bool>("PostToNextYear")
+                        .HasColumnType("bit");
+
+                    b.HasKey("FollowListCode");
+
+                    b.ToTable("FollowList", "Acc");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCard", b =>
+                {
+                    b.Property<int>("ItemCardCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<double?>("DemandLimit")
+                        .HasColumnType("float");
+
+                    b.Property<string>("DescriptionAr")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("DescriptionEn")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<double?>("ExpireAlarm")
+                        .HasColumnType("float");
+
+                    b.Property<bool>("HaveExpireDate")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    // Limited to 450 characters so it can be an index key. SQL Server caps index
+                    // keys at 900 bytes, and nvarchar uses 2 bytes per character.
+                    b.Property<string>("ItemCardSerial")
+                        .HasColumnType("nvarchar(450)");
+
+                    b.Property<int>("ItemCategoryCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("ItemImage")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("ItemTypeCode")
+                        .HasColumnType("int");
+
+                    b.Property<double?>("MaximumUnit")
+                        .HasColumnType("float");
+
+                    b.Property<double?>("MinimumUnit")
+                        .HasColumnType("float");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int>("NatureItemCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("Overdraft")
+                        .HasColumnType("bit");
+
+                    b.Property<double?>("OverdraftQuantity")
+                        .HasColumnType("float");
+
+                    b.Property<bool>("ShowInRequest")
+                        .HasColumnType("bit");
+
+                    b.Property<double?>("SlackPeriod")
+                        .HasColumnType("float");
+
+                    b.Property<int>("SortNo")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemCardCode");
+
+                    // Unique only among non-null serials. The filter lets any number of items have
+                    // no serial, while a set serial must be unique.
+                    b.HasIndex("ItemCardSerial")
+                        .IsUnique()
+                        .HasFilter("[ItemCardSerial] IS NOT NULL");
+
+                    b.HasIndex("ItemCategoryCode");
+
+                    b.HasIndex("ItemGroupCode");
+
+                    b.HasIndex("ItemTypeCode");
+
+                    b.HasIndex("NatureItemCode");
+
+                    b.ToTable("ItemCard", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardAlternative", b =>
+                {
+                    b.Property<int>("ItemCardAlternativeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("AlternativeItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemCardAlternativeCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.ToTable("ItemCardAlternative", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardUnit", b =>
+                {
+                    b.Property<int>("ItemCardUnitCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<double>("Factor")
+                        .HasColumnType("float");
+
+                    b.Property<bool>("IsDefault")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("PurchasePrice")
+                        .HasColumnType("float");
+
+                    b.Property<double>("SellPrice")
+                        .HasColumnType("float");
+
+                    b.HasKey("ItemCardUnitCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.ToTable("ItemCardUnit", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardUnitBarCode", b =>
+                {
+                    b.Property<int>("ItemCardUnitBarCodeId")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("BarCode")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemCardUnitBarCodeId");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.ToTable("ItemCardUnitBarCode", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCategory", b =>
+                {
+                    b.Property<int>("ItemCategoryCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("ItemCategoryCode");
+
+                    b.ToTable("ItemCategory", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemGroup", b =>
+                {
+                    b.Property<int>("ItemGroupCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    // ParentId here is a plain nullable column with no relationship in this model.
+                    // Nothing in the database checks that it names an existing group.
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemGroupCode");
+
+                    b.ToTable("ItemGroup", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemType", b =>
+                {
+                    b.Property<int>("ItemTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    // As with item groups, ParentId is an unlinked nullable column with no foreign
+                    // key.
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemTypeCode");
+
+                    b.ToTable("ItemType", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemUnit", b =>
+                {
+                    b.Property<int>("ItemUnitCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("ItemUnitCode");
+
+                    b.ToTable("ItemUnit", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.NatureItem", b =>
+                {
+                    b.Property<int>("NatureItemCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("NatureItemCode");
+
+                    b.ToTable("NatureItem", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesOrder", b =>
+                {
+                    b.Property<int>("PurchasesOrderCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    // Nullable here but required on the quotation, so an order may exist without a
+                    // consolidated request.
+                    b.Property<int?>("ConslidatedPurchasesRequestCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Notes")
+                        .HasColumnType("nvarchar(max)");
+
+                    // The date type drops the time of day; only the calendar date survives a round
+                    // trip.
+                    b.Property<DateTime>("PurchasesOrderDate")
+                        .HasColumnType("date");
+
+                    b.Property<int?>("PurchasesQuotationCode")
+                        .HasColumnType("int");
+
+                    b.Property<DateTime>("ShipmentDate")
+                        .HasColumnType("date");
+
+                    // Status fields are a single byte, so values range from 0 to 255.
+                    b.Property<byte>("Status")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("StatusBy")
+                        .HasColumnType("int");
+
+                    b.Property<string>("StatusComment")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<DateTime?>("StatusDate")
+                        .HasColumnType("datetime");
+
+                    b.Property<int>("SupplierCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("PurchasesOrderCode");
+
+                    b.HasIndex("SupplierCode");
+
+                    b.ToTable("PurchasesOrders", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesOrderDetail", b =>
+                {
+                    b.Property<int>("PurchasesOrderDetailCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("PurchasesOrderCode")
+                        .HasColumnType("int");
+
+                    // decimal(18,2) keeps two decimal places. For example, a quantity of 3.456 is
+                    // stored as 3.46, and a total computed from rounded values can differ by a
+                    // cent from one computed in full precision.
+                    b.Property<decimal>("Quantity")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.Property<byte>("Status")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("StatusBy")
+                        .HasColumnType("int");
+
+                    b.Property<string>("StatusComment")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<DateTime?>("StatusDate")
+                        .HasColumnType("datetime");
+
+                    // TotalPrice is stored rather than computed, so nothing in the model ties it
+                    // to Quantity times UnitPrice.
+                    b.Property<decimal>("TotalPrice")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.Property<decimal>("UnitPrice")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.HasKey("PurchasesOrderDetailCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.HasIndex("PurchasesOrderCode");
+
+                    b.ToTable("PurchasesOrderDetails", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesQuotation", b =>
+                {
+                    b.Property<int>("PurchasesQuotationCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("ConslidatedPurchasesRequestCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Notes")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<DateTime>("PurchasesQuotationDate")
+                        .HasColumnType("date");
+
+                    b.Property<DateTime>("ShipmentDate")
+                        .HasColumnType("date");
+
+                    b.Property<int>("SupplierCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("PurchasesQuotationCode");
+
+                    b.HasIndex("SupplierCode");
+
+                    b.ToTable("PurchasesQuotations", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesQuotationDetail", b =>
+                {
+                    b.Property<int>("PurchasesQuotationDetailCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("PurchasesQuotationCode")
+                        .HasColumnType("int");
+
+                    b.Property<decimal>("Quantity")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.Property<decimal>("TotalPrice")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.Property<decimal>("UnitPrice")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.HasKey("PurchasesQuotationDetailCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.HasIndex("PurchasesQuotationCode");
+
+                    b.ToTable("PurchasesQuotationDetails", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Recipe", b =>
+                {
+                    // The recipe key is declared as int? but is still the identity primary key, so
+                    // the database always assigns it on insert.
+                    b.Property<int?>("RecipeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("RecipeCode");
+
+                    b.ToTable("Recipe", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SecurityUser", b =>
+                {
+                    b.Property<int>("SecurityUserCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("DefaultMenuCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Email")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("EmployeeCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsAdmin")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsEditable")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Lang")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("MaxStorageSize")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Password")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<bool>("RecieveEmailNotifications")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("SecurityGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("SecurityLevel")
+                        .HasColumnType("int");
+
+                    b.Property<string>("SignaturePhoto")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Skin")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("UserImage")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("UserName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("UserTypeCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("SecurityUserCode");
+
+                    // No schema is given, so the table goes to the connection's default schema.
+                    // Most other tables sit under Inv or Acc.
+                    b.ToTable("SecurityUser");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StocktakingDetail", b =>
+                {
+                    b.Property<int>("StocktakingDetailCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<double>("ActualBalance")
+                        .HasColumnType("float");
+
+                    b.Property<double>("BookBalance")
+                        .HasColumnType("float");
+
+                    b.Property<double>("Difference")
+                        .HasColumnType("float");
+
+                    b.Property<DateTime?>("ExpireDate")
+                        .HasColumnType("date");
+
+                    b.Property<int>("ItemCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StocktakingMasterCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("UnitCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("StocktakingDetailCode");
+
+                    b.HasIndex("ItemCode");
+
+                    b.HasIndex("StocktakingMasterCode");
+
+                    b.HasIndex("UnitCode");
+
+                    b.ToTable("StocktakingDetail", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StocktakingMaster", b =>
+                {
+                    b.Property<int>("StocktakingMasterCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<DateTime>("StocktakingDate")
+                        .HasColumnType("date");
+
+                    b.Property<int>("StoreCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("StocktakingMasterCode");
+
+                    b.HasIndex("StoreCode");
+
+                    b.ToTable("StocktakingMaster", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Store", b =>
+                {
+                    b.Property<int>("StoreCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    // AccountCode is a plain nullable int with no relationship to the account
+                    // chart in this model.
+                    b.Property<int?>("AccountCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("AddressAr")
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("AddressEn")
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int>("CostCenterCode")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("FinancialBranchCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    // Stores carry a ParentId with no relationship declared, so the database does
+                    // not check it.
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.Property<string>("ResponsiblePerson")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("StoreSerial")
+                        .HasColumnType("nvarchar(450)");
+
+                    b.HasKey("StoreCode");
+
+                    b.HasIndex("FinancialBranchCode");
+
+                    // The same filtered uniqueness as the item serial: many stores may lack a
+                    // serial, but set serials must differ.
+                    b.HasIndex("StoreSerial")
+                        .IsUnique()
+                        .HasFilter("[StoreSerial] IS NOT NULL");
+
+                    b.ToTable("Store", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StoreItemWeightedAverageCost", b =>
+                {
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StoreCode")
+                        .HasColumnType("int");
+
+                    // datetime2 keeps finer time precision than the datetime columns used
+                    // elsewhere. Two entries on the same day with different times are distinct
+                    // keys.
+                    b.Property<DateTime>("TransactionDate")
+                        .HasColumnType("datetime2");
+
+                    b.Property<double>("WeightedAverageCost")
+                        .HasColumnType("float");
+
+                    // Composite key: one cost row per item, store and transaction date. A second
+                    // row for the same triple violates the key. Rows keep history by date instead
+                    // of overwriting one value per item and store.
+                    b.HasKey("ItemCardCode", "StoreCode", "TransactionDate");
+
+                    // The key already leads with ItemCardCode, so lookups by item use it.
+                    // StoreCode gets its own index for the store foreign key.
+                    b.HasIndex("StoreCode");
+
+                    b.ToTable("StoreItemWeightedAverageCost", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StoreTransactionDetail", b =>
+                {
+                    b.Property<int>("StoreTransactionDetailCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<double?>("AdditionalUnit")
+                        .HasColumnType("float");
+
+                    b.Property<DateTime?>("ExpireDate")
+                        .HasColumnType("date");
+
+                    b.Property<int>("Indicator")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("NoteAr")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("NoteEn")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<double>("Quantity")
+                        .HasColumnType("float");
+
+                    b.Property<int>("StoreCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StoreTransactionMasterCode")
+                        .HasColumnType("int");
+
+                    b.Property<byte>("TransactionStatus")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("TransactionStatusBy")
+                        .HasColumnType("int");
+
+                    b.Property<string>("TransactionStatusComment")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<DateTime?>("TransactionStatusDate")
+                        .HasColumnType("datetime");
+
+                    b.Property<int>("UnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("UnitPrice")
+                        .HasColumnType("float");
+
+                    b.HasKey("StoreTransactionDetailCode");
+
+                    b.HasIndex("ItemCode");
+
+                    b.HasIndex("StoreCode");
+
+                    b.HasIndex("StoreTransactionMasterCode");
+
+                    b.HasIndex("UnitCode");
+
+                    b.ToTable("StoreTransactionDetail", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StoreTransactionMaster", b =>
+                {
+                    b.Property<int>("StoreTransactionMasterCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int?>("AccountCode")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("CostCenterCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("DescriptionAr")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("DescriptionEn")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("DocumentNo")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("MasterRequestCode")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("PurchasesOrderCode")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("StocktakingMasterCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StoreTransactionMasterSerial")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("SupplierCode")
+                        .HasColumnType("int");
+
+                    b.Property<DateTime>("TransactionDate")
+                        .HasColumnType("date");
+
+                    b.Property<byte>("TransactionStatus")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("TransactionStatusBy")
+                        .HasColumnType("int");
+
+                    b.Property<string>("TransactionStatusComment")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<DateTime?>("TransactionStatusDate")
+                        .HasColumnType("datetime");
+
+                    b.Property<int>("TransactionStoreCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("TransactionTypeCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("StoreTransactionMasterCode");
+
+                    b.HasIndex("PurchasesOrderCode");
+
+                    b.HasIndex("StocktakingMasterCode");
+
+                    b.HasIndex("SupplierCode");
+
+                    b.HasIndex("TransactionStoreCode");
+
+                    b.HasIndex("TransactionTypeCode");
+
+                    b.ToTable("StoreTransactionMaster", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StoreUserPrivilege", b =>
+                {
+                    b.Property<int>("StoreUserPrivilegeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("SecurityUserCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StoreCode")
+                        .HasColumnType("int");
+
+                    // StoreUserPrivilege has no unique index on SecurityUserCode and StoreCode, so
+                    // the same pair can be stored twice.
+                    b.HasKey("StoreUserPrivilegeCode");
+
+                    b.HasIndex("StoreCode");
+
+                    b.ToTable("StoreUserPrivilege", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Supplier", b =>
+                {
+                    b.Property<int>("SupplierCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int?>("AccountNoCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int>("SupplierGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("SupplierSerial")
+                        .HasColumnType("nvarchar(450)");
+
+                    b.Property<string>("TaxFileNo")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("TaxIdNo")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("SupplierCode");
+
+                    b.HasIndex("SupplierGroupCode");
+
+                    // Filtered uniqueness again: suppliers without a serial are allowed, and set
+                    // serials must be unique.
+                    b.HasIndex("SupplierSerial")
+                        .IsUnique()
+                        .HasFilter("[SupplierSerial] IS NOT NULL");
+
+                    b.ToTable("Supplier", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SupplierContactData", b =>
+                {
+                    b.Property<int>("SupplierContactDataCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Email")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Fax")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("PersonName")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Phone1")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Phone2")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Position")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("SupplierCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("SupplierContactDataCode");
+
+                    b.HasIndex("SupplierCode");
+
+                    b.ToTable("SupplierContactData", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SupplierGroup", b =>
+                {
+                    b.Property<int>("SupplierGroupCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int?>("AccountCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("SupplierGroupCode");
+
+                    b.ToTable("SupplierGroup", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SyncJournal", b =>
+                {
+                    b.Property<int>("SyncJournalCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    // AccountCode and CostCenterCode are strings of up to 50 characters here, not
+                    // int keys. They are not foreign keys in this model.
+                    b.Property<string>("AccountCode")
+                        .HasColumnType("nvarchar(50)")
+                        .HasMaxLength(50);
+
+                    b.Property<decimal?>("Amount")
+                        .HasColumnType("decimal(18,2)");
+
+                    b.Property<string>("CostCenterCode")
+                        .HasColumnType("nvarchar(50)")
+                        .HasMaxLength(50);
+
+                    b.Property<int?>("FinancialBranchCode")
+                        .HasColumnType("int");
+
+                    b.Property<byte?>("IndicatorType")
+                        .HasColumnType("tinyint");
+
+                    // A database default paired with ValueGeneratedOnAdd means EF does not send
+                    // false on insert and lets the default fill it. A new row reads false unless
+                    // set to true.
+                    b.Property<bool>("IsSynced")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("bit")
+                        .HasDefaultValue(false);
+
+                    // Holds at most one character; longer values fail on save.
+                    b.Property<string>("LineType")
+                        .HasColumnType("nvarchar(1)")
+                        .HasMaxLength(1);
+
+                    b.Property<string>("Notes")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<int?>("StoreTransactionMasterCode")
+                        .HasColumnType("int");
+
+                    b.Property<DateTime?>("SyncDateTime")
+                        .HasColumnType("datetime");
+
+                    b.Property<DateTime?>("TransactionDate")
+                        .HasColumnType("date");
+
+                    b.Property<int?>("TransactionTypeCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("SyncJournalCode");
+
+                    // The link to the store transaction is optional. Journal lines without a
+                    // transaction keep StoreTransactionMasterCode null.
+                    b.HasIndex("StoreTransactionMasterCode");
+
+                    b.ToTable("SyncJournals", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SystemMenu", b =>
+                {
+                    b.Property<int>("SystemMenuCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("ActionName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Arabic_Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("ControllerName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("HTTPMethod")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("ImageURL")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<bool>("IsVisible")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("ParentID")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("Sequence")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("ShowInPrivilegePage")
+                        .HasColumnType("bit");
+
+                    b.HasKey("SystemMenuCode");
+
+                    // Also placed in the default schema. ParentID has no relationship declared, so
+                    // menu nesting is not enforced by the database.
+                    b.ToTable("SystemMenu");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.TransactionType", b =>
+                {
+                    b.Property<int>("TransactionTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Color")
+                        .HasColumnType("nvarchar(50)")
+                        .HasMaxLength(50);
+
+                    b.Property<byte>("IndicatorType")
+                        .HasColumnType("tinyint");
+
+                    b.Property<bool>("IsPredefined")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<byte>("ShownPrice")
+                        .HasColumnType("tinyint");
+
+                    b.HasKey("TransactionTypeCode");
+
+                    b.ToTable("TransactionType", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.TransactionTypeUserPrivilege", b =>
+                {
+                    b.Property<int>("TransactionTypeUserPrivilegeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<bool>("CanEdit")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("SecurityUserCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("TransactionTypeCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("ViewPrice")
+                        .HasColumnType("bit");
+
+                    b.HasKey("TransactionTypeUserPrivilegeCode");
+
+                    b.HasIndex("TransactionTypeCode");
+
+                    b.ToTable("TransactionTypeUserPrivilege", "Inv");
+                });
+
+            // From here on, the same entities are opened again to add relationships and owned
+            // types after all properties exist. Every required link uses Restrict, so deleting a
+            // parent that still has dependents fails instead of cascading.
+            modelBuilder.Entity("DAL.ERP.Entities.BillMaterial", b =>
+                {
+                    // A bill of material needs an existing item, unit and recipe. None of them can
+                    // be deleted while a bill still refers to it.
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("BillMaterial")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("BillMaterial")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.Recipe", "Recipe")
+                        .WithMany("BillMaterial")
+                        .HasForeignKey("RecipeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    // The owned audit type is stored in the owner's own table and keyed by the
+                    // owner's key. Its columns are part of the BillMaterial row, not a separate
+                    // table. The same pattern repeats for every entity with an Audit block.
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("BillMaterialCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            // CreationDate is nullable in CLR terms but required in the column.
+                            // Saving an owner without a creation date is rejected by the database.
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("BillMaterialCode");
+
+                            b1.ToTable("BillMaterial");
+
+                            b1.WithOwner()
+                                .HasForeignKey("BillMaterialCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.BillMaterialItemContent", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.BillMaterial", "BillMaterial")
+                        .WithMany("BillMaterialItemContent")
+                        .HasForeignKey("BillMaterialCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("BillMaterialItemContent")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("BillMaterialItemContent")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.FinancialBranch", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("FinancialBranchCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("FinancialBranchCode");
+
+                            b1.ToTable("FinancialBranches");
+
+                            b1.WithOwner()
+                                .HasForeignKey("FinancialBranchCode");
+                        });
+                });
+
+            // Relationships and the owned audit block for accounts. Both cost center links use
+            // Restrict, so a referenced cost center or status cannot be deleted while accounts
+            // still use it.
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.AccountsChart", b =>
+                {
+                    // Optional because CostCenterChartCode is nullable; accounts without a cost
+                    // center leave it null.
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.CostCenterChart", "CostCenterChartNavigation")
+                        .WithMany("AccountsChartNavigation")
+                        .HasForeignKey("CostCenterChartCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.CostCenterStatus", "CostCenterStatusNavigation")
+                        .WithMany("AccountsChartNavigation")
+                        .HasForeignKey("CostCenterStatusCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.FollowList", "FollowListNavigation")
+                        .WithMany("AccountsChartNavigation")
+                        .HasForeignKey("FollowListCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    // No IsRequired, so this is optional and matches the nullable ParentId. No
+                    // delete behavior is set here, so EF's default for an optional relationship
+                    // applies instead of Restrict.
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.AccountsChart", "ParentNavigation")
+                        .WithMany("AccountsChartNavigation")
+                        .HasForeignKey("ParentId");
+
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("AccountsChartCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("AccountsChartCode");
+
+                            b1.ToTable("AccountsChart");
+
+                            b1.WithOwner()
+                                .HasForeignKey("AccountsChartCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.CostCenterChart", b =>
+                {
+                    // WithOne with the key on the child makes this one-to-one, which is why the
+                    // ParentId index above is unique. The account chart's parent link, by
+                    // contrast, is one-to-many.
+                    b.HasOne("DAL.ERP.Entities.GenerlLedger.CostCenterChart", "ParentNavigation")
+                        .WithOne()
+                        .HasForeignKey("DAL.ERP.Entities.GenerlLedger.CostCenterChart", "ParentId");
+
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("CostCenterChartCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("CostCenterChartCode");
+
+                            b1.ToTable("CostCenterChart");
+
+                            b1.WithOwner()
+                                .HasForeignKey("CostCenterChartCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.CostCenterStatus", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("CostCenterStatusCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("CostCenterStatusCode");
+
+                            b1.ToTable("CostCenterStatus");
+
+                            b1.WithOwner()
+                                .HasForeignKey("CostCenterStatusCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.GenerlLedger.FollowList", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("FollowListCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("FollowListCode");
+
+                            b1.ToTable("FollowList");
+
+                            b1.WithOwner()
+                                .HasForeignKey("FollowListCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCard", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCategory", "ItemCategory")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("ItemCategoryCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemGroup", "ItemGroup")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("ItemGroupCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemType", "ItemType")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("ItemTypeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.NatureItem", "NatureItem")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("NatureItemCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemCardCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemCardCode");
+
+                            b1.ToTable("ItemCard");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemCardCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardAlternative", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("ItemCardAlternative")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardUnit", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("ItemCardUnit")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("ItemCardUnit")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCardUnitBarCode", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("ItemCardUnitBarCode")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("ItemCardUnitBarCode")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemCategory", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemCategoryCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemCategoryCode");
+
+                            b1.ToTable("ItemCategory");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemCategoryCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemGroup", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemGroupCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemGroupCode");
+
+                            b1.ToTable("ItemGroup");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemGroupCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemType", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemTypeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemTypeCode");
+
+                            b1.ToTable("ItemType");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemTypeCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.ItemUnit", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemUnitCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemUnitCode");
+
+                            b1.ToTable("ItemUnit");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemUnitCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesOrder", b =>
+                {
+                    // A supplier with orders cannot be deleted; the orders must go first.
+                    b.HasOne("DAL.ERP.Entities.Supplier", "Supplier")
+                        .WithMany("PurchasesOrders")
+                        .HasForeignKey("SupplierCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("PurchasesOrderCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("PurchasesOrderCode");
+
+                            b1.ToTable("PurchasesOrders");
+
+                            b1.WithOwner()
+                                .HasForeignKey("PurchasesOrderCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesOrderDetail", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("PurchasesOrderDetails")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("PurchasesOrderDetails")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.Purchases.PurchasesOrder", "PurchasesOrder")
+                        .WithMany("PurchasesOrderDetails")
+                        .HasForeignKey("PurchasesOrderCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesQuotation", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.Supplier", "Supplier")
+                        .WithMany("PurchasesQuotations")
+                        .HasForeignKey("SupplierCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("PurchasesQuotationCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("PurchasesQuotationCode");
+
+                            b1.ToTable("PurchasesQuotations");
+
+                            b1.WithOwner()
+                                .HasForeignKey("PurchasesQuotationCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Purchases.PurchasesQuotationDetail", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("PurchasesQuotationDetails")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("PurchasesQuotationDetails")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.Purchases.PurchasesQuotation", "PurchasesQuotation")
+                        .WithMany("PurchasesQuotationDetails")
+                        .HasForeignKey("PurchasesQuotationCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            // Stocktaking lines use ItemCode and UnitCode as their foreign keys to the item and
+            // unit, under different names than elsewhere.
+            modelBuilder.Entity("DAL.ERP.Entities.StocktakingDetail", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "Item")
+                        .WithMany("StocktakingDetails")
+                        .HasForeignKey("ItemCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.StocktakingMaster", "StocktakingMaster")
+                        .WithMany("StocktakingDetails")
+                        .HasForeignKey("StocktakingMasterCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "Unit")
+                        .WithMany("StocktakingDetails")
+                        .HasForeignKey("UnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StocktakingMaster", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.Store", "Store")
+                        .WithMany("StocktakingMasters")
+                        .HasForeignKey("StoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    // This entity owns Creation rather than CreateModify. It carries only creator
+                    // and creation date columns, with no modification fields.
+                    b.OwnsOne("DAL.ERP.Entities.Creation", "Audit", b1 =>
+                        {
+                            b1.Property<int>("StocktakingMasterCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.HasKey("StocktakingMasterCode");
+
+                            b1.ToTable("StocktakingMaster");
+
+                            b1.WithOwner()
+                                .HasForeignKey("StocktakingMasterCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Store", b =>
+                {
+                    // Optional branch link. A branch with stores cannot be deleted until the
+                    // stores are moved or cleared.
+                    b.HasOne("DAL.ERP.Entities.FinancialBranch", "FinancialBranch")
+                        .WithMany("Stores")
+                        .HasForeignKey("FinancialBranchCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("StoreCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("StoreCode");
+
+                            b1.ToTable("Store");
+
+                            b1.WithOwner()
+                                .HasForeignKey("StoreCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StoreItemWeightedAverageCost", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "ItemCard")
+                        .WithMany("StoreItemWeightedAverageCosts")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.Store", "Store")
+                        .WithMany("StoreItemWeightedAverageCosts")
+                        .HasForeignKey("StoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            // Each transaction line must reference an existing item, store, master and unit. All
+            // four links are Restrict.
+            modelBuilder.Entity("DAL.ERP.Entities.StoreTransactionDetail", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.ItemCard", "Item")
+                        .WithMany("StoreTransactionDetails")
+                        .HasForeignKey("ItemCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.Store", "Store")
+                        .WithMany("StoreTransactionDetails")
+                        .HasForeignKey("StoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.StoreTransactionMaster", "StoreTransactionMaster")
+                        .WithMany("StoreTransactionDetails")
+                        .HasForeignKey("StoreTransactionMasterCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.ItemUnit", "Unit")
+                        .WithMany("StoreTransactionDetails")
+                        .HasForeignKey("UnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StoreTransactionMaster", b =>
+                {
+                    // All of these links on the store transaction are optional and Restrict. A
+                    // referenced order, stocktaking or supplier cannot be deleted while a
+                    // transaction still points to it.
+                    b.HasOne("DAL.ERP.Entities.Purchases.PurchasesOrder", "PurchasesOrder")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("PurchasesOrderCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("DAL.ERP.Entities.StocktakingMaster", "StocktakingMaster")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("StocktakingMasterCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("DAL.ERP.Entities.Supplier", "Supplier")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("SupplierCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    // Required: every store transaction belongs to exactly one store and one
+                    // transaction type.
+                    b.HasOne("DAL.ERP.Entities.Store", "TransactionStore")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("TransactionStoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.ERP.Entities.TransactionType", "TransactionType")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("TransactionTypeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("StoreTransactionMasterCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("StoreTransactionMasterCode");
+
+                            b1.ToTable("StoreTransactionMaster");
+
+                            b1.WithOwner()
+                                .HasForeignKey("StoreTransactionMasterCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.StoreUserPrivilege", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.Store", "Store")
+                        .WithMany("StoreUserPrivileges")
+                        .HasForeignKey("StoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    // The same creation-only audit shape as on the stocktaking master.
+                    b.OwnsOne("DAL.ERP.Entities.Creation", "Audit", b1 =>
+                        {
+                            b1.Property<int>("StoreUserPrivilegeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.HasKey("StoreUserPrivilegeCode");
+
+                            b1.ToTable("StoreUserPrivilege");
+
+                            b1.WithOwner()
+                                .HasForeignKey("StoreUserPrivilegeCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.Supplier", b =>
+                {
+                    // Every supplier needs a group, and a group with suppliers cannot be deleted.
+                    b.HasOne("DAL.ERP.Entities.SupplierGroup", "SupplierGroup")
+                        .WithMany("Supplier")
+                        .HasForeignKey("SupplierGroupCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("SupplierCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("SupplierCode");
+
+                            b1.ToTable("Supplier");
+
+                            b1.WithOwner()
+                                .HasForeignKey("SupplierCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SupplierContactData", b =>
+                {
+                    b.HasOne("DAL.ERP.Entities.Supplier", "Supplier")
+                        .WithMany("SupplierContactData")
+                        .HasForeignKey("SupplierCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SupplierGroup", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("SupplierGroupCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("SupplierGroupCode");
+
+                            b1.ToTable("SupplierGroup");
+
+                            b1.WithOwner()
+                                .HasForeignKey("SupplierGroupCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.SyncJournal", b =>
+                {
+                    // Restrict: a store transaction with journal lines referencing it cannot be
+                    // deleted until those lines are removed or unlinked.
+                    b.HasOne("DAL.ERP.Entities.StoreTransactionMaster", "StoreTransactionMaster")
+                        .WithMany("SyncJournals")
+                        .HasForeignKey("StoreTransactionMasterCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.TransactionType", b =>
+                {
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("TransactionTypeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("TransactionTypeCode");
+
+                            b1.ToTable("TransactionType");
+
+                            b1.WithOwner()
+                                .HasForeignKey("TransactionTypeCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.ERP.Entities.TransactionTypeUserPrivilege", b =>
+                {
+                    // Privileges are tied to a transaction type. The type cannot be deleted while
+                    // privileges for it remain.
+                    b.HasOne("DAL.ERP.Entities.TransactionType", "TransactionType")
+                        .WithMany("TransactionTypeUserPrivileges")
+                        .HasForeignKey("TransactionTypeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("DAL.ERP.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("TransactionTypeUserPrivilegeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("TransactionTypeUserPrivilegeCode");
+
+                            b1.ToTable("TransactionTypeUserPrivilege");
+
+                            b1.WithOwner()
+                                .HasForeignKey("TransactionTypeUserPrivilegeCode");
+                        });
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

@@ -1,0 +1,13 @@
+#nullable disable
+
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.ERP.Migrations
+{
+    /// <inheritdoc />
+    public partial class updateSerialNotUnique : Migration
+    {
+    }
+}

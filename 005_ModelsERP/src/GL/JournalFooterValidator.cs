@@ -1,0 +1,70 @@
+using FluentValidation;
+using Models.ERP.Resource;
+using SharedKernel.ERP;
+using System;
+
+namespace Models.ERP.GL
+{
+    /// <summary>
+    /// Rules are checked for each line alone; the header validator handles balancing across lines.
+    /// </summary>
+    public class JournalFooterValidator : AbstractValidator<JournalFooterDto>
+    {
+        #region constructor
+        public JournalFooterValidator()
+        {
+            /*
+                * Field : Debit 
+                * Type : DECIMAL(18,3) 
+                * Nullable : true 
+            */
+            RuleFor(x => x.Debit)
+                .NotNull().NotEmpty()
+                .When(x => x.Credit.HasValue == true)
+                .WithMessage(GLCommonRes.JournalFooterSameAccountsChartDebitCredit);
+            /*
+                * Field : Credit 
+                * Type : DECIMAL(18,3) 
+                * Nullable : true 
+            */
+            RuleFor(x => x.Credit)
+                .NotNull().NotEmpty()
+                .When(x => x.Debit.HasValue == true)
+                .WithMessage(GLCommonRes.JournalFooterSameAccountsChartDebitCredit);
+            /*
+                * Field : EqDebit 
+                * Type : DECIMAL(18,3) 
+                * Nullable : true 
+            */
+            RuleFor(x => x.EqDebit)
+               .NotNull().NotEmpty()
+               .When(x => x.EqCredit.HasValue == true)
+               .WithMessage(GLCommonRes.JournalFooterSameAccountsChartDebitCredit);
+            /*
+                * Field : EqCredit 
+                * Type : DECIMAL(18,3) 
+                * Nullable : true 
+            */
+            RuleFor(x => x.EqCredit)
+                .NotNull().NotEmpty()
+                .When(x => x.EqDebit.HasValue == true)
+                .WithMessage(GLCommonRes.JournalFooterSameAccountsChartDebitCredit);
+            /*
+                * Field : CurrencyCode 
+                * Type : TINYINT 
+                * Nullable : false 
+            */
+            RuleFor(x => x.CurrencyCode).NotNull().NotEmpty()
+                  .GreaterThanOrEqualTo((byte)0).WithMessage(GLCommonRes.JournalFooterCurrencyRequired);
+            /*
+                * Field : AccountsChartCode 
+                * Type : INT 
+                * Nullable : false 
+            */
+            RuleFor(x => x.AccountsChartCode).NotNull().NotEmpty()
+                   .NotEqual(0).WithMessage(GLCommonRes.JournalFooterAccountsChartRequired);
+
+        }
+        #endregion
+    }
+}
