@@ -17,6 +17,7 @@ using Microsoft.IdentityModel.Tokens;
 using Microsoft.OpenApi.Models;
 using SharedKernel.Global;
 using SharedKernel.Global.Middleware;
+using SqlServerStandIn;
 using System;
 using System.Linq;
 
@@ -38,6 +39,7 @@ namespace API.ERP
 
         public void ConfigureServices(IServiceCollection services)
         {
+            SqliteStandIn.Enabled = Configuration.GetValue<string>("ConnectionData:Provider") == "Sqlite";
             DAL.ERP.ApplicationContext.ConnectionManager.dbServer = Configuration.GetValue<string>("ConnectionData:ServerName");
             DAL.ERP.ApplicationContext.ConnectionManager.dbName = Configuration.GetValue<string>("ConnectionData:Database");
             DAL.ERP.ApplicationContext.ConnectionManager.logDbName = Configuration.GetValue<string>("ConnectionData:DatabaseLog");
@@ -46,13 +48,13 @@ namespace API.ERP
             services.AddMvc(opt => { }).SetCompatibilityVersion(CompatibilityVersion.Version_3_0).AddViewLocalization(LanguageViewLocationExpanderFormat.Suffix)
                 .AddFluentValidation(fv =>
                 {
-                    fv.RunDefaultMvcValidationAfterFluentValidationExecutes = false;
+                    fv.DisableDataAnnotationsValidation = true;
                     fv.ImplicitlyValidateChildProperties = true;
                 });
 
             services.AddDbContext<DAL.ERP.ApplicationContext.InventoryContext>((options) =>
                 options.UseLazyLoadingProxies()
-                .UseSqlServer(ConnectionStringData.GetConnectionString(null, ServerName, Database), x => x.MigrationsAssembly("Migrations.ERP")
+                .UseDatabase(ConnectionStringData.GetConnectionString(null, ServerName, Database), x => x.MigrationsAssembly("Migrations.ERP")
                 .UseCompatibilityLevel(110)), ServiceLifetime.Transient, ServiceLifetime.Scoped);
 
 
@@ -70,7 +72,7 @@ namespace API.ERP
                 token.TokenValidationParameters = new TokenValidationParameters()
                 {
                     ValidateIssuerSigningKey = true,
-                    IssuerSigningKey = new SymmetricSecurityKey(DALTATO.ApiCoreBase.DataConstants.TokenKeyBytes),
+                    IssuerSigningKey = new SymmetricSecurityKey(SST.ApiCoreBase.DataConstants.TokenKeyBytes),
                     ValidateIssuer = true,
                     ValidIssuer = Configuration.GetValue<string>("Apis:AuthenticationApi"),
                     ValidateAudience = true,
@@ -83,7 +85,8 @@ namespace API.ERP
 
             services.AddHangfire(x =>
                         {
-                            x.UseSqlServerStorage(DAL.ERP.ApplicationContext.ConnectionManager.BranchConnectionString);
+                            if (SqliteStandIn.Enabled) x.UseInMemoryStorage();
+                            else x.UseSqlServerStorage(DAL.ERP.ApplicationContext.ConnectionManager.BranchConnectionString);
                             x.UseSerializerSettings(new Newtonsoft.Json.JsonSerializerSettings
                             {
                                 ReferenceLoopHandling = Newtonsoft.Json.ReferenceLoopHandling.Ignore
@@ -101,7 +104,58 @@ namespace API.ERP
             services.AddAutoMapper(c => c.AddProfile<AutoMapping>(), typeof(Startup));
 
             services.AddScoped(typeof(DAL.ERP.IUnitOfWork), typeof(DAL.ERP.UnitOfWork));
-            services.AddScoped(typeof(DALTATO.Integration.IIntegrationManagerForCore), typeof(DALTATO.Integration.IntegrationManagerForCore));
+            services.AddScoped(typeof(SST.Integration.IIntegrationManagerForCore), typeof(SST.Integration.IntegrationManagerForCore));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.Common.ICommonAppService), typeof(BLL.ERP.AppServices.Common.CommonAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.Common.ICustomerAppService), typeof(BLL.ERP.AppServices.Common.CustomerAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.Common.ICustomerGroupAppService), typeof(BLL.ERP.AppServices.Common.CustomerGroupAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.Common.IDashboardAppService), typeof(BLL.ERP.AppServices.Common.DashboardAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.Common.IPersonGroupAppService), typeof(BLL.ERP.AppServices.Common.SupplierGroupAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.Common.ISupplierAppService), typeof(BLL.ERP.AppServices.Common.SupplierAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.eInvoice.IEInvoiceService), typeof(BLL.ERP.AppServices.eInvoice.EInvoiceService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.IAccountsChartLevelService), typeof(BLL.ERP.AppServices.GL.AccountsChartLevelService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.IAccountsChartService), typeof(BLL.ERP.AppServices.GL.AccountsChartService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.IBankService), typeof(BLL.ERP.AppServices.GL.BankService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.ICashTransactionInvoiceReturnService), typeof(BLL.ERP.AppServices.GL.CashTransactionInvoiceReturnService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.ICostCenterChartLevelService), typeof(BLL.ERP.AppServices.GL.CostCenterChartLevelService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.ICostCenterChartService), typeof(BLL.ERP.AppServices.GL.CostCenterChartService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.IExpenseDueService), typeof(BLL.ERP.AppServices.GL.ExpenseDueService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.IExpensesCategoryService), typeof(BLL.ERP.AppServices.GL.ExpensesCategoryService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.IFinancialYearService), typeof(BLL.ERP.AppServices.GL.FinancialYearService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.IGeneralPreparationService), typeof(BLL.ERP.AppServices.GL.GeneralPreparationService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.IOpeningBalanceService), typeof(BLL.ERP.AppServices.GL.OpeningBalanceService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.ISafeService), typeof(BLL.ERP.AppServices.GL.SafeService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.ITaxesTypeService), typeof(BLL.ERP.AppServices.GL.TaxesTypeService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.IVoucherPaymentService), typeof(BLL.ERP.AppServices.GL.VoucherPaymentService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.IVoucherReceiptService), typeof(BLL.ERP.AppServices.GL.VoucherReceiptService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.GL.IVoucherTransferService), typeof(BLL.ERP.AppServices.GL.VoucherTransferService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.IBillMaterialAppService), typeof(BLL.ERP.AppServices.INV.BillMaterialAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.IFinancialBranchAppService), typeof(BLL.ERP.AppServices.INV.FinancialBranchAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.IItemCardAppService), typeof(BLL.ERP.AppServices.INV.ItemCardAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.IItemCategoryAppService), typeof(BLL.ERP.AppServices.INV.ItemCategoryAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.IItemGroupAppService), typeof(BLL.ERP.AppServices.INV.ItemGroupAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.IItemTypeAppService), typeof(BLL.ERP.AppServices.INV.ItemTypeAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.IItemUnitAppService), typeof(BLL.ERP.AppServices.INV.ItemUnitAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.IStocktakingAppService), typeof(BLL.ERP.AppServices.INV.StocktakingAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.IStoreAppService), typeof(BLL.ERP.AppServices.INV.StoreAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.IStoreTransactionAppService), typeof(BLL.ERP.AppServices.INV.StoreTransactionAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.IStoreUserPrivilegeAppService), typeof(BLL.ERP.AppServices.INV.StoreUserPrivilegeAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.ITransactionTypeAppService), typeof(BLL.ERP.AppServices.INV.TransactionTypeAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.INV.ITransactionTypeUserPrivilegeAppService), typeof(BLL.ERP.AppServices.INV.TransactionTypeUserPrivilegeAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.PUR.IEInvoiceSettingService), typeof(BLL.ERP.AppServices.PUR.EInvoiceSettingService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.PUR.IPaymentTermService), typeof(BLL.ERP.AppServices.PUR.PaymentTermService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.PUR.IPurchasesCostService), typeof(BLL.ERP.AppServices.PUR.PurchasesCostService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.PUR.IPurchasesInvoiceAppService), typeof(BLL.ERP.AppServices.PUR.PurchasesInvoiceAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.PUR.IPurchasesInvoiceReturnAppService), typeof(BLL.ERP.AppServices.PUR.PurchasesInvoiceReturnAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.PUR.IPurchasesOrderAppService), typeof(BLL.ERP.AppServices.PUR.PurchasesOrderAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.PUR.IPurchasesQuotationAppService), typeof(BLL.ERP.AppServices.PUR.PurchasesQuotationAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.PUR.IPurchasesSettingService), typeof(BLL.ERP.AppServices.PUR.PurchasesSettingService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.SAL.IDiscountTypeAppService), typeof(BLL.ERP.AppServices.SAL.DiscountTypeAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.SAL.IPriceListAppService), typeof(BLL.ERP.AppServices.SAL.PriceListAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.SAL.ISalesInvoiceAppService), typeof(BLL.ERP.AppServices.SAL.SalesInvoiceAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.SAL.ISalesInvoiceReturnAppService), typeof(BLL.ERP.AppServices.SAL.SalesInvoiceReturnAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.SAL.ISalesOrderAppService), typeof(BLL.ERP.AppServices.SAL.SalesOrderAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.SAL.ISalesQuotationAppService), typeof(BLL.ERP.AppServices.SAL.SalesQuotationAppService));
+            services.AddScoped(typeof(BLL.ERP._IAppServices.SAL.ISalesSettingService), typeof(BLL.ERP.AppServices.SAL.SalesSettingService));
 
             // Inject an implementation of ISwaggerProvider with defaulted settings applied
             services.AddSwaggerGen(c =>

@@ -1,7 +1,7 @@
 using AutoMapper;
 using DAL.ERP.Entities.INV;
 using Models.ERP.INV;
-using DALTATO.ExtensionMethods.DateTimeEx;
+using SST.ExtensionMethods.DateTimeEx;
 
 namespace BLL.ERP;
 
@@ -82,15 +82,15 @@ public class AutoMapping : Profile
         // A paged result maps only because the element map for PersonGroup and PersonGroupDto is
         // declared. Any new PagingResult pair needs its element pair mapped too, or mapping fails
         // at runtime.
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PersonGroup>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.Common.PersonGroupDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PersonGroup>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.Common.PersonGroupDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.Person, Models.ERP.Common.PersonDto>();
         // PersonGroup is not taken from the DTO, so a mapped Person carries only the group key and
         // never a group object built from screen data.
         CreateMap<Models.ERP.Common.PersonDto, DAL.ERP.Entities.Person>().ForMember(p => p.PersonGroup, options => options.Ignore());
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.Person>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.Common.PersonDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.Person>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.Common.PersonDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.PersonContactData, Models.ERP.Common.PersonContactDataDto>();
         CreateMap<Models.ERP.Common.PersonContactDataDto, DAL.ERP.Entities.PersonContactData>();
@@ -98,15 +98,15 @@ public class AutoMapping : Profile
 
         CreateMap<Models.ERP.INV.ItemCategoryDto, DAL.ERP.Entities.INV.ItemCategory>();
         CreateMap<DAL.ERP.Entities.INV.ItemCategory, Models.ERP.INV.ItemCategoryDto>();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.ItemCategory>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.ItemCategoryDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.ItemCategory>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.ItemCategoryDto>>().ReverseMap();
         CreateMap<DAL.ERP.Entities.INV.ItemCategory, Models.ERP.INV.ItemCategoryListDto>().ReverseMap();
 
 
         CreateMap<DAL.ERP.Entities.INV.ItemUnit, Models.ERP.INV.ItemUnitDto>();
         CreateMap<Models.ERP.INV.ItemUnitDto, DAL.ERP.Entities.INV.ItemUnit>();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.ItemUnit>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.ItemUnitDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.ItemUnit>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.ItemUnitDto>>().ReverseMap();
         CreateMap<Models.ERP.INV.ItemUnitListDto, DAL.ERP.Entities.INV.ItemUnit>().ReverseMap();
 
 
@@ -126,8 +126,8 @@ public class AutoMapping : Profile
         CreateMap<DAL.ERP.Entities.INV.ItemCard, Models.ERP.INV.ItemCardListDto>().ReverseMap();
         // The paged map uses ItemCardDto, not the list DTO, so its elements use the map declared
         // just below.
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.ItemCard>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.ItemCardDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.ItemCard>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.ItemCardDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.INV.ItemCard, Models.ERP.INV.ItemCardDto>();
         CreateMap<Models.ERP.INV.ItemCardDto, DAL.ERP.Entities.INV.ItemCard>();
@@ -153,8 +153,8 @@ public class AutoMapping : Profile
                                                                                         .ForMember(p => p.ItemCard, options => options.Ignore())
                                                                                         .ForMember(p => p.ItemUnit, options => options.Ignore());
 
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.BillMaterial>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.BillMaterialDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.BillMaterial>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.BillMaterialDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.INV.BillMaterialItemContent, Models.ERP.INV.BillMaterialItemContentDto>();
         // ItemCard and ItemUnit are left unset, so the content row refers to them only by key.
@@ -174,8 +174,8 @@ public class AutoMapping : Profile
                                                                                                 .ForMember(p => p.IsSelected, options => options.Ignore())
                                                                                                 .ForMember(p => p.CanEdit, options => options.Ignore());
         CreateMap<Models.ERP.INV.TransactionTypeDto, DAL.ERP.Entities.INV.TransactionType>();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.TransactionType>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.TransactionTypeDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.TransactionType>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.TransactionTypeDto>>().ReverseMap();
 
         // IsSelected is screen-only and stays at its default when loaded from the entity.
         CreateMap<DAL.ERP.Entities.INV.TransactionTypeUserPrivilege, Models.ERP.INV.TransactionTypeUserPrivilegeDto>()
@@ -190,8 +190,8 @@ public class AutoMapping : Profile
         CreateMap<DAL.ERP.Entities.INV.StoreTransactionMaster, Models.ERP.INV.StoreTransactionMasterDto>()
                                                                                         .ForMember(p => p.TransactionToStoreCode, options => options.Ignore());
         CreateMap<Models.ERP.INV.StoreTransactionMasterDto, DAL.ERP.Entities.INV.StoreTransactionMaster>();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.StoreTransactionMaster>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.StoreTransactionMasterDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.StoreTransactionMaster>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.StoreTransactionMasterDto>>().ReverseMap();
 
 
         CreateMap<DAL.ERP.Entities.INV.StoreTransactionDetail, Models.ERP.INV.StoreTransactionDetailDto>();
@@ -207,8 +207,8 @@ public class AutoMapping : Profile
         // data leaves the linked transactions untouched.
         CreateMap<Models.ERP.INV.StocktakingMasterDto, DAL.ERP.Entities.INV.StocktakingMaster>()
                                                                             .ForMember(p => p.StoreTransactionMasters, options => options.Ignore());
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.StocktakingMaster>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.StocktakingMasterDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.StocktakingMaster>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.StocktakingMasterDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.INV.StocktakingDetail, Models.ERP.INV.StocktakingDetailDto>();
         CreateMap<Models.ERP.INV.StocktakingDetailDto, DAL.ERP.Entities.INV.StocktakingDetail>();
@@ -216,8 +216,8 @@ public class AutoMapping : Profile
 
         CreateMap<DAL.ERP.Entities.INV.FinancialBranch, Models.ERP.INV.FinancialBranchDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.INV.FinancialBranch, Models.ERP.INV.FinancialBranchListDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.FinancialBranch>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.FinancialBranchDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.INV.FinancialBranch>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.INV.FinancialBranchDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.PUR.EInvoiceSetting, Models.ERP.PUR.EInvoiceSettingDto>().ReverseMap();
 
@@ -227,37 +227,37 @@ public class AutoMapping : Profile
         CreateMap<DAL.ERP.Entities.PUR.PaymentTerm, Models.ERP.PUR.PaymentTermListDto>().ReverseMap();
         // The same entity has two paged shapes. The caller picks the shape by naming the
         // destination type.
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PaymentTerm>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PaymentTermListDto>>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PaymentTerm>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PaymentTermDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PaymentTerm>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PaymentTermListDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PaymentTerm>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PaymentTermDto>>().ReverseMap();
         // An explicit list map. The element map for PaymentTerm and PaymentTermListDto above is
         // what lets it map each entry.
         CreateMap<List<DAL.ERP.Entities.PUR.PaymentTerm>, List<Models.ERP.PUR.PaymentTermListDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.PUR.PurchasesCost, Models.ERP.PUR.PurchasesCostDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.PUR.PurchasesCost, Models.ERP.PUR.PurchasesCostListDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesCost>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesCostListDto>>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesCost>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesCostDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesCost>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesCostListDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesCost>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesCostDto>>().ReverseMap();
         CreateMap<List<DAL.ERP.Entities.PUR.PurchasesCost>, List<Models.ERP.PUR.PurchasesCostListDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.PUR.PurchasesQuotationCompareType, Models.ERP.PUR.PurchasesQuotationCompareTypeDto>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.PUR.PurchasesQuotation, Models.ERP.PUR.PurchasesQuotationDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.PUR.PurchasesQuotationDetail, Models.ERP.PUR.PurchasesQuotationDetailDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesQuotation>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesQuotationDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesQuotation>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesQuotationDto>>().ReverseMap();
 
 
         CreateMap<DAL.ERP.Entities.PUR.PurchasesOrder, Models.ERP.PUR.PurchasesOrderDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.PUR.PurchasesOrder, Models.ERP.PUR.PurchasesOrderGridDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.PUR.PurchasesOrderDetail, Models.ERP.PUR.PurchasesOrderDetailDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesOrder>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesOrderDto>>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesOrder>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesOrderGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesOrder>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesOrderDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesOrder>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesOrderGridDto>>().ReverseMap();
 
         // Maps between two DTOs, so an order detail can be filled from a chosen quotation
         // comparison row and back, without going through an entity.
@@ -271,10 +271,10 @@ public class AutoMapping : Profile
         CreateMap<DAL.ERP.Entities.PUR.PurchasesInvoice, Models.ERP.PUR.PurchasesInvoiceDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.PUR.PurchasesInvoice, Models.ERP.PUR.PurchasesInvoiceGridDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.PUR.PurchasesInvoiceDetail, Models.ERP.PUR.PurchasesInvoiceDetailDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesInvoice>,
-            DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesInvoiceDto>>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesInvoice>,
-            DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesInvoiceGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesInvoice>,
+            SST.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesInvoiceDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesInvoice>,
+            SST.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesInvoiceGridDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.PUR.PurchasesInvoicePurchasesCost, Models.ERP.PUR.PurchasesInvoicePurchasesCostDto>().ReverseMap();
 
@@ -284,10 +284,10 @@ public class AutoMapping : Profile
         CreateMap<DAL.ERP.Entities.PUR.PurchasesInvoiceReturn, Models.ERP.PUR.PurchasesInvoiceReturnDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.PUR.PurchasesInvoiceReturn, Models.ERP.PUR.PurchasesInvoiceReturnGridDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.PUR.PurchasesInvoiceReturnDetail, Models.ERP.PUR.PurchasesInvoiceReturnDetailDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesInvoiceReturn>,
-            DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesInvoiceReturnDto>>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesInvoiceReturn>,
-            DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesInvoiceReturnGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesInvoiceReturn>,
+            SST.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesInvoiceReturnDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.PUR.PurchasesInvoiceReturn>,
+            SST.ExtensionMethods.Paging.PagingResult<Models.ERP.PUR.PurchasesInvoiceReturnGridDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.PUR.PurchasesInvoiceReturnJournalHeader, Models.ERP.PUR.PurchasesInvoiceReturnJournalHeaderDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.PUR.PurchasesInvoiceReturnJournalHeader, Models.ERP.PUR.PurchasesInvoiceReturnJournalHeaderGridDto>().ReverseMap();
@@ -311,8 +311,8 @@ public class AutoMapping : Profile
 
         CreateMap<DAL.ERP.Entities.GL.JournalType, Models.ERP.GL.JournalTypeDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.JournalType, Models.ERP.GL.JournalTypeListDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.JournalType>,
-                   DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.JournalTypeDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.JournalType>,
+                   SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.JournalTypeDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.GL.TaxesType, Models.ERP.GL.TaxesTypeDto>().ReverseMap();
         // TaxRate is stored as a fraction and shown in the grid as a percentage, e.g. 0.14 becomes
@@ -321,13 +321,13 @@ public class AutoMapping : Profile
         CreateMap<DAL.ERP.Entities.GL.TaxesType, Models.ERP.GL.TaxesTypeGridDto>().ForMember(p => p.TaxRate,
                                             m => m.MapFrom(u => (float)u.TaxRate * (float)100));
         CreateMap<DAL.ERP.Entities.GL.TaxesType, Models.ERP.GL.TaxesTypeListDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.TaxesType>,
-                   DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.TaxesTypeGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.TaxesType>,
+                   SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.TaxesTypeGridDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.GL.Safe, Models.ERP.GL.SafeDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.Safe, Models.ERP.GL.SafeListDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.Safe>,
-                   DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.SafeDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.Safe>,
+                   SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.SafeDto>>().ReverseMap();
 
 
         CreateMap<DAL.ERP.Entities.GL.AccountChartTaxesType, Models.ERP.GL.AccountChartTaxesTypeDto>().ReverseMap();
@@ -336,8 +336,8 @@ public class AutoMapping : Profile
         CreateMap<DAL.ERP.Entities.GL.Bank, Models.ERP.GL.BankGridDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.BanksAccount, Models.ERP.GL.BanksAccountDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.BanksAccount, Models.ERP.GL.BanksAccountListDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.Bank>,
-                   DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.BankGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.Bank>,
+                   SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.BankGridDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.GL.GeneralPreparation, Models.ERP.GL.GeneralPreparationDto>().ReverseMap();
 
@@ -348,16 +348,16 @@ public class AutoMapping : Profile
         // fields must exist under the same names on both sides to be carried over.
         CreateMap<Models.ERP.GL.JournalHeaderDto, Models.ERP.GL.JournalHeaderDraftDto>().ReverseMap();
         CreateMap<Models.ERP.GL.JournalFooterDto, Models.ERP.GL.JournalFooterDraftDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.JournalHeader>,
-                   DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.JournalHeaderGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.JournalHeader>,
+                   SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.JournalHeaderGridDto>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.GL.CashTransactionType, Models.ERP.GL.CashTransactionTypeDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.CashTransReason, Models.ERP.GL.CashTransReasonDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.CashTransaction, Models.ERP.GL.CashTransactionDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.CashTransaction, Models.ERP.GL.CashTransactionGridDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.CashTransaction, Models.ERP.GL.CashTransactionListDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.CashTransaction>,
-                   DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.CashTransactionGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.CashTransaction>,
+                   SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.CashTransactionGridDto>>().ReverseMap();
 
 
         CreateMap<DAL.ERP.Entities.GL.CashTransactionJournalHeader, Models.ERP.GL.CashTransactionJournalHeaderDto>().ReverseMap();
@@ -365,15 +365,18 @@ public class AutoMapping : Profile
         CreateMap<DAL.ERP.Entities.GL.CashTransactionPerson, Models.ERP.GL.CashTransactionPersonDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.CashTransactionExpense, Models.ERP.GL.CashTransactionExpenseDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.CashTransactionInvoiceReturn, Models.ERP.GL.CashTransactionInvoiceReturnDto>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.CashTransactionInvoiceReturn>,
+                   SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.CashTransactionInvoiceReturnDto>>().ReverseMap();
 
 
         CreateMap<DAL.ERP.Entities.GL.ExpenseDue, Models.ERP.GL.ExpenseDueDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.ExpenseDue, Models.ERP.GL.ExpenseDueListDto>().ReverseMap();
+        CreateMap<DAL.ERP.Entities.GL.ExpenseDue, Models.ERP.GL.ExpenseDueGridDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.ExpenseDueJournalHeader, Models.ERP.GL.ExpenseDueJournalHeaderDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.ExpenseDue>,
-                   DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpenseDueDto>>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.ExpenseDue>,
-                   DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpenseDueGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.ExpenseDue>,
+                   SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpenseDueDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.ExpenseDue>,
+                   SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpenseDueGridDto>>().ReverseMap();
 
 
         CreateMap<DAL.ERP.Entities.GL.ExpenseDueDetail, Models.ERP.GL.ExpenseDueDetailDto>().ReverseMap();
@@ -390,14 +393,14 @@ public class AutoMapping : Profile
 
         // Paged results in the GL levels and financial years are declared DTO-first; ReverseMap
         // also provides the entity-to-DTO direction callers use.
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.FinancialYearDto>,
-                                    DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.FinancialYear>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.FinancialYearDto>,
+                                    SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.FinancialYear>>().ReverseMap();
 
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.FinancialYearGridDto>,
-                                    DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.FinancialYear>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.FinancialYearGridDto>,
+                                    SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.FinancialYear>>().ReverseMap();
 
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.FinancialYearsSuspendPeriodDto>,
-                                DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.FinancialYearsSuspendPeriod>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.FinancialYearsSuspendPeriodDto>,
+                                SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.FinancialYearsSuspendPeriod>>().ReverseMap();
         CreateMap<Models.ERP.GL.FinancialYearsSuspendPeriodDto, DAL.ERP.Entities.GL.FinancialYearsSuspendPeriod>().ReverseMap();
         CreateMap<List<Models.ERP.GL.FinancialYearsSuspendPeriodDto>, List<DAL.ERP.Entities.GL.FinancialYearsSuspendPeriod>>().ReverseMap();
 
@@ -408,24 +411,24 @@ public class AutoMapping : Profile
         CreateMap<Models.ERP.GL.AccountsChartLevelGridDto, DAL.ERP.Entities.GL.AccountsChartLevel>().ReverseMap();
         CreateMap<List<Models.ERP.GL.AccountsChartLevelDto>, List<DAL.ERP.Entities.GL.AccountsChartLevel>>().ReverseMap();
 
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.AccountsChartLevelDto>,
-                                    DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.AccountsChartLevel>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.AccountsChartLevelDto>,
+                                    SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.AccountsChartLevel>>().ReverseMap();
 
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.AccountsChartLevelGridDto>,
-                                    DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.AccountsChartLevel>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.AccountsChartLevelGridDto>,
+                                    SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.AccountsChartLevel>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.GL.ExpensesCategory, Models.ERP.GL.ExpensesCategoryDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.ExpensesCategory, Models.ERP.GL.ExpensesCategoryListDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.ExpensesCategory>,
-                        DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpensesCategoryListDto>>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.ExpensesCategory>,
-                        DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpensesCategoryDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.ExpensesCategory>,
+                        SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpensesCategoryListDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.ExpensesCategory>,
+                        SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpensesCategoryDto>>().ReverseMap();
         CreateMap<List<DAL.ERP.Entities.GL.ExpensesCategory>, List<Models.ERP.GL.ExpensesCategoryListDto>>().ReverseMap();
 
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.Expense>,
-                        DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpenseListDto>>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.Expense>,
-                        DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpenseDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.Expense>,
+                        SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpenseListDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.Expense>,
+                        SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpenseDto>>().ReverseMap();
 
         CreateMap<List<DAL.ERP.Entities.GL.Expense>, List<Models.ERP.GL.ExpenseListDto>>().ReverseMap();
 
@@ -434,15 +437,16 @@ public class AutoMapping : Profile
         CreateMap<Models.ERP.GL.CostCenterChartLevelGridDto, DAL.ERP.Entities.GL.CostCenterChartLevel>().ReverseMap();
         CreateMap<List<Models.ERP.GL.CostCenterChartLevelDto>, List<DAL.ERP.Entities.GL.CostCenterChartLevel>>().ReverseMap();
 
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.CostCenterChartLevelDto>, DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.CostCenterChartLevel>>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.CostCenterChartLevelGridDto>,
-            DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.CostCenterChartLevel>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.CostCenterChartLevelDto>, SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.CostCenterChartLevel>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.CostCenterChartLevelGridDto>,
+            SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.CostCenterChartLevel>>().ReverseMap();
 
         CreateMap<DAL.ERP.Entities.GL.OpeningBalance, Models.ERP.GL.OpeningBalanceDto>().ReverseMap();
+        CreateMap<DAL.ERP.Entities.GL.OpeningBalance, Models.ERP.GL.OpeningBalanceGridDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.OpeningBalancesDetail, Models.ERP.GL.OpeningBalancesDetailDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.OpeningBalancesJournalHeader, Models.ERP.GL.OpeningBalancesJournalHeaderDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.OpeningBalance>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.OpeningBalanceDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.OpeningBalance>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.OpeningBalanceDto>>().ReverseMap();
 
 
         //SalesInvoice**Sales
@@ -453,34 +457,34 @@ public class AutoMapping : Profile
         // The map runs one way only, so grid rates are not turned back into fractions here.
         CreateMap<DAL.ERP.Entities.SAL.DiscountType, Models.ERP.SAL.DiscountTypeGridDto>()
                     .ForMember(p => p.Rate, m => m.MapFrom(u => u.Rate * 100));
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.DiscountType>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.DiscountTypeDto>>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.DiscountType>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.DiscountTypeGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.DiscountType>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.DiscountTypeDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.DiscountType>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.DiscountTypeGridDto>>().ReverseMap();
 
 
         CreateMap<DAL.ERP.Entities.SAL.PriceList, Models.ERP.SAL.PriceListDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.PriceList, Models.ERP.SAL.PriceListGridDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.PriceList, Models.ERP.SAL.PriceListListDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.PriceListDetail, Models.ERP.SAL.PriceListDetailDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.PriceList>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.PriceListGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.PriceList>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.PriceListGridDto>>().ReverseMap();
 
 
         CreateMap<DAL.ERP.Entities.SAL.SalesQuotation, Models.ERP.SAL.SalesQuotationDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.SalesQuotation, Models.ERP.SAL.SalesQuotationGridDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.SalesQuotation, Models.ERP.SAL.SalesQuotationListDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.SalesQuotationDetail, Models.ERP.SAL.SalesQuotationDetailDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.SalesQuotation>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.SalesQuotationGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.SalesQuotation>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.SalesQuotationGridDto>>().ReverseMap();
 
 
         CreateMap<DAL.ERP.Entities.SAL.SalesOrder, Models.ERP.SAL.SalesOrderDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.SalesOrder, Models.ERP.SAL.SalesOrderGridDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.SalesOrder, Models.ERP.SAL.SalesOrderListDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.SalesOrderDetail, Models.ERP.SAL.SalesOrderDetailDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.SalesOrder>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.SalesOrderGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.SalesOrder>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.SalesOrderGridDto>>().ReverseMap();
         // An order detail DTO maps to and from a sales quotation detail, so order lines can be
         // built from quotation lines with matching member names.
         CreateMap<Models.ERP.SAL.SalesOrderDetailDto, DAL.ERP.Entities.SAL.SalesQuotationDetail>().ReverseMap();
@@ -488,10 +492,10 @@ public class AutoMapping : Profile
         CreateMap<DAL.ERP.Entities.SAL.SalesInvoice, Models.ERP.SAL.SalesInvoiceDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.SalesInvoice, Models.ERP.SAL.SalesInvoiceGridDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.SalesInvoiceDetail, Models.ERP.SAL.SalesInvoiceDetailDto>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.SalesInvoice>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.SalesInvoiceDto>>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.SalesInvoice>,
-                    DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.SalesInvoiceGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.SalesInvoice>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.SalesInvoiceDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.SalesInvoice>,
+                    SST.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.SalesInvoiceGridDto>>().ReverseMap();
 
 
         CreateMap<DAL.ERP.Entities.SAL.SalesInvoiceJournalHeader, Models.ERP.SAL.SalesInvoiceJournalHeaderDto>().ReverseMap();
@@ -501,10 +505,10 @@ public class AutoMapping : Profile
         CreateMap<DAL.ERP.Entities.SAL.SalesInvoiceReturn, Models.ERP.SAL.SalesInvoiceReturnGridDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.SalesInvoiceReturnDetail, Models.ERP.SAL.SalesInvoiceReturnDetailDto>().ReverseMap();
 
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.SalesInvoiceReturn>,
-                        DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.SalesInvoiceReturnDto>>().ReverseMap();
-        CreateMap<DALTATO.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.SalesInvoiceReturn>,
-                       DALTATO.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.SalesInvoiceReturnGridDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.SalesInvoiceReturn>,
+                        SST.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.SalesInvoiceReturnDto>>().ReverseMap();
+        CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.SAL.SalesInvoiceReturn>,
+                       SST.ExtensionMethods.Paging.PagingResult<Models.ERP.SAL.SalesInvoiceReturnGridDto>>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.SalesInvoiceReturnJournalHeader, Models.ERP.SAL.SalesInvoiceReturnJournalHeaderDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.SAL.SalesInvoiceReturnJournalHeader, Models.ERP.SAL.SalesInvoiceReturnJournalHeaderGridDto>().ReverseMap();
 

@@ -9,7 +9,7 @@ namespace Migrations.ERP.Migrations
 {
     [DbContext(typeof(InventoryContext))]
     [Migration("20220726103129_AddCashTransactionJournalHeader")]
-    public class AddCashTransactionJournalHeader : Migration
+    public partial class AddCashTransactionJournalHeader : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {

@@ -3,7 +3,6 @@
 namespace Migrations.ERP.Migrations
 {
     using DAL.ERP.ApplicationContext;
-    using DAL.ERP.Shared;
     using Microsoft.EntityFrameworkCore;
     using Microsoft.EntityFrameworkCore.Infrastructure;
     using Microsoft.EntityFrameworkCore.Migrations;

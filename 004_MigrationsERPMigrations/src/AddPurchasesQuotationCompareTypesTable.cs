@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.ERP.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20250527053735_AddPurchasesQuotationCompareTypesTable")]
     public partial class AddPurchasesQuotationCompareTypesTable : Migration
     {
         /// <inheritdoc />

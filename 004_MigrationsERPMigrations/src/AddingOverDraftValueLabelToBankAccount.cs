@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.ERP.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20241027142045_AddingOverDraftValueLabelToBankAccount")]
     public partial class AddingOverDraftValueLabelToBankAccount : Migration
     {
         /// <inheritdoc />

@@ -7,8 +7,6 @@ using DAL.ERP.ApplicationContext;
 
 namespace Migrations.ERP.Migrations
 {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20241104075002_ModifyAccountsChartTableAddCategoryCode")]
     public partial class ModifyAccountsChartTableAddCategoryCode : Migration
     {
         /// <inheritdoc />

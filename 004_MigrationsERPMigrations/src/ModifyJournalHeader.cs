@@ -9,8 +9,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Migrations.ERP.Migrations
 {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20220724102410_ModifyJournalHeader")]
     public partial class ModifyJournalHeader : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

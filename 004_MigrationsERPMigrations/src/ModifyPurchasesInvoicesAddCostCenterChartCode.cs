@@ -20,5 +20,40 @@ namespace Migrations.ERP.Migrations
         public ModifyPurchasesInvoicesAddCostCenterChartCode()
         {
         }
+
+        /// <summary>
+        /// Gives every purchases invoice a cost center, defaulting to cost center 1, the supplier
+        /// cost center that the seed makes sure exists.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Cost center 1 must exist before existing invoices take the default 1 and the foreign
+            // key checks it.
+            migrationBuilder.Sql(InsertQuery.GetInsertQueryForPurchasesInvoicesAddCostCenterChartCode());
+
+            migrationBuilder.AddColumn<int>(
+                name: "CostCenterChartCode",
+                schema: "Inv",
+                table: "PurchasesInvoices",
+                type: "int",
+                nullable: false,
+                defaultValue: 1);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PurchasesInvoices_CostCenterChartCode",
+                schema: "Inv",
+                table: "PurchasesInvoices",
+                column: "CostCenterChartCode");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_PurchasesInvoices_CostCenterChart_CostCenterChartCode",
+                schema: "Inv",
+                table: "PurchasesInvoices",
+                column: "CostCenterChartCode",
+                principalSchema: "Acc",
+                principalTable: "CostCenterChart",
+                principalColumn: "CostCenterChartCode",
+                onDelete: ReferentialAction.Restrict);
+        }
     }
 }

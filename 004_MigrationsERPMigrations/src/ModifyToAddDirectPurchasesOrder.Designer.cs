@@ -1,7 +1,7 @@
 using System;
 using DAL.ERP.ApplicationContext;
 using DAL.ERP.Entities;
-using DAL.ERP.Entities.Purchases;
+using DAL.ERP.Entities.PUR;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;

@@ -3,17 +3,16 @@ using DAL.ERP.DbConfiguration.Common;
 using DAL.ERP.DbConfiguration.GL;
 using DAL.ERP.DbConfiguration.PUR;
 using DAL.ERP.DbConfiguration.SAL;
-using DAL.ERP.DbConfiguration.SYS;
 using DAL.ERP.Entities;
 using DAL.ERP.Entities.Common;
 using DAL.ERP.Entities.GL;
 using DAL.ERP.Entities.INV;
 using DAL.ERP.Entities.PUR;
 using DAL.ERP.Entities.SAL;
-using DAL.ERP.Entities.SYS;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Data.SqlClient;
 using SharedKernel.ERP.Shared;
+using SqlServerStandIn;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
@@ -159,7 +158,7 @@ namespace DAL.ERP.ApplicationContext
             // This always overrides the connection from the injected options, so every instance
             // talks to the branch database whatever the caller configured. It is read on each new
             // context, so changing the branch value affects only contexts created afterward.
-            optionsBuilder.UseSqlServer(ConnectionManager.BranchConnectionString);
+            optionsBuilder.UseDatabase(ConnectionManager.BranchConnectionString);
         }
 
         /// <summary>
@@ -183,7 +182,7 @@ namespace DAL.ERP.ApplicationContext
             {
                 Setting = new AppConfiguration();
                 OpsBuilder = new DbContextOptionsBuilder<InventoryContext>();
-                OpsBuilder.UseSqlServer(Setting.SqlConnectionString);
+                OpsBuilder.UseDatabase(Setting.SqlConnectionString);
                 DbOptions = OpsBuilder.Options;
             }
         }
@@ -339,7 +338,7 @@ namespace DAL.ERP.ApplicationContext
         /// columns as dynamic members. Values come back as provider types, with SQL NULL as DBNull
         /// rather than null.
         /// </summary>
-        public IEnumerable<object> GetDynamicResult(string commandText, params SqlParameter[] parameters)
+        public IEnumerable<dynamic> GetDynamicResult(string commandText, params SqlParameter[] parameters)
         {
             var conn = this.Database.GetDbConnection();
             // Opens the shared context connection only when it is closed. The connection is not

@@ -12,7 +12,7 @@ public class BillMaterialConfig : IEntityTypeConfiguration<BillMaterial>
     public void Configure(EntityTypeBuilder<BillMaterial> builder)
     {
         // Maps to the schema named Inv, with the table named after the class.
-        builder.ToTable($"{nameof(BillMaterial)}", nameof(Inv));
+        builder.ToTable($"{nameof(BillMaterial)}", "Inv");
         builder.HasKey(c => c.BillMaterialCode);
         builder.Property(c => c.SerialNo).IsRequired().HasMaxLength(SharedKernel.ERP.PropertiesLengthFields._100_);
         // A datetime column type set explicitly through the shared SQL type constant.

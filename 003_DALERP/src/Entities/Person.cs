@@ -75,5 +75,14 @@ namespace DAL.ERP.Entities
             Audit = new CreateModify();
 
         }
+
+        /// <summary>
+        /// Values of RowType.
+        /// </summary>
+        public enum RowTypes
+        {
+            Supplier = 1,
+            Customer = 2
+        }
     }
 }

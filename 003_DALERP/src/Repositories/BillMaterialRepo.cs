@@ -3,7 +3,7 @@ using DAL.ERP.Entities.INV;
 using DAL.ERP.IRepositories;
 using DAL.ERP.Model;
 using Microsoft.EntityFrameworkCore;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods.Paging;
 using System;
 using System.Collections.Generic;
 using System.Linq;

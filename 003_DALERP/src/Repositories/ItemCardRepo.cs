@@ -174,8 +174,63 @@ namespace DAL.ERP.Repositories
         {
             return _context.ItemCardUnit.Where(p => p.ItemCardCode == itemCardCode).ToList();
         }
+
+        public List<ItemUnit> GetItemUnitByCard(int itemCardCode)
+        {
+            return _context.ItemCardUnit.Where(p => p.ItemCardCode == itemCardCode).Select(p => p.ItemUnit).ToList();
+        }
+
+        public List<ItemCard> GetByIds(List<int> codesList)
+        {
+            return _context.ItemCard.Where(p => codesList.Contains(p.ItemCardCode)).ToList();
+        }
+
+        public IEnumerable<ItemCard> GetItemCardHaveBillMaterial()
+        {
+            return _context.ItemCard.Where(p => p.BillMaterial.Any()).ToList();
+        }
+
+        /// <summary>
+        /// Cards with stock left in the store. The balance counts approved lines plus pending
+        /// issues, in default units: a line in another unit is multiplied by that unit's factor.
+        /// Lines in a unit the card does not have are not counted.
+        /// </summary>
+        public IEnumerable<ItemCard> GetItemCardByStoreCode(int storeCode)
+        {
+            var itemCodes = from d in _context.StoreTransactionDetails
+                            join u in _context.ItemCardUnit on new { ItemCardCode = d.ItemCode, ItemUnitCode = d.UnitCode }
+                                                        equals new { u.ItemCardCode, u.ItemUnitCode }
+                            where d.StoreCode == storeCode && (d.TransactionStatus == 1 || (d.TransactionStatus == 0 && d.Indicator == -1))
+                            group new { d.Indicator, d.Quantity, Factor = u.IsDefault ? 1 : u.Factor } by d.ItemCode into g
+                            where g.Sum(x => x.Indicator * x.Quantity * x.Factor) > 0
+                            select g.Key;
+            return _context.ItemCard.Where(p => itemCodes.Contains(p.ItemCardCode)).ToList();
+        }
+
+        /// <summary>
+        /// True when any of the barcodes already belongs to a card; a given card code excludes
+        /// that card, so an edited card does not clash with its own barcodes.
+        /// </summary>
+        public bool CheckBarCodeExistInCard(List<string> barCodes, int? itemCardCode)
+        {
+            return _context.ItemCardUnitBarCode.Any(p => barCodes.Contains(p.BarCode)
+                   && (itemCardCode == null || p.ItemCardCode != itemCardCode));
+        }
         //Advanced Search
         public SST.ExtensionMethods.Paging.PagingResult<ItemCard> GetItemCard(SearchItemCardModel search)
+        {
+            return SearchItemCards(search).ToPagingResult(search.PagingRequest);
+        }
+
+        /// <summary>
+        /// The same search as GetItemCard, every match in one list instead of a page.
+        /// </summary>
+        public List<ItemCard> GetItemCardList(SearchItemCardModel search)
+        {
+            return SearchItemCards(search).ToList();
+        }
+
+        private IQueryable<ItemCard> SearchItemCards(SearchItemCardModel search)
         {
             var queryableEntities = _context.ItemCard.Include(p => p.NatureItem)
                                                      .Include(p => p.ItemCategory)
@@ -202,7 +257,7 @@ namespace DAL.ERP.Repositories
                 queryableEntities = ApplayQuickSearch(search, queryableEntities);
             }
 
-            return queryableEntities.ToPagingResult(search.PagingRequest);
+            return queryableEntities;
 
 
 

@@ -1,7 +1,7 @@
 using DAL.ERP.ApplicationContext;
 using DAL.ERP.Entities.INV;
 using DAL.ERP.IRepositories;
-using DALTATO.ExtensionMethods;
+using SST.ExtensionMethods;
 using System;
 using System.Collections.Generic;
 using System.Linq;

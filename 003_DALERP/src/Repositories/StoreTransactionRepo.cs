@@ -5,8 +5,8 @@ using DAL.ERP.Model;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
 using SharedKernel.Global;
-using DALTATO.ExtensionMethods;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods;
+using SST.ExtensionMethods.Paging;
 using System.Globalization;
 using System.Linq.Expressions;
 

@@ -3,8 +3,8 @@ using DAL.ERP.Entities.INV;
 using DAL.ERP.IRepositories;
 using SharedKernel.ERP.Dto.Inv;
 
-using DALTATO.ExtensionMethods;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods;
+using SST.ExtensionMethods.Paging;
 
 namespace DAL.ERP.Repositories
 {

@@ -3,8 +3,8 @@ using DAL.ERP.Entities.INV;
 using DAL.ERP.IRepositories;
 using SharedKernel.ERP.Dto.Inv;
 
-using DALTATO.ExtensionMethods;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods;
+using SST.ExtensionMethods.Paging;
 
 namespace DAL.ERP.Repositories
 {
@@ -47,6 +47,17 @@ namespace DAL.ERP.Repositories
         {
             return _context.TransactionTypeUserPrivileges
                 .WhereIf(userCode.HasValue, x => x.SecurityUserCode == userCode)
+                .ToList();
+        }
+
+        /// <summary>
+        /// The transaction types the user holds a privilege on.
+        /// </summary>
+        public IEnumerable<TransactionType> GetTransactionTypeByUser(int userCode)
+        {
+            return _context.TransactionTypeUserPrivileges
+                .Where(x => x.SecurityUserCode == userCode)
+                .Select(x => x.TransactionType)
                 .ToList();
         }
 

@@ -1,6 +1,7 @@
 using FluentValidation;
 using Models.ERP.Resource;
 using SharedKernel.Global.Dto;
+using System.ComponentModel.DataAnnotations;
 
 namespace Models.ERP.GL
 {

@@ -1,5 +1,6 @@
 using FluentValidation;
 using Models.ERP.Common;
+using Models.ERP.Project;
 using Models.ERP.Resource;
 using SharedKernel.ERP;
 using SharedKernel.Global.Dto;
@@ -70,15 +71,15 @@ namespace Models.ERP.INV
         {
             // The enum values are read once, when the validator is built. Each Must call then only
             // does a membership test against these lists.
-            IEnumerable<int> shownPriceTypeList = Enum.GetValues(typeof( ShownPriceType)).Cast<int>();
+            IEnumerable<int> shownPriceTypeList = Enum.GetValues(typeof( ShownStockRequsetPriceType)).Cast<int>();
             IEnumerable<int> indicatorTypeList = Enum.GetValues(typeof(IndicatorType)).Cast<int>();
             RuleFor(x => x.Name).NotNull().NotEmpty().WithMessage(INVCommonRes.NameRequired).Length(0, 250).WithMessage(INVCommonRes.NameExceededMaxLength);
             RuleFor(x => x.Arabic_Name).NotNull().NotEmpty().WithMessage(INVCommonRes.Arabic_NameRequired).Length(0, 250).WithMessage(INVCommonRes.Arabic_NameExceededMaxLength);
             // The byte is widened to int, so only exact numeric values defined in IndicatorType
             // pass. NotNull has no effect on a non-nullable byte.
             RuleFor(x => x.IndicatorType).NotNull().Must(x => indicatorTypeList.Contains(x)).WithMessage(INVCommonRes.TransactionTypeIndicatorTypeInvalid);
-            // ShownPrice must match a defined ShownPriceType value. A default of 0 passes only if
-            // the enum defines 0.
+            // ShownPrice must match a defined ShownStockRequsetPriceType value. A default of 0
+            // passes only if the enum defines 0.
             RuleFor(x => x.ShownPrice).NotNull().Must(x => shownPriceTypeList.Contains(x)).WithMessage(INVCommonRes.MsgShownPriceInvalid);
         }
     }

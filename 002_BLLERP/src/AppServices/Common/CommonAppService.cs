@@ -11,8 +11,8 @@ using SharedKernel.BLL;
 using SharedKernel.ERP;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Entities;
-using DALTATO.Exceptions;
-using DALTATO.ExtensionMethods;
+using SST.Exceptions;
+using SST.ExtensionMethods;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -874,8 +874,8 @@ namespace BLL.ERP.AppServices.Common
             Select(p => new CashTransactionListDto
             {
                 CashTransactionCode = p.CashTransactionCode,
-                Title = p.FinancialYear.SaveJournalSerialWithDate ? string.Format("#{0}-{1}___{2}{3:yyyy-MM-dd}___{4}{5}___{6}{7}", p.YearMonth, p.CashTransactionSerial, SharedKernel.Global.Resource.CommonRes.Date, p.CashTransactionDate, Models.ERP.Resource.GLCommonRes.Amount, p.Amount, Models.ERP.Resource.GLCommonRes.RemainingAmount, (double)((decimal)p.Amount - p.CashTransactionInvoiceReturns.Sum(x => (decimal)x.Amount))) :
-                                                                                                             string.Format("#{0}___{1}{2:yyyy-MM-dd}___{3}{4}___{5}{6}", p.CashTransactionSerial, SharedKernel.Global.Resource.CommonRes.Date, p.CashTransactionDate, Models.ERP.Resource.GLCommonRes.Amount, p.Amount, Models.ERP.Resource.GLCommonRes.RemainingAmount, (double)((decimal)p.Amount - p.CashTransactionInvoiceReturns.Sum(x => (decimal)x.Amount)))
+                Title = p.FinancialYear.SaveJournalSerialWithDate ? string.Format("#{0}-{1}___{2}{3:yyyy-MM-dd}___{4}{5}___{6}{7}", new object[] { p.YearMonth, p.CashTransactionSerial, SharedKernel.Global.Resource.CommonRes.Date, p.CashTransactionDate, Models.ERP.Resource.GLCommonRes.Amount, p.Amount, Models.ERP.Resource.GLCommonRes.RemainingAmount, (double)((decimal)p.Amount - p.CashTransactionInvoiceReturns.Sum(x => (decimal)x.Amount)) }) :
+                                                                                                             string.Format("#{0}___{1}{2:yyyy-MM-dd}___{3}{4}___{5}{6}", new object[] { p.CashTransactionSerial, SharedKernel.Global.Resource.CommonRes.Date, p.CashTransactionDate, Models.ERP.Resource.GLCommonRes.Amount, p.Amount, Models.ERP.Resource.GLCommonRes.RemainingAmount, (double)((decimal)p.Amount - p.CashTransactionInvoiceReturns.Sum(x => (decimal)x.Amount)) })
             });
 
             return data.ToList();
@@ -892,6 +892,132 @@ namespace BLL.ERP.AppServices.Common
 
             return result;
         }
+
+        #region UnPaid Invoices And Returns
+
+        /// <summary>
+        /// Approved sales invoices of the cash transaction's customer that are not fully paid.
+        /// Payments of this cash transaction itself are not counted, so on edit the invoices it
+        /// already settles are listed again. Amount is the unpaid part, oldest invoice first.
+        /// </summary>
+        public List<CashTransactionInvoiceReturnDto> GetCustomerUnPaidSalesInvoices(int cashTransactionCode, bool isFillNavigations = true)
+        {
+            var personCode = GetCashTransactionPersonCode(cashTransactionCode);
+            var salesInvoices = _unitOfWork.SalesInvoiceRepo.FindBy(p => p.CustomerCode == personCode && p.Status == 1) // approved
+                                                            .OrderBy(p => p.SalesInvoiceDate).ThenBy(p => p.SalesInvoiceSerial).ToList();
+            var result = new List<CashTransactionInvoiceReturnDto>();
+            salesInvoices.ForEach(p =>
+            {
+                var item = GetUnPaidItem(cashTransactionCode, p.SalesInvoiceSerial, p.SalesInvoiceDate, p.NetPrice, p.CashTransactionInvoiceReturns);
+                if (item.Amount <= 0)
+                    return;
+                item.SalesInvoiceCode = p.SalesInvoiceCode;
+                if (isFillNavigations)
+                    item.SalesInvoice = _mapper.Map<Models.ERP.SAL.SalesInvoiceDto>(p);
+                result.Add(item);
+            });
+            return result;
+        }
+
+        /// <summary>
+        /// Approved sales invoice returns of the cash transaction's customer that are not fully
+        /// paid back, in the same form as GetCustomerUnPaidSalesInvoices.
+        /// </summary>
+        public List<CashTransactionInvoiceReturnDto> GetCustomerUnPaidSalesInvoiceReturns(int cashTransactionCode, bool isFillNavigations = true)
+        {
+            var personCode = GetCashTransactionPersonCode(cashTransactionCode);
+            var salesInvoiceReturns = _unitOfWork.SalesInvoiceReturnRepo.FindBy(p => p.SalesInvoice.CustomerCode == personCode && p.Status == 1) // approved
+                                                                        .OrderBy(p => p.SalesInvoiceReturnDate).ThenBy(p => p.SalesInvoiceReturnSerial).ToList();
+            var result = new List<CashTransactionInvoiceReturnDto>();
+            salesInvoiceReturns.ForEach(p =>
+            {
+                var item = GetUnPaidItem(cashTransactionCode, p.SalesInvoiceReturnSerial, p.SalesInvoiceReturnDate, p.NetPrice, p.CashTransactionInvoiceReturns);
+                if (item.Amount <= 0)
+                    return;
+                item.SalesInvoiceReturnCode = p.SalesInvoiceReturnCode;
+                if (isFillNavigations)
+                    item.SalesInvoiceReturn = _mapper.Map<Models.ERP.SAL.SalesInvoiceReturnDto>(p);
+                result.Add(item);
+            });
+            return result;
+        }
+
+        /// <summary>
+        /// Approved purchases invoices of the cash transaction's supplier that are not fully paid,
+        /// in the same form as GetCustomerUnPaidSalesInvoices.
+        /// </summary>
+        public List<CashTransactionInvoiceReturnDto> GetSupplierUnPaidPurchasesInvoices(int cashTransactionCode, bool isFillNavigations = true)
+        {
+            var personCode = GetCashTransactionPersonCode(cashTransactionCode);
+            var purchasesInvoices = _unitOfWork.PurchasesInvoiceRepo.FindBy(p => p.SupplierCode == personCode && p.Status == 1) // approved
+                                                                    .OrderBy(p => p.PurchasesInvoiceDate).ThenBy(p => p.PurchasesInvoiceSerial).ToList();
+            var result = new List<CashTransactionInvoiceReturnDto>();
+            purchasesInvoices.ForEach(p =>
+            {
+                var item = GetUnPaidItem(cashTransactionCode, p.PurchasesInvoiceSerial, p.PurchasesInvoiceDate, p.NetPrice, p.CashTransactionInvoiceReturns);
+                if (item.Amount <= 0)
+                    return;
+                item.PurchasesInvoiceCode = p.PurchasesInvoiceCode;
+                if (isFillNavigations)
+                    item.PurchasesInvoice = _mapper.Map<PurchasesInvoiceDto>(p);
+                result.Add(item);
+            });
+            return result;
+        }
+
+        /// <summary>
+        /// Approved purchases invoice returns of the cash transaction's supplier that are not
+        /// fully paid back, in the same form as GetCustomerUnPaidSalesInvoices.
+        /// </summary>
+        public List<CashTransactionInvoiceReturnDto> GetSupplierUnPaidPurchasesInvoiceReturns(int cashTransactionCode, bool isFillNavigations = true)
+        {
+            var personCode = GetCashTransactionPersonCode(cashTransactionCode);
+            var purchasesInvoiceReturns = _unitOfWork.PurchasesInvoiceReturnRepo.FindBy(p => p.PurchasesInvoice.SupplierCode == personCode && p.Status == 1) // approved
+                                                                                .OrderBy(p => p.PurchasesInvoiceReturnDate).ThenBy(p => p.PurchasesInvoiceReturnSerial).ToList();
+            var result = new List<CashTransactionInvoiceReturnDto>();
+            purchasesInvoiceReturns.ForEach(p =>
+            {
+                var item = GetUnPaidItem(cashTransactionCode, p.PurchasesInvoiceReturnSerial, p.PurchasesInvoiceReturnDate, p.NetPrice, p.CashTransactionInvoiceReturns);
+                if (item.Amount <= 0)
+                    return;
+                item.PurchasesInvoiceReturnCode = p.PurchasesInvoiceReturnCode;
+                if (isFillNavigations)
+                    item.PurchasesInvoiceReturn = _mapper.Map<PurchasesInvoiceReturnDto>(p);
+                result.Add(item);
+            });
+            return result;
+        }
+
+        /// <summary>
+        /// The customer or supplier of a cash transaction is its first person row.
+        /// </summary>
+        private int GetCashTransactionPersonCode(int cashTransactionCode)
+        {
+            var cashTransaction = _unitOfWork.CashTransactionRepo.GetById(cashTransactionCode) ?? throw new CustomException(GLCommonRes.NotExistdata);
+            return cashTransaction.CashTransactionPersons.Select(p => p.PersonCode).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// One unpaid document as a pay row of the cash transaction: PaidAmount counts the other
+        /// cash transactions only, Amount is what is still unpaid, and RemainingAmount is what is
+        /// left after this row, as CashTransactionInvoiceReturnService computes it on save.
+        /// </summary>
+        private static CashTransactionInvoiceReturnDto GetUnPaidItem(int cashTransactionCode, int serial, DateTime date, decimal netPrice, IEnumerable<CashTransactionInvoiceReturn> cashTransactionInvoiceReturns)
+        {
+            var paidAmount = cashTransactionInvoiceReturns.Where(x => x.CashTransactionCode != cashTransactionCode).Sum(x => x.Amount);
+            var amount = netPrice - paidAmount;
+            return new CashTransactionInvoiceReturnDto
+            {
+                CashTransactionCode = cashTransactionCode,
+                Title = string.Format("#{0}___{1}{2:yyyy-MM-dd}___{3}{4}___{5}{6}", serial, SharedKernel.Global.Resource.CommonRes.Date, date, Models.ERP.Resource.GLCommonRes.Amount, netPrice, Models.ERP.Resource.GLCommonRes.RemainingAmount, amount),
+                TotalAmount = netPrice,
+                PaidAmount = paidAmount,
+                Amount = amount,
+                RemainingAmount = netPrice - (paidAmount + amount),
+            };
+        }
+
+        #endregion
 
         public List<CashTransactionInvoiceReturnDto> SelectItemsMatchingCashTransactionAmount(List<CashTransactionInvoiceReturnDto> cashTransactionInvoiceReturns, CashTransactionDto model)
         {

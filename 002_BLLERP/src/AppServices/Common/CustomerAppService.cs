@@ -5,7 +5,7 @@ using Models.ERP.Common;
 using Models.ERP.Resource;
 using SharedKernel.ERP;
 using SharedKernel.Global.Entities;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods.Paging;
 
 namespace BLL.ERP.AppServices.Common
 {
@@ -47,7 +47,7 @@ namespace BLL.ERP.AppServices.Common
             if (model is not null)
                 return _mapper.Map<PersonDto>(model);
 
-            throw new DALTATO.Exceptions.CustomException(INVCommonRes.CustomerNotExist);
+            throw new SST.Exceptions.CustomException(INVCommonRes.CustomerNotExist);
         }
         #endregion
 
@@ -83,18 +83,18 @@ namespace BLL.ERP.AppServices.Common
             _unitOfWork.LogData = LogData;
             // At least one contact row is required; an empty list is rejected before any write.
             if (model.PersonContactData.Count == 0)
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.CustomerShouldContianAtLeastOneContactData);
+                throw new SST.Exceptions.CustomException(INVCommonRes.CustomerShouldContianAtLeastOneContactData);
 
 
             // The receivable account and the advance payment account must differ; two null values
             // also count as equal and are rejected.
             if (model.AccountsChartCode == model.AdvancePaymentsAccountChartCode)
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.AccountNoShouldnotEqualAdvancePaymentNo);
+                throw new SST.Exceptions.CustomException(INVCommonRes.AccountNoShouldnotEqualAdvancePaymentNo);
 
             // The serial must be unique among customers; the current PersonCode is passed so the
             // record being edited does not clash with itself.
             if (_unitOfWork.PersonRepo.CheckSerialNoExistInStore(model.PersonSerial, model.PersonCode, (int)PersonTypeEnum.Customer))
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.MsgCustomerCodeAlreadyExist);
+                throw new SST.Exceptions.CustomException(INVCommonRes.MsgCustomerCodeAlreadyExist);
 
             // The row type is forced before mapping so a caller cannot save a customer as another
             // person type.
@@ -129,7 +129,7 @@ namespace BLL.ERP.AppServices.Common
             var model = _unitOfWork.PersonRepo.GetById(id);
 
             if (model is null)
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.CustomerNotExist);
+                throw new SST.Exceptions.CustomException(INVCommonRes.CustomerNotExist);
             _unitOfWork.PersonRepo.Remove(model);
             return _unitOfWork.Commit();
         }

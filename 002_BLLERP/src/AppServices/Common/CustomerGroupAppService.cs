@@ -5,7 +5,7 @@ using Models.ERP.Common;
 using Models.ERP.Resource;
 using SharedKernel.ERP;
 using SharedKernel.Global.Entities;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods.Paging;
 
 namespace BLL.ERP.AppServices.Common
 {
@@ -35,7 +35,7 @@ namespace BLL.ERP.AppServices.Common
             if (model is not null)
                 return _mapper.Map<PersonGroupDto>(model);
 
-            throw new DALTATO.Exceptions.CustomException(INVCommonRes.CustomerGroupNotExist);
+            throw new SST.Exceptions.CustomException(INVCommonRes.CustomerGroupNotExist);
         }
         #endregion
 
@@ -77,7 +77,7 @@ namespace BLL.ERP.AppServices.Common
                 // those customers may read their account from the group. GetById also throws when
                 // id does not exist.
                 if (GetById(id).AccountsChartCode != dalModel.AccountsChartCode && _unitOfWork.PersonRepo.GetAll().Any(p => p.RowType == (int)PersonTypeEnum.Customer && p.PersonGroupCode == id))
-                    throw new DALTATO.Exceptions.CustomException(INVCommonRes.CustomerGroupCannotChangeAccountsChartCode);
+                    throw new SST.Exceptions.CustomException(INVCommonRes.CustomerGroupCannotChangeAccountsChartCode);
 
                 dalModel.PersonGroupCode = id;
                 _unitOfWork.PersonGroupRepo.Edit(dalModel);
@@ -100,7 +100,7 @@ namespace BLL.ERP.AppServices.Common
             var model = _unitOfWork.PersonGroupRepo.GetById(id);
 
             if (model is null)
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.CustomerGroupNotExist);
+                throw new SST.Exceptions.CustomException(INVCommonRes.CustomerGroupNotExist);
             _unitOfWork.PersonGroupRepo.Remove(model);
             return _unitOfWork.Commit();
         }

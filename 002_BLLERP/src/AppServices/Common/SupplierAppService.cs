@@ -6,7 +6,7 @@ using DAL.ERP.Model.Common;
 using Models.ERP.Common;
 using Models.ERP.Resource;
 using SharedKernel.ERP;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods.Paging;
 
 namespace BLL.ERP.AppServices.Common
 {
@@ -48,7 +48,7 @@ namespace BLL.ERP.AppServices.Common
             if (model is not null)
                 return _mapper.Map<PersonDto>(model);
 
-            throw new DALTATO.Exceptions.CustomException(INVCommonRes.SupplierNotExist);
+            throw new SST.Exceptions.CustomException(INVCommonRes.SupplierNotExist);
         }
         #endregion
 
@@ -84,17 +84,17 @@ namespace BLL.ERP.AppServices.Common
 
             // At least one contact row is required; an empty list is rejected before any write.
             if (model.PersonContactData.Count == 0)
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.SupplierShouldContianAtLeastOneContactData);
+                throw new SST.Exceptions.CustomException(INVCommonRes.SupplierShouldContianAtLeastOneContactData);
 
             // The payable account and the advance payment account must differ; two null values
             // also count as equal and are rejected.
             if (model.AccountsChartCode == model.AdvancePaymentsAccountChartCode)
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.AccountNoShouldnotEqualAdvancePaymentNo);
+                throw new SST.Exceptions.CustomException(INVCommonRes.AccountNoShouldnotEqualAdvancePaymentNo);
 
             // The serial must be unique among suppliers; the current PersonCode is passed so the
             // edited record does not clash with itself.
             if (_unitOfWork.PersonRepo.CheckSerialNoExistInStore(model.PersonSerial, model.PersonCode, (int)PersonTypeEnum.Supplier))
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.MsgSupplierCodeAlreadyExist);
+                throw new SST.Exceptions.CustomException(INVCommonRes.MsgSupplierCodeAlreadyExist);
 
             // The row type is forced before mapping so a caller cannot save a supplier as another
             // person type.
@@ -129,7 +129,7 @@ namespace BLL.ERP.AppServices.Common
             var model = _unitOfWork.PersonRepo.GetById(id);
 
             if (model is null)
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.SupplierNotExist);
+                throw new SST.Exceptions.CustomException(INVCommonRes.SupplierNotExist);
             _unitOfWork.PersonRepo.Remove(model);
             return _unitOfWork.Commit();
         }

@@ -1,7 +1,7 @@
 using AutoMapper;
 using DAL.ERP;
-using DALTATO.ExtensionMethods.Paging;
-using DALTATO.Exceptions;
+using SST.ExtensionMethods.Paging;
+using SST.Exceptions;
 using detail = DAL.ERP.Entities.GL;
 using ds = Models.ERP.GL;
 using SharedKernel.Global.Dto;

@@ -5,7 +5,7 @@ using AutoMapper;
 using DAL.ERP;
 using Models.ERP.Resource;
 using System.Linq.Expressions;
-using DALTATO.Exceptions;
+using SST.Exceptions;
 using DAL.ERP.Entities.GL;
 using BLL.ERP._IAppServices;
 using BLL.ERP._IAppServices.GL;
@@ -27,14 +27,14 @@ public class BankService(IUnitOfWork unitOfWork, IMapper mapper) : IBankService,
             : throw new CustomException(GLCommonRes.NotExistdata);
     }
 
-    public DALTATO.ExtensionMethods.Paging.PagingResult<BankGridDto> GetAll(SharedKernel.Global.Dto.QuickSearchDto search)
+    public SST.ExtensionMethods.Paging.PagingResult<BankGridDto> GetAll(SharedKernel.Global.Dto.QuickSearchDto search)
     {
         var dbItems = _unitOfWork.BankRepo.GetPaged(search);
         // An empty page is reported as an error rather than an empty result.
         if (dbItems.Items is null || !dbItems.Items.Any())
             throw new CustomException(GLCommonRes.NotExistdata);
 
-        return _mapper.Map<DALTATO.ExtensionMethods.Paging.PagingResult<BankGridDto>>(dbItems);
+        return _mapper.Map<SST.ExtensionMethods.Paging.PagingResult<BankGridDto>>(dbItems);
     }
 
     public List<BankGridDto> GetAll()

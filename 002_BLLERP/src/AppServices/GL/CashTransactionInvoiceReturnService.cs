@@ -5,7 +5,8 @@ using DAL.ERP.Entities.GL;
 using DAL.ERP;
 using Models.ERP.GL;
 using Models.ERP.Resource;
-using DALTATO.Exceptions;
+using SST.Exceptions;
+using SST.ExtensionMethods;
 using DAL.ERP.Model;
 using BLL.ERP.AppServices.Common;
 using BLL.ERP._IAppServices;
@@ -58,6 +59,19 @@ public class CashTransactionInvoiceReturnService(IUnitOfWork unitOfWork, IMapper
         var result2 = result.OrderByDescending(p => p.CashTransaction.YearMonth).ThenByDescending(p => p.CashTransaction.CashTransactionSerial).ToList();
 
         return result2;
+    }
+
+    public SST.ExtensionMethods.Paging.PagingResult<CashTransactionInvoiceReturnDto> SearchCashTransactionInvoiceReturnsPaged(SearchCashTransactionInvoiceReturnModel search)
+    {
+        // Newest first, as in SearchCashTransactionInvoiceReturns, unless the caller sends a sort.
+        var itemsDb = _unitOfWork.CashTransactionInvoiceReturnRepo.SearchCashTransactionInvoiceReturns(search)
+                                 .OrderByDescending(p => p.CashTransaction.YearMonth).ThenByDescending(p => p.CashTransaction.CashTransactionSerial)
+                                 .ToPagingResult(search.PagingRequest);
+
+        // An empty page is reported as missing data, as the unpaged search does.
+        if (itemsDb.Items is null || !itemsDb.Items.Any()) throw new CustomException(GLCommonRes.NotExistdata);
+
+        return _mapper.Map<SST.ExtensionMethods.Paging.PagingResult<CashTransactionInvoiceReturnDto>>(itemsDb);
     }
 
     /// <summary>

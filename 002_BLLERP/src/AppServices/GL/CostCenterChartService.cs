@@ -4,7 +4,7 @@ using BLL.ERP._IAppServices.GL;
 using DAL.ERP;
 using Models.ERP.GL;
 using Models.ERP.Resource;
-using DALTATO.Exceptions;
+using SST.Exceptions;
 using SharedKernel.ERP;
 using System.Collections.Generic;
 using System.Linq;

@@ -14,10 +14,10 @@ using Models.ERP.GL;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Entities;
 
-using DALTATO.ArchitectureBase.IRepositories;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ArchitectureBase.IRepositories;
+using SST.ExtensionMethods.Paging;
 
-using DALTATO.Exceptions;
+using SST.Exceptions;
 
 using Models.ERP.Resource;
 

@@ -4,7 +4,7 @@ using DAL.ERP.Entities.GL;
 using Models.ERP.GL;
 using Models.ERP.Resource;
 using OfficeOpenXml;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods.Paging;
 
 namespace BLL.ERP.AppServices.GL
 {
@@ -31,7 +31,7 @@ namespace BLL.ERP.AppServices.GL
                 return _mapper.Map<ExpensesCategoryDto>(entity);
             }
             else
-                throw new DALTATO.Exceptions.CustomException(GLCommonRes.NotExistdata);
+                throw new SST.Exceptions.CustomException(GLCommonRes.NotExistdata);
         }
 
         public PagingResult<ExpensesCategoryDto> GetAll(SharedKernel.Global.Dto.QuickSearchDto search)
@@ -41,7 +41,7 @@ namespace BLL.ERP.AppServices.GL
             // An empty page throws instead of returning an empty result.
             if (entities.Items == null || !entities.Items.Any())
             {
-                throw new DALTATO.Exceptions.CustomException(GLCommonRes.NotExistdata);
+                throw new SST.Exceptions.CustomException(GLCommonRes.NotExistdata);
             }
 
             return _mapper.Map<PagingResult<ExpensesCategoryDto>>(entities);
@@ -53,7 +53,7 @@ namespace BLL.ERP.AppServices.GL
 
             if (entities == null || !entities.Any())
             {
-                throw new DALTATO.Exceptions.CustomException(GLCommonRes.NotExistdata);
+                throw new SST.Exceptions.CustomException(GLCommonRes.NotExistdata);
             }
 
             return _mapper.Map<List<ExpensesCategoryDto>>(entities);
@@ -110,7 +110,7 @@ namespace BLL.ERP.AppServices.GL
             var entity = _unitOfWork.ExpensesCategoryRepo.GetById(id);
             if (entity == null)
             {
-                throw new DALTATO.Exceptions.CustomException(GLCommonRes.NotExistdata);
+                throw new SST.Exceptions.CustomException(GLCommonRes.NotExistdata);
             }
 
             _unitOfWork.ExpensesCategoryRepo.Remove(entity);

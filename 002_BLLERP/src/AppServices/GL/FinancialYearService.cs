@@ -14,9 +14,9 @@ using Models.ERP.Resource;
 using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using SharedKernel.ERP;
-using DALTATO.Exceptions;
-using DALTATO.ExtensionMethods;
-using DALTATO.ExtensionMethods.Paging;
+using SST.Exceptions;
+using SST.ExtensionMethods;
+using SST.ExtensionMethods.Paging;
 
 using System;
 using System.Collections.Generic;
@@ -182,7 +182,7 @@ namespace BLL.ERP.AppServices.GL
 
                 if (savedEntity.IsWorkingInvoicesPay != entity.IsWorkingInvoicesPay)
                 {
-                    var isEntityRelatedToPurchases = _unitOfWork.CashTransactionRepo.GetAsQueryable().WhereIf(p => p.CashTransactionPersons.Any(), p => p.CashTransactionPersons.Any(x => x.Person.RowType == ENUM_FieldType.Customer))
+                    var isEntityRelatedToPurchases = _unitOfWork.CashTransactionRepo.GetAsQueryable().Where(p => p.CashTransactionPersons.Any()).Where(p => p.CashTransactionPersons.Any(x => x.Person.RowType == ENUM_FieldType.Customer))
                     .Any(p => p.FinancialYearCode >= entity.FinancialYearCode);
 
                     if (isEntityRelatedToPurchases)

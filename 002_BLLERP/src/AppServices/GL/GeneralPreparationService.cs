@@ -9,7 +9,7 @@ using DAL.ERP.Entities.GL;
 using Models.ERP.GL;
 using Models.ERP.Resource;
 
-using DALTATO.Exceptions;
+using SST.Exceptions;
 
 using System;
 using System.Collections.Generic;

@@ -19,9 +19,9 @@ using SharedKernel.Global.Entities;
 using SharedKernel.Global.Entities.Features;
 using SharedKernel.Global.Helper;
 using SharedKernel.Repositories;
-using DALTATO.Exceptions;
+using SST.Exceptions;
 using System.Text;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods.Paging;
 using System.Linq.Expressions;
 
 

@@ -11,10 +11,10 @@ using Models.ERP.Resource;
 using OfficeOpenXml;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Resource;
-using DALTATO.ArchitectureBase;
-using DALTATO.Exceptions;
-using DALTATO.ExtensionMethods;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ArchitectureBase;
+using SST.Exceptions;
+using SST.ExtensionMethods;
+using SST.ExtensionMethods.Paging;
 
 namespace BLL.ERP.AppServices.GL
 {

@@ -6,8 +6,8 @@ using DAL.ERP.Entities.GL;
 using Models.ERP.GL;
 using Models.ERP.Resource;
 using SharedKernel.Global.Dto;
-using DALTATO.Exceptions;
-using DALTATO.ExtensionMethods.Paging;
+using SST.Exceptions;
+using SST.ExtensionMethods.Paging;
 
 namespace BLL.ERP.AppServices.GL
 {

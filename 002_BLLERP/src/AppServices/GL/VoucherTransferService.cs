@@ -10,12 +10,12 @@ using BLL.ERP._IAppServices;
 using BLL.ERP._IAppServices.GL;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Entities;
-using DALTATO.Exceptions;
+using SST.Exceptions;
 using System.Linq.Expressions;
 using Models.ERP.Resource;
 using System.Transactions;
 using SharedKernel.ERP;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods.Paging;
 using System.Text.Json;
 
 namespace BLL.ERP.AppServices.GL;

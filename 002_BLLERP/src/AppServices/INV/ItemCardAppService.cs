@@ -8,10 +8,10 @@ using Models.ERP.Resource;
 using OfficeOpenXml;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Resource;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods.Paging;
 using BLL.ERP._IAppServices.INV;
-using DALTATO.Exceptions;
-using DALTATO.ArchitectureBase.Services;
+using SST.Exceptions;
+using SST.ArchitectureBase.Services;
 
 namespace BLL.ERP.AppServices.INV
 {

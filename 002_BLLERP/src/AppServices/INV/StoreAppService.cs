@@ -2,8 +2,8 @@ using AutoMapper;
 using DAL.ERP;
 using Models.ERP.INV;
 using Models.ERP.Resource;
-using DALTATO.ArchitectureBase;
-using DALTATO.Exceptions;
+using SST.ArchitectureBase;
+using SST.Exceptions;
 using System.Collections.Generic;
 
 namespace BLL.ERP.AppServices.INV

@@ -2,7 +2,7 @@ using AutoMapper;
 using BLL.ERP._IAppServices;
 using BLL.ERP._IAppServices.INV;
 using DAL.ERP;
-using DALTATO.Exceptions;
+using SST.Exceptions;
 using System.Collections.Generic;
 using detail = DAL.ERP.Entities.INV;
 using ds = Models.ERP.INV;

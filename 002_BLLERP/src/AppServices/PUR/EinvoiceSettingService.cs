@@ -2,7 +2,7 @@ using AutoMapper;
 using BLL.ERP._IAppServices;
 using BLL.ERP._IAppServices.PUR;
 using Models.ERP.PUR;
-using BLL.ERP._Mapping.PUR;
+using BLL.ERP;
 using DAL.ERP;
 using DAL.ERP.Entities.PUR;
 

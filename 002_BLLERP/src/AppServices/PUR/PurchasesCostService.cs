@@ -2,12 +2,12 @@ using AutoMapper;
 using BLL.ERP._IAppServices;
 using BLL.ERP._IAppServices.PUR;
 using Models.ERP.PUR;
-using BLL.ERP._Mapping.PUR;
+using BLL.ERP;
 using DAL.ERP;
 using DAL.ERP.Entities.PUR;
 using Models.ERP.Resource;
-using DALTATO.Exceptions;
-using DALTATO.ExtensionMethods.Paging;
+using SST.Exceptions;
+using SST.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 using OfficeOpenXml;
 

@@ -16,7 +16,7 @@ using DAL.ERP.Entities.PUR;
 using DAL.ERP.IRepositories.GL;
 using DAL.ERP.Model.PUR;
 using DAL.ERP.Repositories.GL;
-using DAL.ERP.Repositories.INV;
+using DAL.ERP.Repositories;
 using DAL.ERP.Repositories.PUR;
 using Models.ERP.GL;
 using Models.ERP.PUR;

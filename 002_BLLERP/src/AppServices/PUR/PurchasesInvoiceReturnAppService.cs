@@ -12,8 +12,8 @@ using Models.ERP.PUR;
 using Models.ERP.Resource;
 using SharedKernel.Global.Entities;
 using SharedKernel.ERP;
-using DALTATO.Exceptions;
-using DALTATO.ExtensionMethods.Paging;
+using SST.Exceptions;
+using SST.ExtensionMethods.Paging;
 using System.Text;
 using System.Transactions;
 

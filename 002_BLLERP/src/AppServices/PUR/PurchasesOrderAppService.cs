@@ -4,11 +4,11 @@ using BLL.ERP._IAppServices.PUR;
 using DAL.ERP.Entities.PUR;
 using DAL.ERP.Enums;
 using DAL.ERP.IRepositories.Common;
-using DAL.ERP.IRepositories.INV.StoreTransactionRepo;
+using DAL.ERP.IRepositories;
 using DAL.ERP.IRepositories.PUR;
-using DAL.ERP.Model.INV;
+using DAL.ERP.Model;
 using DAL.ERP.Model.PUR;
-using DAL.ERP.ViewEntities;
+using DAL.ERP.Entities.INV;
 using EXA.ExtensionMethods;
 using Microsoft.EntityFrameworkCore.Query.SqlExpressions;
 using Models.ERP.Common;
@@ -17,11 +17,11 @@ using Models.ERP.PUR;
 using Models.ERP.Resource;
 using Org.BouncyCastle.Utilities;
 using SharedKernel.ERP.Enums;
-using DALTATO.ArchitectureBase.IRepositories;
-using DALTATO.Enums;
-using DALTATO.ExtensionMethods.Paging;
-using DALTATO.Helpers;
-using DALTATO.QueryableExtensions;
+using SST.ArchitectureBase.IRepositories;
+using SST.Enums;
+using SST.ExtensionMethods.Paging;
+using SST.Helpers;
+using SST.QueryableExtensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -56,7 +56,7 @@ namespace BLL.ERP.AppServices.PUR
             if (entity != null)
                 return _mapper.Map<PurchasesOrderDto>(entity);
 
-            throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
+            throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
         }
 
         public List<PurchasesOrderDto> SearchPurchasesOrders(SearchPurchasesOrderModel search)
@@ -65,7 +65,7 @@ namespace BLL.ERP.AppServices.PUR
             if (entities != null)
                 return _mapper.Map<List<PurchasesOrderDto>>(entities);
 
-            throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
+            throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
         }
 
         public List<PurchasesOrderDto> GetPurchasesOrderWithoutInvoices(int purchasesOrderCode)
@@ -75,7 +75,7 @@ namespace BLL.ERP.AppServices.PUR
             if (entities != null)
                 return _mapper.Map<List<PurchasesOrderDto>>(entities);
 
-            throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
+            throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
         }
 
         public PagingResult<PurchasesOrderGridDto> SearchPurchasesOrdersPaged(SearchPurchasesOrderModel search)
@@ -84,7 +84,7 @@ namespace BLL.ERP.AppServices.PUR
             if (entities != null)
                 return _mapper.Map<PagingResult<PurchasesOrderGridDto>>(entities);
 
-            throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
+            throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
         }
 
         public List<PurchasesOrderDetailDto> GetPurchasesOrderDetails(int purchasesOrderCode)
@@ -93,7 +93,7 @@ namespace BLL.ERP.AppServices.PUR
             if (storeTransactionDetails != null)
                 return _mapper.Map<List<PurchasesOrderDetailDto>>(storeTransactionDetails);
 
-            throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
+            throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
         }
 
         private void SetStatusProps(PurchasesOrderDto model)
@@ -129,7 +129,7 @@ namespace BLL.ERP.AppServices.PUR
 
             if (_unitOfWork.PurchasesOrderRepo.IsPurchasesOrderHasStoreTransactions(id))
             {
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesOrderHasStoreTransactions);
+                throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesOrderHasStoreTransactions);
             }
 
             #endregion Validation
@@ -143,11 +143,11 @@ namespace BLL.ERP.AppServices.PUR
                 var oldData = GetById(id);
                 if (oldData.PurchasesQuotationCode != null)
                 {
-                    throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotEditable);
+                    throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotEditable);
                 }
                 if (oldData.Status != 0)
                 {
-                    throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotEditable);
+                    throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotEditable);
                 }
                 entity.PurchasesOrderCode = id;
                 _unitOfWork.PurchasesOrderRepo.Edit(entity);
@@ -163,7 +163,7 @@ namespace BLL.ERP.AppServices.PUR
 
             PurchasesOrder? oldData = _unitOfWork.PurchasesOrderRepo.GetById(model.PurchasesOrderCode);
             if (oldData == null)
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
+                throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
 
             PurchasesOrder DALPurchasesOrder = new PurchasesOrder
             {
@@ -185,12 +185,12 @@ namespace BLL.ERP.AppServices.PUR
 
             if (comparePurchasesQuotation?.ComparePurchasesQuotationDetails?.Any() != true)
             {
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesQuotationCompareNoItemsSelected);
+                throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesQuotationCompareNoItemsSelected);
             }
 
             if (comparePurchasesQuotation.ComparePurchasesQuotationDetails.GroupBy(p => p.ItemCardCode).Any(p => p.Count() > 1))
             {
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesQuotationCompareItemSelectedManyTimes);
+                throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesQuotationCompareItemSelectedManyTimes);
             }
 
             List<int> detailsNeeded = _unitOfWork.PurchasesQuotationRepo.GetByConslidatedCodeForCompare(comparePurchasesQuotation.ConslidatedPurchasesRequestCode).Select(p => p.ItemCardCode).Distinct().ToList();
@@ -198,7 +198,7 @@ namespace BLL.ERP.AppServices.PUR
 
             if (!detailsNeeded.All(p => detailsItemCodes.Contains(p)))
             {
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesQuotationCompareNotAllItemsWereSelected);
+                throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesQuotationCompareNotAllItemsWereSelected);
             }
             #endregion ItemCardCodesValidation
 
@@ -236,7 +236,7 @@ namespace BLL.ERP.AppServices.PUR
             PurchasesOrder? StoreTransaction = _unitOfWork.PurchasesOrderRepo.GetById(id);
             if (StoreTransaction == null)
             {
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
+                throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesOrderNotExist);
             }
 
             _unitOfWork.PurchasesOrderRepo.Remove(StoreTransaction);

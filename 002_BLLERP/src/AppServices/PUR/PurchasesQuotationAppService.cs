@@ -5,9 +5,9 @@ using DAL.ERP.Entities.PUR;
 using DAL.ERP.Enums;
 using DAL.ERP.IRepositories.Common;
 using DAL.ERP.IRepositories.PUR;
-using DAL.ERP.Model.INV;
+using DAL.ERP.Model;
 using DAL.ERP.Model.PUR;
-using DAL.ERP.ViewEntities;
+using DAL.ERP.Entities.INV;
 using EXA.ExtensionMethods;
 using Microsoft.EntityFrameworkCore.Query.SqlExpressions;
 using Models.ERP.Common;
@@ -15,9 +15,9 @@ using Models.ERP.PUR;
 using Models.ERP.Resource;
 using Org.BouncyCastle.Utilities;
 using SharedKernel.ERP.Enums;
-using DALTATO.ArchitectureBase.IRepositories;
-using DALTATO.Enums;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ArchitectureBase.IRepositories;
+using SST.Enums;
+using SST.ExtensionMethods.Paging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -52,7 +52,7 @@ namespace BLL.ERP.AppServices.PUR
             if (entity != null)
                 return _mapper.Map<PurchasesQuotationDto>(entity);
 
-            throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
+            throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
         }
 
         public List<PurchasesQuotationDto> GetAll(int? supplierCode, int? conslidatedPurchasesRequestCode, DateTime? fromPurchasesQuotationDate,
@@ -63,7 +63,7 @@ namespace BLL.ERP.AppServices.PUR
             if (entities != null)
                 return _mapper.Map<List<PurchasesQuotationDto>>(entities);
 
-            throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
+            throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
         }
 
         public PagingResult<PurchasesQuotationDto> GetAll_Read(SearchPurchasesQuotationModel search)
@@ -72,7 +72,7 @@ namespace BLL.ERP.AppServices.PUR
             if (entities != null)
                 return _mapper.Map<PagingResult<PurchasesQuotationDto>>(entities);
 
-            throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
+            throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
         }
 
         public List<ComparePurchasesQuotationDetailDto> GetByConslidatedCodeForCompare(int conslidatedPurchasesRequestCode)
@@ -81,7 +81,7 @@ namespace BLL.ERP.AppServices.PUR
 
             List<ComparePurchasesQuotationDetailDto> emps = entities != null
                 ? _mapper.Map<List<ComparePurchasesQuotationDetailDto>>(entities)
-                : throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
+                : throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
 
             emps.ForEach(p =>
             {
@@ -97,7 +97,7 @@ namespace BLL.ERP.AppServices.PUR
             if (purchasesQuotationDetails != null)
                 return _mapper.Map<List<PurchasesQuotationDetailDto>>(purchasesQuotationDetails);
 
-            throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
+            throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
         }
 
         public int Save(PurchasesQuotationDto model, int id = 0)
@@ -109,7 +109,7 @@ namespace BLL.ERP.AppServices.PUR
 
             if(_unitOfWork.PurchasesQuotationRepo.GetPurchasesQuotationByCodeSupplierConslidated(id, model.SupplierCode, model.ConslidatedPurchasesRequestCode) != null)
             {
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.DuplicatedConslidatedPurchasesRequestWithSupplier);
+                throw new SST.Exceptions.CustomException(INVCommonRes.DuplicatedConslidatedPurchasesRequestWithSupplier);
             }
 
             #endregion Validation
@@ -134,7 +134,7 @@ namespace BLL.ERP.AppServices.PUR
             PurchasesQuotation? StoreTransaction = _unitOfWork.PurchasesQuotationRepo.GetById(id);
             if (StoreTransaction == null)
             {
-                throw new DALTATO.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
+                throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
             }
 
             _unitOfWork.PurchasesQuotationRepo.Remove(StoreTransaction);

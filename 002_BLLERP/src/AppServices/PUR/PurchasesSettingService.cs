@@ -7,7 +7,7 @@ using EXA.ExtensionMethods;
 using Models.ERP.PUR;
 using Models.ERP.Resource;
 using OfficeOpenXml;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods.Paging;
 using DAL.ERP.Model.PUR;
 using DAL.ERP.Enums;
 

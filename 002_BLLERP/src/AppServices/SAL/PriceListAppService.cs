@@ -18,9 +18,9 @@ using SharedKernel.ERP;
 using SharedKernel.Global.Dto;
 using Models.ERP.Resource;
 using SharedKernel.Global.Resource;
-using DALTATO.Exceptions;
-using DALTATO.ExtensionMethods;
-using DALTATO.ExtensionMethods.Paging;
+using SST.Exceptions;
+using SST.ExtensionMethods;
+using SST.ExtensionMethods.Paging;
 using ExcelNs = OfficeOpenXml;
 
 namespace BLL.ERP.AppServices.SAL;

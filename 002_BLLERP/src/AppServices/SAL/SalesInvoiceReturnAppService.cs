@@ -19,8 +19,8 @@ namespace BLL.ERP.AppServices.SAL
     using SharedKernel.ERP;
     using SharedKernel.Global.Dto;
     using SharedKernel.Global.Entities;
-    using DALTATO.Exceptions;
-    using DALTATO.ExtensionMethods.Paging;
+    using SST.Exceptions;
+    using SST.ExtensionMethods.Paging;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -4,14 +4,14 @@ using BLL.ERP._IAppServices.SAL;
 using BLL.ERP.AppServices.Common;
 using DAL.ERP;
 using DAL.ERP.Entities.SAL;
-using BLL.ERP._Mapping.SAL;
+using BLL.ERP;
 using DAL.ERP.Model.SAL;
 using Models.ERP.Resource;
 using Models.ERP.SAL;
-using DALTATO.ExtensionMethods;
-using DALTATO.Exceptions;
-using DALTATO.ExtensionMethods.Paging;
-using static DALTATO.ExtensionMethods.IQueryableExtension;
+using SST.ExtensionMethods;
+using SST.Exceptions;
+using SST.ExtensionMethods.Paging;
+using static SST.ExtensionMethods.IQueryableExtension;
 
 namespace BLL.ERP.AppServices.SAL;
 

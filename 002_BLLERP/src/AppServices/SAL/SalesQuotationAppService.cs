@@ -7,11 +7,11 @@ using DAL.ERP.Entities.SAL;
 using DAL.ERP.Model.SAL;
 using Models.ERP.Resource;
 using Models.ERP.SAL;
-using DALTATO.ExtensionMethods;
-using DALTATO.Exceptions;
-using DALTATO.ExtensionMethods.Paging;
-using static DALTATO.ExtensionMethods.IQueryableExtension;
-using BLL.ERP._Mapping.SAL;
+using SST.ExtensionMethods;
+using SST.Exceptions;
+using SST.ExtensionMethods.Paging;
+using static SST.ExtensionMethods.IQueryableExtension;
+using BLL.ERP;
 
 namespace BLL.ERP.AppServices.SAL;
 

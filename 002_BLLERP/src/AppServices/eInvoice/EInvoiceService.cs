@@ -6,7 +6,8 @@ using DAL.ERP.Entities.PUR;
 using Models.ERP.eInvoice;
 using SharedKernel.ERP;
 using SharedKernel.Global.Dto;
-using DALTATO.ExtensionMethods;
+using SST.ExtensionMethods;
+using RestSharp;
 using System.Net;
 using System.Text;
 using System.Text.Json;
@@ -35,6 +36,20 @@ namespace BLL.ERP.AppServices.eInvoice
             // Settings are read once per instance, so a later change to the stored credentials
             // needs a new service instance.
             eInvoiceSetting = _unitOfWork.CommonRepo.GetEInvoiceSettings();
+        }
+
+        /// <summary>
+        /// The search as IEInvoiceService declares it: the enum filters come as their numbers.
+        /// </summary>
+        public Task<List<string>> GetSearchDocuments(DateTime? submissionDateFrom, DateTime? submissionDateTo, DateTime? issueDateFrom, DateTime? issueDateTo,
+                                                int pageSize, int? documentDirection, int? documentStatus, int? documentType,
+                                                int? receiverType, int? issuerType, string receiverId,
+                                                string issuerId, string continuationToken, string uuid, string internalID)
+        {
+            return GetSearchDocuments(submissionDateFrom, submissionDateTo, issueDateFrom, issueDateTo,
+                                      pageSize, (DocumentDirection?)documentDirection, (DocumentStatus?)documentStatus, (DocumentType?)documentType,
+                                      (ReceiverType?)receiverType, (IssuerType?)issuerType, receiverId,
+                                      issuerId, continuationToken, uuid, internalID);
         }
 
         /// <summary>
@@ -216,7 +231,7 @@ namespace BLL.ERP.AppServices.eInvoice
             {
                 // Any failure, including one from GetToken, surfaces as a CustomException that
                 // carries the whole chain of messages.
-                throw new DALTATO.Exceptions.CustomException(ex.GetAllMessages());
+                throw new SST.Exceptions.CustomException(ex.GetAllMessages());
             }
             return new List<string>();
         }

@@ -16,6 +16,9 @@ namespace BLL.ERP._IAppServices.Common
         /// </summary>
         int Save(PersonDto model, int id = 0);
         int Remove(int id);
+        /// <summary>
+        /// Paged customer search; the implementation forces the customer row type.
+        /// </summary>
         PagingResult<PersonDto> GetCustomer(SearchPersonModel search);
 
         string GetNextSerialNo();

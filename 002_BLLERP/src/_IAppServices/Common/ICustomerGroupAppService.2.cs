@@ -15,7 +15,7 @@ namespace BLL.ERP._IAppServices.Common
         int Save(PersonGroupDto model, int id = 0);
         /// <summary>
         /// Returns only the groups that belong to customers, unlike the unfiltered GetAll
-        /// overloads.
+        /// overloads. Customer groups selected by row type through the repository.
         /// </summary>
         List<PersonGroupDto> GetCustomerGroups();
         int Remove(int id);

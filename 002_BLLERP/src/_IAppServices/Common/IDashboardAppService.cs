@@ -1,6 +1,6 @@
 using Models.ERP.GL;
 using SharedKernel.ERP;
-using DALTATO.ArchitectureBase.Service.Contarct;
+using SST.ArchitectureBase.Service.Contarct;
 
 namespace BLL.ERP._IAppServices.Common
 {

@@ -6,6 +6,7 @@ namespace BLL.ERP._IAppServices.Common
 {
     /// <summary>
     /// Groups for suppliers, sharing the person group model with customer groups.
+    /// Implemented by SupplierGroupAppService for supplier groups.
     /// </summary>
     public interface IPersonGroupAppService:ILogData
     {

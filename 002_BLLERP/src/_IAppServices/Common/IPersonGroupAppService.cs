@@ -1,5 +1,5 @@
 using Models.ERP.Common;
-using DALTATO.ArchitectureBase.Service.Contarct;
+using SST.ArchitectureBase.Service.Contarct;
 
 namespace BLL.ERP._IAppServices.Common
 {

@@ -13,6 +13,9 @@ namespace BLL.ERP._IAppServices.Common
         List<PersonDto> GetAll();
         int Save(PersonDto model, int id = 0);
         int Remove(int id);
+        /// <summary>
+        /// Paged supplier search; the implementation forces the supplier row type.
+        /// </summary>
         PagingResult<PersonDto> GetSupplier(SearchPersonModel search);
 
         /// <summary>

@@ -1,6 +1,6 @@
 using Models.ERP.Common;
-using DALTATO.ArchitectureBase.Service.Contarct;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ArchitectureBase.Service.Contarct;
+using SST.ExtensionMethods.Paging;
 
 namespace BLL.ERP._IAppServices.Common
 {

@@ -1,7 +1,5 @@
 using DAL.ERP.Entities;
 using DAL.ERP.Entities.INV;
-using DAL.ERP.Entities.GADM;
-using DAL.ERP.Entities.HES;
 using DAL.ERP.Entities.GL;
 using DAL.ERP.Entities.Common;
 using Microsoft.EntityFrameworkCore;

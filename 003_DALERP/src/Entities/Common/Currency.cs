@@ -1,5 +1,4 @@
 using DAL.ERP.Entities.GL;
-using DAL.ERP.Entities.Index;
 using DAL.ERP.Entities.PUR;
 using DAL.ERP.Entities.SAL;
 using Microsoft.VisualBasic.FileIO;

@@ -1,5 +1,5 @@
 using SharedKernel.Global.Entities;
-using DALTATO.ExtensionMethods;
+using SST.ExtensionMethods;
 using System.Collections.Generic;
 
 namespace DAL.ERP.Entities.GL

@@ -78,5 +78,16 @@ namespace DAL.ERP.Entities.GL
         public virtual ICollection<CashTransactionPerson> CashTransactionPersons { get; set; }
         public virtual ICollection<CashTransactionExpense> CashTransactionExpenses { get; set; }
         public virtual ICollection<CashTransactionInvoiceReturn> CashTransactionInvoiceReturns { get; set; }
+
+        /// <summary>
+        /// Transfer kinds that get their own journal lines when posted; numbered after the three
+        /// voucher type codes (receipt 1, payment 2, transfer 3).
+        /// </summary>
+        public enum CashTransactionTypes
+        {
+            SafeToBanksAccount = 4,
+            BanksAccountToSafe = 5,
+            BanksAccountToBanksAccount = 6
+        }
     }
 }

@@ -61,4 +61,12 @@ public class JournalHeader
     public virtual ICollection<PUR.PurchasesInvoiceReturnJournalHeader> PurchasesInvoiceReturnJournalHeaders { get; set; }
     public virtual ICollection<SAL.SalesInvoiceJournalHeader> SalesInvoiceJournalHeaders { get; set; }
     public virtual ICollection<SAL.SalesInvoiceReturnJournalHeader> SalesInvoiceReturnJournalHeaders { get; set; }
+
+    /// <summary>
+    /// JournalStatus of an entry generated from a source document for posting.
+    /// </summary>
+    public enum JournalStatuses
+    {
+        Posting = 1
+    }
 }

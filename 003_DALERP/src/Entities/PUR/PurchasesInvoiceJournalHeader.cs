@@ -1,5 +1,5 @@
 using DAL.ERP.Entities.GL;
-using DAL.ERP.Intefaces;
+using SharedKernel.Global.Entities;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace DAL.ERP.Entities.PUR

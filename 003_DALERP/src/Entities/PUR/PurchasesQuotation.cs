@@ -1,4 +1,3 @@
-using DAL.ERP.Intefaces;
 using SharedKernel.Global.Entities;
 using System.ComponentModel.DataAnnotations.Schema;
 

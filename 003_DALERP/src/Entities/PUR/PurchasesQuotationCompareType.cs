@@ -1,4 +1,4 @@
-using DAL.ERP.Intefaces;
+using SharedKernel.Global.Entities;
 
 namespace DAL.ERP.Entities.PUR
 {

@@ -1,4 +1,4 @@
-using DAL.ERP.Intefaces;
+using SharedKernel.Global.Entities;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace DAL.ERP.Entities.SAL

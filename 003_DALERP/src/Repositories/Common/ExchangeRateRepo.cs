@@ -1,7 +1,7 @@
 using DAL.ERP.ApplicationContext;
 using DAL.ERP.Entities.Common;
 using DAL.ERP.IRepositories.Common;
-using DALTATO.ExtensionMethods;
+using SST.ExtensionMethods;
 
 namespace DAL.ERP.Repositories.Common
 {

@@ -2,10 +2,10 @@ using DAL.ERP.ApplicationContext;
 using DAL.ERP.Entities;
 using DAL.ERP.Entities.Common;
 using DAL.ERP.IRepositories.Common;
-using DAL.ERP.IRepositories.Purchase;
+using DAL.ERP.IRepositories.PUR;
 using DAL.ERP.Model.Common;
-using DALTATO.ExtensionMethods;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods;
+using SST.ExtensionMethods.Paging;
 using Microsoft.EntityFrameworkCore;
 
 namespace DAL.ERP.Repositories.Common

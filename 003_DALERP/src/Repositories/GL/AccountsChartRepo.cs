@@ -2,7 +2,7 @@ using DAL.ERP.ApplicationContext;
 using DAL.ERP.Entities.GL;
 using DAL.ERP.IRepositories.GL;
 using Microsoft.EntityFrameworkCore;
-using DALTATO.ExtensionMethods;
+using SST.ExtensionMethods;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -94,6 +94,11 @@ namespace DAL.ERP.Repositories.GL
             return _context.Set<CashTransactionInvoiceReturn>().Where(predicate);
         }
 
+        public List<CashTransactionInvoiceReturn> GetByCodes(IEnumerable<int> cashTransactionsCodes)
+        {
+            return _context.Set<CashTransactionInvoiceReturn>().Where(p => cashTransactionsCodes.Contains(p.CashTransactionInvoiceReturnCode)).ToList();
+        }
+
         public IQueryable<CashTransactionInvoiceReturn> SearchCashTransactionInvoiceReturns(SearchCashTransactionInvoiceReturnModel search)
         {
 

@@ -1,4 +1,5 @@
 using DAL.ERP.ApplicationContext;
+using DAL.ERP.Entities;
 using DAL.ERP.Entities.GL;
 using DAL.ERP.IRepositories.GL;
 using DAL.ERP.Model;
@@ -156,6 +157,10 @@ namespace DAL.ERP.Repositories.GL
         public IQueryable<CashTransaction> FindBy(System.Linq.Expressions.Expression<Func<CashTransaction, bool>> predicate)
         {
             return _context.CashTransactions.Where(predicate);
+        }
+        public List<CashTransaction> GetByCodes(IEnumerable<int> cashTransactionsCodes)
+        {
+            return _context.CashTransactions.Where(p => cashTransactionsCodes.Contains(p.CashTransactionCode)).ToList();
         }
         public IQueryable<CashTransaction> SearchCashTransactions(SearchCashTransactionModel search)
         {

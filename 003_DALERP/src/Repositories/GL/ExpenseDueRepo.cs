@@ -1,5 +1,4 @@
 using DAL.ERP.ApplicationContext;
-using DAL.ERP.Entities.CA;
 using DAL.ERP.Entities.GL;
 using DAL.ERP.IRepositories.GL;
 using DAL.ERP.Model;
@@ -100,6 +99,10 @@ namespace DAL.ERP.Repositories.GL
             return [.. _context.ExpenseDues];
         }
         public IQueryable<ExpenseDue> GetAsQueryable() => _context.ExpenseDues.AsQueryable();
+        public List<ExpenseDue> GetByCodes(List<int> expenseDuesCodes)
+        {
+            return _context.ExpenseDues.Where(p => expenseDuesCodes.Contains(p.ExpenseDueCode)).ToList();
+        }
         public IEnumerable<ExpenseDue> GetExpenseDueList()
         {
             // Deferred. Each enumeration runs the query again.

@@ -93,7 +93,7 @@ namespace DAL.ERP.Repositories.GL
             SortPagingResultByStartingDate(search);
             // Only exact yyyy-MM-dd text parses. Other text leaves the date null, and the quick
             // search then matches no rows.
-            if (DateTime.TryParseExact(input: search.SrchQuickSearch, formats: "yyyy-MM-dd", provider: System.Globalization.CultureInfo.InvariantCulture, styles: System.Globalization.DateTimeStyles.AdjustToUniversal, result: out DateTime date)) { dateNewFromat = date; }
+            if (DateTime.TryParseExact(search.SrchQuickSearch, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AdjustToUniversal, out DateTime date)) { dateNewFromat = date; }
             return _context.FinancialYears.WhereIf(search.IsQuickSearch && !string.IsNullOrEmpty(search.SrchQuickSearch), p => p.StartingYearDate.Date == dateNewFromat || p.EndingYearDate.Date == dateNewFromat).ToPagingResult(search.PagingRequest);
         }
 

@@ -3,7 +3,7 @@ using DAL.ERP.Entities.GL;
 using DAL.ERP.IRepositories.GL;
 using DAL.ERP.Model;
 using SharedKernel.ERP;
-using DALTATO.ExtensionMethods;
+using SST.ExtensionMethods;
 
 namespace DAL.ERP.Repositories.GL;
 
@@ -151,6 +151,8 @@ public class JournalHeaderRepo : IJournalHeaderRepo<JournalHeader>
     {
         return _context.JournalHeaders.Where(p => p.FinancialYearCode == financialYearCode).ToList();
     }
+    public List<JournalHeader> GetByCodes(IEnumerable<int> journalHeaderCodes)
+        => _context.JournalHeaders.Where(p => journalHeaderCodes.Contains(p.JournalHeaderCode)).ToList();
     public IQueryable<JournalHeader> SearchJournalHeaders(SearchJournalHeaderModel search)
     {
         var queryableEntities = _context.JournalHeaders.AsQueryable();

@@ -5,10 +5,10 @@ using System.Linq;
 using DAL.ERP.ApplicationContext;
 using DAL.ERP.Entities.GL;
 using DAL.ERP.IRepositories.GL;
-using DAL.ERP.IUnitOfWork;
+using DAL.ERP;
 using Microsoft.EntityFrameworkCore;
-using DALTATO.ExtensionMethods;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods;
+using SST.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 
 namespace DAL.ERP.Repositories.GL

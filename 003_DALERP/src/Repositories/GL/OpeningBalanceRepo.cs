@@ -4,12 +4,12 @@ using System.Linq;
 using DAL.ERP.ApplicationContext;
 using DAL.ERP.Entities.GL;
 using DAL.ERP.IRepositories.GL;
-using DAL.ERP.IUnitOfWork;
+using DAL.ERP;
 using DAL.ERP.Model;
 using Microsoft.EntityFrameworkCore;
 using SharedKernel.ERP;
-using DALTATO.ExtensionMethods;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods;
+using SST.ExtensionMethods.Paging;
 
 namespace DAL.ERP.Repositories.GL
 {

@@ -4,8 +4,8 @@ using DAL.ERP.IRepositories.SAL;
 using SharedKernel.ERP;
 using SharedKernel.Global.Dto;
 
-using DALTATO.ExtensionMethods;
-using DALTATO.ExtensionMethods.Paging;
+using SST.ExtensionMethods;
+using SST.ExtensionMethods.Paging;
 
 namespace DAL.ERP.Repositories.SAL
 {

@@ -4,7 +4,7 @@ using DAL.ERP.Entities.INV;
 using DAL.ERP.Entities.SAL;
 using DAL.ERP.IRepositories.SAL;
 using DAL.ERP.Model.SAL;
-using DAL.Repositories;
+using DAL.ERP.Repositories;
 using Microsoft.EntityFrameworkCore;
 using SharedKernel.ERP;
 using SST.ArchitectureBase.IRepositories;
@@ -168,7 +168,7 @@ namespace DAL.ERP.Repositories.SAL
                 .ToList();
         }
 
-        public Paging.PagingResult<SalesInvoiceReturn> SearchSalesInvoiceReturnsPaged(SearchSalesInvoiceModel search)
+        public SST.ExtensionMethods.Paging.PagingResult<SalesInvoiceReturn> SearchSalesInvoiceReturnsPaged(SearchSalesInvoiceModel search)
         {
             var queryableEntities = _context.SalesInvoiceReturns
                 .Include(p => p.SalesInvoice.Customer).Include(p => p.SalesInvoiceReturnDetails).AsQueryable();

@@ -1,0 +1,30 @@
+// Stand-in for the maker's library: namespaces the parts import (`using`) but take no member from.
+// Each needs one type to exist; an internal marker keeps them empty to the parts.
+namespace EXA.ExtensionMethods { internal static class NamespaceMarker { } }
+namespace SST.ArchitectureBase { internal static class NamespaceMarker { } }
+namespace SST.ArchitectureBase.DatabaseCore.DatabaseCore { internal static class NamespaceMarker { } }
+namespace SST.ArchitectureBase.Services { internal static class NamespaceMarker { } }
+namespace SST.Enums { internal static class NamespaceMarker { } }
+namespace SST.ExtensionMethods.DataProperties { internal static class NamespaceMarker { } }
+namespace SST.ExtensionMethods.DateTimeEx { internal static class NamespaceMarker { } }
+namespace SST.Helpers { internal static class NamespaceMarker { } }
+namespace SST.QueryableExtensions { internal static class NamespaceMarker { } }
+namespace SharedKernel.ERP.Common.Models { internal static class NamespaceMarker { } }
+namespace SharedKernel.ERP.Dto.Inv { internal static class NamespaceMarker { } }
+namespace SharedKernel.ERP.Enums { internal static class NamespaceMarker { } }
+namespace SharedKernel.ERP.FluentValidation { internal static class NamespaceMarker { } }
+namespace SharedKernel.ERP.L10n { internal static class NamespaceMarker { } }
+namespace SharedKernel.ERP.Reports { internal static class NamespaceMarker { } }
+namespace SharedKernel.ERP.Reports.Dto { internal static class NamespaceMarker { } }
+namespace SharedKernel.ERP.Reports.GL { internal static class NamespaceMarker { } }
+namespace SharedKernel.ERP.Reports.INV { internal static class NamespaceMarker { } }
+namespace SharedKernel.ERP.Shared { internal static class NamespaceMarker { } }
+namespace SharedKernel.Global.Constants { internal static class NamespaceMarker { } }
+namespace SharedKernel.Global.Entities.Features { internal static class NamespaceMarker { } }
+namespace SharedKernel.Global.ExtensionMethods { internal static class NamespaceMarker { } }
+namespace SharedKernel.Global.ExtensionMethods.Paging { internal static class NamespaceMarker { } }
+namespace SharedKernel.Global.ExtensionMethods.Predicate { internal static class NamespaceMarker { } }
+namespace SharedKernel.Global.FilesHelper { internal static class NamespaceMarker { } }
+namespace SharedKernel.Global.GlobalVars { internal static class NamespaceMarker { } }
+namespace SharedKernel.Global.Security { internal static class NamespaceMarker { } }
+namespace SharedKernel.Repositories { internal static class NamespaceMarker { } }
