@@ -7,6 +7,7 @@ using Models.ERP.eInvoice;
 using SharedKernel.ERP;
 using SharedKernel.Global.Dto;
 using SST.ExtensionMethods;
+using Microsoft.Extensions.Configuration;
 using RestSharp;
 using System.Net;
 using System.Text;
@@ -22,6 +23,7 @@ namespace BLL.ERP.AppServices.eInvoice
     {
         private readonly IMapper _mapper;
         private readonly IUnitOfWork _unitOfWork;
+        private readonly IConfiguration _configuration;
         public LogData LogData { get; set; }
         public EInvoiceSetting eInvoiceSetting { get; set; }
         /// <summary>
@@ -29,10 +31,11 @@ namespace BLL.ERP.AppServices.eInvoice
         /// as long as it reports itself valid.
         /// </summary>
         public TokenResponseDto TokenResponse { get; private set; }
-        public EInvoiceService(IUnitOfWork unitOfWork, IMapper mapper)
+        public EInvoiceService(IUnitOfWork unitOfWork, IMapper mapper, IConfiguration configuration)
         {
             _unitOfWork = unitOfWork;
             _mapper = mapper;
+            _configuration = configuration;
             // Settings are read once per instance, so a later change to the stored credentials
             // needs a new service instance.
             eInvoiceSetting = _unitOfWork.CommonRepo.GetEInvoiceSettings();
@@ -199,7 +202,7 @@ namespace BLL.ERP.AppServices.eInvoice
             }
             // For example, pageSize 50 with a Sent direction gives
             // "...search?pageSize=50&direction=Sent".
-            var apiLink = $"https://api.invoicing.eta.gov.eg/api/v1.0/documents/search?pageSize={pageSize}{searchTerms.ToString()}";
+            var apiLink = $"{_configuration.GetValue("EInvoice:DocumentSearchUrl", "https://api.invoicing.eta.gov.eg/api/v1.0/documents/search")}?pageSize={pageSize}{searchTerms.ToString()}";
             try
             {
                 // Runs before the request so that TokenResponse is filled in when the
@@ -226,6 +229,8 @@ namespace BLL.ERP.AppServices.eInvoice
                     Response = response.IsSuccessStatusCode ? JsonSerializer.Deserialize<SearchDocumentsResponse>(responseAsString) : null,
                     StatusCode = response.StatusCode
                 };
+                if (!webApiResponse.IsSucceded) throw new Exception(webApiResponse.Message);
+                return webApiResponse.Response.result.Select(document => JsonSerializer.Serialize(document)).ToList();
             }
             catch (Exception ex)
             {
@@ -233,7 +238,6 @@ namespace BLL.ERP.AppServices.eInvoice
                 // carries the whole chain of messages.
                 throw new SST.Exceptions.CustomException(ex.GetAllMessages());
             }
-            return new List<string>();
         }
 
         /// <summary>
@@ -253,9 +257,10 @@ namespace BLL.ERP.AppServices.eInvoice
             };
             try
             {
-                var client = new RestSharp.RestClient("https://id.eta.gov.eg/connect/token");
+                var tokenUrl = _configuration.GetValue("EInvoice:TokenUrl", "https://id.eta.gov.eg/connect/token");
+                var client = new RestSharp.RestClient(tokenUrl);
 #pragma warning disable CS0618 // Type or member is obsolete
-                var request = new RestSharp.RestRequest("https://id.eta.gov.eg/connect/token", RestSharp.Method.Post);
+                var request = new RestSharp.RestRequest(tokenUrl, RestSharp.Method.Post);
 #pragma warning restore CS0618 // Type or member is obsolete
                 var jsonString = JsonSerializer.Serialize(postData);
                 request.AddHeader("content-type", "application/x-www-form-urlencoded");
