@@ -10,8 +10,21 @@ namespace Models.ERP.eInvoice
         public Metadata metadata { get; set; }
     }
 
+    /// <summary>
+    /// One found document, with the fields the search filters on.
+    /// </summary>
     public class DocumentSummary
     {
+        public string uuid { get; set; }
+        public string internalId { get; set; }
+        public string typeName { get; set; }
+        public string status { get; set; }
+        public string issuerId { get; set; }
+        public string issuerType { get; set; }
+        public string receiverId { get; set; }
+        public string receiverType { get; set; }
+        public DateTime dateTimeIssued { get; set; }
+        public DateTime dateTimeReceived { get; set; }
     }
 
     public class Metadata

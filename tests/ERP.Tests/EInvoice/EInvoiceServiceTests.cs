@@ -37,7 +37,7 @@ namespace ERP.Tests.EInvoice
             var svc = host.Get<IEInvoiceService>();
             Assert.Equal(3, (await Search(svc)).Count);
             Assert.Equal(2, (await Search(svc, direction: DocumentDirection.Sent)).Count);
-            Assert.Single(await Search(svc, direction: DocumentDirection.Sent, status: DocumentStatus.Valid));
+            Assert.Contains("\"uuid\":\"A\"", Assert.Single(await Search(svc, direction: DocumentDirection.Sent, status: DocumentStatus.Valid)));
             Assert.Single(await Search(svc, direction: DocumentDirection.Sent, receiverType: ReceiverType.P));
             Assert.Equal(2, (await Search(svc, type: DocumentType.Invoice)).Count);
             Assert.Equal(2, (await Search(svc, issueDateFrom: new DateTime(2026, 12, 3))).Count);
