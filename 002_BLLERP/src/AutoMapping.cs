@@ -266,7 +266,8 @@ public class AutoMapping : Profile
         // and its Supplier have to be loaded before mapping.
         CreateMap<DAL.ERP.Entities.PUR.PurchasesQuotationDetail, Models.ERP.PUR.ComparePurchasesQuotationDetailDto>()
                     .ForMember(p => p.Supplier, c =>
-                                                c.MapFrom(src => src.PurchasesQuotation.Supplier));
+                                                c.MapFrom(src => src.PurchasesQuotation.Supplier))
+                    .ForMember(p => p.SupplierCode, c => c.MapFrom(src => src.PurchasesQuotation.SupplierCode));
 
         CreateMap<DAL.ERP.Entities.PUR.PurchasesInvoice, Models.ERP.PUR.PurchasesInvoiceDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.PUR.PurchasesInvoice, Models.ERP.PUR.PurchasesInvoiceGridDto>().ReverseMap();
@@ -388,8 +389,6 @@ public class AutoMapping : Profile
         CreateMap<Models.ERP.GL.FinancialYearGridDto, DAL.ERP.Entities.GL.FinancialYear>().ReverseMap();
         CreateMap<Models.ERP.GL.FinancialYearGetDto, DAL.ERP.Entities.GL.FinancialYear>().ReverseMap();
         CreateMap<Models.ERP.GL.FinancialYearListDto, DAL.ERP.Entities.GL.FinancialYear>().ReverseMap();
-        CreateMap<List<Models.ERP.GL.FinancialYearListDto>, List<DAL.ERP.Entities.GL.FinancialYear>>().ReverseMap();
-        CreateMap<List<Models.ERP.GL.FinancialYearDto>, List<DAL.ERP.Entities.GL.FinancialYear>>().ReverseMap();
 
         // Paged results in the GL levels and financial years are declared DTO-first; ReverseMap
         // also provides the entity-to-DTO direction callers use.
@@ -402,14 +401,12 @@ public class AutoMapping : Profile
         CreateMap<SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.FinancialYearsSuspendPeriodDto>,
                                 SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.FinancialYearsSuspendPeriod>>().ReverseMap();
         CreateMap<Models.ERP.GL.FinancialYearsSuspendPeriodDto, DAL.ERP.Entities.GL.FinancialYearsSuspendPeriod>().ReverseMap();
-        CreateMap<List<Models.ERP.GL.FinancialYearsSuspendPeriodDto>, List<DAL.ERP.Entities.GL.FinancialYearsSuspendPeriod>>().ReverseMap();
 
 
         CreateMap<DAL.ERP.Entities.GL.Expense, Models.ERP.GL.ExpenseDto>().ReverseMap();
         CreateMap<DAL.ERP.Entities.GL.Expense, Models.ERP.GL.ExpenseListDto>().ReverseMap();
         CreateMap<Models.ERP.GL.AccountsChartLevelDto, DAL.ERP.Entities.GL.AccountsChartLevel>().ReverseMap();
         CreateMap<Models.ERP.GL.AccountsChartLevelGridDto, DAL.ERP.Entities.GL.AccountsChartLevel>().ReverseMap();
-        CreateMap<List<Models.ERP.GL.AccountsChartLevelDto>, List<DAL.ERP.Entities.GL.AccountsChartLevel>>().ReverseMap();
 
         CreateMap<SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.AccountsChartLevelDto>,
                                     SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.AccountsChartLevel>>().ReverseMap();
@@ -423,19 +420,16 @@ public class AutoMapping : Profile
                         SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpensesCategoryListDto>>().ReverseMap();
         CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.ExpensesCategory>,
                         SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpensesCategoryDto>>().ReverseMap();
-        CreateMap<List<DAL.ERP.Entities.GL.ExpensesCategory>, List<Models.ERP.GL.ExpensesCategoryListDto>>().ReverseMap();
 
         CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.Expense>,
                         SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpenseListDto>>().ReverseMap();
         CreateMap<SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.Expense>,
                         SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.ExpenseDto>>().ReverseMap();
 
-        CreateMap<List<DAL.ERP.Entities.GL.Expense>, List<Models.ERP.GL.ExpenseListDto>>().ReverseMap();
 
 
         CreateMap<Models.ERP.GL.CostCenterChartLevelDto, DAL.ERP.Entities.GL.CostCenterChartLevel>().ReverseMap();
         CreateMap<Models.ERP.GL.CostCenterChartLevelGridDto, DAL.ERP.Entities.GL.CostCenterChartLevel>().ReverseMap();
-        CreateMap<List<Models.ERP.GL.CostCenterChartLevelDto>, List<DAL.ERP.Entities.GL.CostCenterChartLevel>>().ReverseMap();
 
         CreateMap<SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.CostCenterChartLevelDto>, SST.ExtensionMethods.Paging.PagingResult<DAL.ERP.Entities.GL.CostCenterChartLevel>>().ReverseMap();
         CreateMap<SST.ExtensionMethods.Paging.PagingResult<Models.ERP.GL.CostCenterChartLevelGridDto>,

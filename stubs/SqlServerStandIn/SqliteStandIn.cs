@@ -47,8 +47,9 @@ namespace SqlServerStandIn
                         sqlite.MigrationsAssembly(migrationsAssembly);
                 })
                 // The migrations' snapshot is SQL Server's model; the stand-in's schema comes from the
-                // model itself, so the two are not compared.
-                .ConfigureWarnings(warnings => warnings.Ignore(RelationalEventId.PendingModelChangesWarning))
+                // model itself, so the two are not compared. SQLite takes no part in the services'
+                // TransactionScope; their commits run as they come.
+                .ConfigureWarnings(warnings => warnings.Ignore(RelationalEventId.PendingModelChangesWarning, RelationalEventId.AmbientTransactionWarning))
                 .AddInterceptors(SqliteStandInSchema.Instance);
         }
 

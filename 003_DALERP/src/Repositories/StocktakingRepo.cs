@@ -90,10 +90,10 @@ namespace DAL.ERP.Repositories
         }
 
         /// <summary>
-        /// Single throws when no stocktaking has this code.
+        /// Null when no stocktaking has this code.
         /// </summary>
         public StocktakingMaster GetById(int id)
-            => _context.StocktakingMasters.Include(x => x.Store).Include(x => x.StocktakingDetails).Single(x => x.StocktakingMasterCode == id);
+            => _context.StocktakingMasters.Include(x => x.Store).Include(x => x.StocktakingDetails).SingleOrDefault(x => x.StocktakingMasterCode == id);
 
         public List<StocktakingDetail> GetItems(int storeCode, DateTime stocktakingDate, int? itemNatureCode, int? itemCategoryCode, int? itemGroupCode, int? itemTypeCode)
         {

@@ -369,7 +369,7 @@ public class StoreTransactionRepo : IStoreTransactionRepo<StoreTransactionMaster
                     D.StoreCode, D.ItemCode, D.UnitCode, D.Quantity, D.Indicator, D.UnitPrice, D.ExpireDate, D.TransactionStatus AS DetailTransactionStatus, D.TransactionStatusDate AS DetailTransactionStatusDate, D.TransactionStatusBy AS DetailTransactionStatusBy
                     FROM Inv.StoreTransactionMaster AS M
                     INNER JOIN Inv.StoreTransactionDetail AS D ON M.StoreTransactionMasterCode = D.StoreTransactionMasterCode'");
-        var result = _context.StoreTransactions
+        var result = _context.StoreTransactions.AsNoTracking()
             .Where(x => x.ItemCode == itemCode)
             .WhereIf(storeCode > 0, x => x.StoreCode == storeCode)
             .WhereIf(expireDate.HasValue, x => x.ExpireDate == expireDate.Value)

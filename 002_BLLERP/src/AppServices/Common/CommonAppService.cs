@@ -340,7 +340,7 @@ namespace BLL.ERP.AppServices.Common
         {
             var financialYear = GetFinancialYearByDate(financialYearDate);
             var yearMonth = SharedKernel.ERP.HelperFunctions.GetYearMonth(financialYearDate);
-            var serial = _unitOfWork.CashTransactionRepo.GetCashTransactionSerial((int)cashTransactionType, financialYear.FinancialYearCode.GetValueOrDefault(), yearMonth);
+            var serial = _unitOfWork.CashTransactionRepo.GetCashTransactionSerial((int)cashTransactionType, financialYear.FinancialYearCode.GetValueOrDefault(), financialYear.SaveJournalSerialWithDate ? yearMonth : null);
             return GetYearMonthSerial(financialYear.SaveJournalSerialWithDate, yearMonth, serial);
         }
 

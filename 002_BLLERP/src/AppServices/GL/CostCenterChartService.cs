@@ -164,7 +164,7 @@ namespace BLL.ERP.AppServices.GL
             // The sibling's segment for this level is cut out of its full serial; a missing or
             // non-numeric sibling serial counts as 0.
             var lastSerialNumber = lastCostCenter == null || !long.TryParse(lastCostCenter.SerialNo, out _) ? "0"
-                                : (lastCostCenter.SerialNo.Substring(selectedLevel.PrevDigitsSum > 0 ? selectedLevel.PrevDigitsSum - 1 : 0, selectedLevel.NumberOfDigits));
+                                : (lastCostCenter.SerialNo.Substring(selectedLevel.PrevDigitsSum, selectedLevel.NumberOfDigits));
 
             return new CostCenterChartDto
             {

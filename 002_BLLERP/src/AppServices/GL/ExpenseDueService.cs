@@ -43,7 +43,7 @@ namespace BLL.ERP.AppServices.GL
             var financialYear = GetFinancialYearByDate(financialYearDate);
             int yearMonth = HelperFunctions.GetYearMonth(financialYearDate);
             // A missing financial year code is passed to the repository as 0.
-            var nextSerial = _unitOfWork.ExpenseDueRepo.GetExpenseDueSerial(financialYear.FinancialYearCode ?? 0, yearMonth);
+            var nextSerial = _unitOfWork.ExpenseDueRepo.GetExpenseDueSerial(financialYear.FinancialYearCode ?? 0, financialYear.SaveJournalSerialWithDate ? yearMonth : null);
             return GetYearMonthSerial(financialYear.SaveJournalSerialWithDate, yearMonth, nextSerial);
         }
         public ExpenseDueDto GetById(int id)

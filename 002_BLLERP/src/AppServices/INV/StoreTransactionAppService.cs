@@ -624,7 +624,7 @@ namespace BLL.ERP.AppServices.INV
 
             }
         }
-        private double GetItemBalance(DateTime? startDate, DateTime transactionDate, DateTime? expireDate, int itemCode, int storeCode, int? itemUnit)
+        private double GetItemBalance(DateTime? startDate, DateTime transactionDate, DateTime? expireDate, int itemCode, int storeCode, int? itemUnit, int? excludedMasterCode = null)
         {
             var item = _unitOfWork.ItemCardRepo.GetById(itemCode);
 
@@ -633,7 +633,8 @@ namespace BLL.ERP.AppServices.INV
                 return -1;
 
             var itemCardUnits = _unitOfWork.ItemCardRepo.GetItemCardUnitByItemCode(itemCode);
-            var itemTransactions = _unitOfWork.StoreTransactionRepo.GetItemTransactions(startDate, transactionDate, expireDate, itemCode, storeCode);
+            // A document checked against its own stored lines (an edit or a signature) leaves them out.
+            var itemTransactions = _unitOfWork.StoreTransactionRepo.GetItemTransactions(startDate, transactionDate, expireDate, itemCode, storeCode).Where(p => p.StoreTransactionMasterCode != excludedMasterCode).ToList();
             // Uses the same line filter as every other balance here: approved lines plus pending
             // issues.
             var itemTransactionDetails = GetStoreTransactionDetail(_mapper.Map<List<StoreTransactionMaster>>(itemTransactions));
@@ -690,9 +691,9 @@ namespace BLL.ERP.AppServices.INV
                     else
                         itemBalance += itemTransactionDetails.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Indicator * p.Quantity * x.Factor);
                 });
-                // A non-empty result means the content stock is short and carries the serial of
+                // A non-empty result means some content stock is short and carries the serial of
                 // the item being made.
-                itemCardSerials = itemBalance < itemQty ? item.ItemCardSerial : string.Empty;
+                if (itemBalance < itemQty) itemCardSerials = item.ItemCardSerial;
 
             }
 
@@ -712,7 +713,7 @@ namespace BLL.ERP.AppServices.INV
                 // Nature 3 items are not stock-checked.
                 if (itemCard.NatureItemCode == 3) continue;
 
-                var itemBalance = GetItemBalance(null, model.TransactionDate, transactionDetail.ExpireDate, transactionDetail.ItemCode, model.TransactionStoreCode, transactionDetail.UnitCode);
+                var itemBalance = GetItemBalance(null, model.TransactionDate, transactionDetail.ExpireDate, transactionDetail.ItemCode, model.TransactionStoreCode, transactionDetail.UnitCode, model.StoreTransactionMasterCode);
                 // -1 comes from GetItemBalance when an expiry item has no date. It is reported
                 // apart from shortages.
                 if (itemBalance == -1)
@@ -934,13 +935,13 @@ namespace BLL.ERP.AppServices.INV
             else
             {
                 var isEdit = model.StoreTransactionMasterCode != null;
-                model.TransactionStatusBy = isEdit ? model.Audit.CreatedBy : model.Audit.ModifiedBy;
-                model.TransactionStatusDate = isEdit ? model.Audit.CreationDate : model.Audit.ModificationDate;
+                model.TransactionStatusBy = isEdit ? model.Audit.ModifiedBy : model.Audit.CreatedBy;
+                model.TransactionStatusDate = isEdit ? model.Audit.ModificationDate : model.Audit.CreationDate;
                 model.TransactionStatus = 1;
                 model.StoreTransactionDetails.ForEach(x =>
                 {
-                    x.TransactionStatusBy = isEdit ? model.Audit.CreatedBy : model.Audit.ModifiedBy;
-                    x.TransactionStatusDate = isEdit ? model.Audit.CreationDate : model.Audit.ModificationDate;
+                    x.TransactionStatusBy = isEdit ? model.Audit.ModifiedBy : model.Audit.CreatedBy;
+                    x.TransactionStatusDate = isEdit ? model.Audit.ModificationDate : model.Audit.CreationDate;
                     x.TransactionStatus = 1;
                 });
             }

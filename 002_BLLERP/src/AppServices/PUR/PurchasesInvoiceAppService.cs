@@ -406,6 +406,7 @@ public class PurchasesInvoiceAppService(IUnitOfWork unitOfWork, IMapper mapper)
         entity.Tax3Type = null;
         entity.Tax4Type = null;
         entity.Tax5Type = null;
+        entity.PurchasesInvoicePurchasesCosts.ToList().ForEach(p => p.PurchasesCost = null);
         // Every line gets the same tax types from FillTaxesTypesValues, so the first line's codes
         // stand for the whole invoice. An invoice with no lines fails here.
         entity.Tax1TypeCode = model.PurchasesInvoiceDetails.FirstOrDefault().Tax1TypeCode;

@@ -106,13 +106,13 @@ namespace BLL.ERP.AppServices.PUR
             else
             {
                 bool isEdit = model.PurchasesOrderCode.HasValue;
-                model.StatusBy = isEdit ? model.Audit.CreatedBy : model.Audit.ModifiedBy;
-                model.StatusDate = isEdit ? model.Audit.CreationDate : model.Audit.ModificationDate;
+                model.StatusBy = isEdit ? model.Audit.ModifiedBy : model.Audit.CreatedBy;
+                model.StatusDate = isEdit ? model.Audit.ModificationDate : model.Audit.CreationDate;
                 model.Status = (byte)SignatureStatus.Approved;
                 model.PurchasesOrderDetails.ForEach(x =>
                 {
-                    x.StatusBy = isEdit ? model.Audit.CreatedBy : model.Audit.ModifiedBy;
-                    x.StatusDate = isEdit ? model.Audit.CreationDate : model.Audit.ModificationDate;
+                    x.StatusBy = isEdit ? model.Audit.ModifiedBy : model.Audit.CreatedBy;
+                    x.StatusDate = isEdit ? model.Audit.ModificationDate : model.Audit.CreationDate;
                     x.Status = (byte)SignatureStatus.Approved;
                 });
             }

@@ -254,7 +254,7 @@ namespace BLL.ERP.AppServices.SAL
 
             var entity = _mapper.Map<SalesInvoiceReturn>(model);
 
-            bool isIntegratedWithAccounting = _unitOfWork.CommonRepo.GetPurIsIntegratedWithAccounting();
+            bool isIntegratedWithAccounting = _unitOfWork.CommonRepo.GetSalesIsIntegratedWithAccounting();
 
             // A draft journal entry is attached only when accounting integration is on and the
             // return is approved.

@@ -72,7 +72,7 @@ namespace DAL.ERP.Repositories.GL
         public AccountsChartLevel GetById(int chartofAccountsLevelCode)
         {
             var entity = _context.AccountsChartLevels.FirstOrDefault(x => x.AccountsChartLevelCode == chartofAccountsLevelCode);
-            _context.Entry(entity).Reference(p => p.Audit).Load();
+            if (entity != null) _context.Entry(entity).Reference(p => p.Audit).Load();
             return entity;
         }
 

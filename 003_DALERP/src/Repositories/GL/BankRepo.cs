@@ -123,6 +123,7 @@ public class BankRepo : IBankRepo<Bank>
     public Bank GetById(int bankCode)
     {
         var entity = _context.Banks.FirstOrDefault(x => x.BankCode == bankCode);
+        if (entity == null) return null;
         _context.Entry(entity).Collection(p => p.BankAccounts).Load();
         _context.Entry(entity).Reference(p => p.Audit).Load();
         return entity;

@@ -82,7 +82,7 @@ namespace DAL.ERP.Repositories.GL
         public CostCenterChartLevel GetById(int chartofAccountsLevelCode)
         {
             var result =  _context.CostCenterChartLevels.FirstOrDefault(x => x.CostCenterChartLevelCode == chartofAccountsLevelCode);
-                       _context.Entry(result).Reference(p => p.Audit).Load();
+            if (result != null) _context.Entry(result).Reference(p => p.Audit).Load();
             return result;
         }
 

@@ -112,8 +112,8 @@ namespace DAL.ERP.Repositories.GL
 
         public FinancialYear GetById(int financialYearCode)
         {
-            // A missing code makes Entry throw rather than returning null.
             FinancialYear financialYear = _context.FinancialYears.FirstOrDefault(x => x.FinancialYearCode == financialYearCode)!;
+            if (financialYear == null) return null;
             _context.Entry(financialYear).Collection(p => p.FinancialYearsSuspendPeriod).Load();
             _context.Entry(financialYear).Reference(p => p.Audit).Load();
             return financialYear;

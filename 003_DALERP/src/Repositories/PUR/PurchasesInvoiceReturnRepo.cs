@@ -69,6 +69,7 @@ namespace DAL.ERP.Repositories.PUR
             // then the incoming set is added.
             _context.PurchasesInvoiceReturnDetails.RemoveRange(GetPurchasesInvoiceReturnDetails(entity.PurchasesInvoiceReturnCode));
             _context.PurchasesInvoiceReturnDetails.AddRange(entity.PurchasesInvoiceReturnDetails);
+            _context.PurchasesInvoiceReturnJournalHeaders.AddRange(entity.PurchasesInvoiceReturnJournalHeaders);
             // SetValues copies scalar properties only, so details and Audit are handled
             // separately.
             _context.Entry(Original).CurrentValues.SetValues(entity);
