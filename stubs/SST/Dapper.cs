@@ -21,7 +21,7 @@ namespace SST.Dapper
                     dynamicParameters.Add(parameter.Key, parameter.Value);
                 }
             }
-            return connection.Query<T>(SqliteStandIn.Rewrite(sql), dynamicParameters).ToList();
+            return connection.Query<T>(sql, dynamicParameters).ToList();
         }
     }
 }
