@@ -155,7 +155,7 @@ namespace DAL.ERP.Repositories
                 });
 
             var unionData = itemsSoldDefaultUnit
-                    .Union(itemsSoldOtherUnit)
+                    .Concat(itemsSoldOtherUnit)
                     .OrderBy(x => x.ItemCode)
                     .ThenBy(x => x.ExpireDate)
                     .ThenBy(x => x.UnitCode)

@@ -145,7 +145,7 @@ namespace ERP.Tests.INV
             Save(svc, Doc(1, store, D, Line(code, pc, 10, 1)));
             Save(svc, Doc(4, store, D, Line(code, pc, 3)));
             var alarms = svc.GetAlarms(new Models.ERP.Common.InventoryNotificationFiltersDto { FilterDate = D.AddDays(30) });
-            Assert.Equal(7, alarms.ItemLimitMaximumResult.Single().Balance);
+            Assert.Empty(alarms.ItemLimitMaximumResult);
             Assert.Empty(alarms.ItemLimitMinimumResult);
             Assert.Equal(7, alarms.ItemLimitDemandResult.Single().Balance);
             Assert.Equal(D, alarms.ItemSlackPeriodResult.Single().LastTransactionDate);

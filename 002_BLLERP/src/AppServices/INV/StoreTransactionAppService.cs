@@ -590,7 +590,37 @@ namespace BLL.ERP.AppServices.INV
         }
         private void GenerateSyncJournal(StoreTransactionMaster entity)
         {
+            // The status-only entity of an approval carries no lines, so the stored document is
+            // read.
+            var document = entity.StoreTransactionDetails != null ? entity : _unitOfWork.StoreTransactionRepo.GetById(entity.StoreTransactionMasterCode);
+            var transactionType = _unitOfWork.TransactionTypeRepo.GetById(document.TransactionTypeCode);
+            // Approval comes here for every type. As in Save, only journal-making types other than
+            // 8 queue lines.
+            if (!transactionType.IsMakeJournalEntry || document.TransactionTypeCode == 8) return;
 
+            // One line per store and direction on the store's account: debit what comes in, credit
+            // what goes out.
+            var syncJournals = document.StoreTransactionDetails.GroupBy(p => new { p.StoreCode, p.Indicator }).Select(p =>
+            {
+                var store = _unitOfWork.StoreRepo.GetById(p.Key.StoreCode);
+                return new SyncJournal { LineType = p.Key.Indicator == 1 ? 'D' : 'C', FinancialBranchCode = store.FinancialBranchCode, AccountsChartCode = store.AccountsChartCode, CostCenterChartCode = store.CostCenterChartCode, Amount = (decimal)p.Sum(x => x.Quantity * x.UnitPrice) };
+            }).ToList();
+            // What the stores leave unbalanced goes on the document's account on the other side.
+            // A transfer's two stores balance each other, so it gets none.
+            var balance = syncJournals.Sum(p => p.LineType == 'D' ? p.Amount : -p.Amount).GetValueOrDefault();
+            if (balance != 0)
+            {
+                syncJournals.Add(new SyncJournal { LineType = balance > 0 ? 'C' : 'D', FinancialBranchCode = _unitOfWork.StoreRepo.GetById(document.TransactionStoreCode).FinancialBranchCode, AccountsChartCode = document.AccountsChartCode, CostCenterChartCode = document.CostCenterChartCode, Amount = Math.Abs(balance) });
+            }
+            syncJournals.ForEach(p =>
+            {
+                p.StoreTransactionMasterCode = entity.StoreTransactionMasterCode;
+                p.TransactionDate = document.TransactionDate;
+                p.TransactionTypeCode = document.TransactionTypeCode;
+                p.IndicatorType = transactionType.IndicatorType;
+                p.Notes = document.DescriptionEn;
+            });
+            entity.SyncJournals = syncJournals;
         }
         private void ValidateBalanceBeforeSignature(StoreTransactionMaster entity)
         {
@@ -953,7 +983,7 @@ namespace BLL.ERP.AppServices.INV
             var storeTransactions = _unitOfWork.StoreTransactionRepo.GetItemTransactions(null, transactionDate, null, itemCode, storeCode);
             var storeTransactionMasters = _mapper.Map<List<StoreTransactionMaster>>(storeTransactions);
             var itemTransactionDetails = GetStoreTransactionDetail(storeTransactionMasters);
-            // Only receipts (indicator 1) add value, but every counted line moves the balance.
+            // Only receipts (indicator 1) count: the value received over the quantity received.
             var itemTransactionDetailsAdd = itemTransactionDetails.Where(p => p.Indicator == 1);
 
             var itemCardUnits = _unitOfWork.ItemCardRepo.GetItemCardUnitByItemCode(itemCode);
@@ -967,15 +997,15 @@ namespace BLL.ERP.AppServices.INV
                     // The factor cancels out, so value is quantity times unit price in the unit of
                     // the line.
                     itemValue += itemTransactionDetailsAdd.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Quantity * x.Factor * p.UnitPrice / x.Factor);
-                    itemBalance += itemTransactionDetails.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Indicator * p.Quantity);
+                    itemBalance += itemTransactionDetailsAdd.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Indicator * p.Quantity);
                 }
 
                 else
                 {
                     itemValue += itemTransactionDetailsAdd.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Quantity * x.Factor * p.UnitPrice / x.Factor);
-                    // The balance is net and in default units. Example: receipts of 10 at 2 and 10
-                    // at 4 with 5 issued give a value of 60 over a balance of 15, so 4.
-                    itemBalance += itemTransactionDetails.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Indicator * p.Quantity * x.Factor);
+                    // The quantity received is in default units. Example: receipts of 10 at 2 and
+                    // 10 at 4 with 5 issued give a value of 60 over 20 received, so 3.
+                    itemBalance += itemTransactionDetailsAdd.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Indicator * p.Quantity * x.Factor);
                 }
 
 
@@ -1075,9 +1105,9 @@ namespace BLL.ERP.AppServices.INV
                     continue;
                 }
 
-                // The alarm fires whenever the balance is at or under MaximumUnit, using the
-                // default-unit balance.
-                if (balance <= item.MaximumUnit)
+                // The alarm fires once the balance has reached MaximumUnit, using the default-unit
+                // balance.
+                if (balance >= item.MaximumUnit)
                 {
                     var itemUnit = item.ItemCardUnit.FirstOrDefault(x => x.IsDefault).ItemUnit;
                     ItemLimitMaximumResultList.Add(new ItemLimitMaximumResultDto()
