@@ -232,13 +232,13 @@ namespace BLL.ERP.AppServices.Common
             if (model.FromSafeCode != null)
             {
                 var safe = _unitOfWork.SafeRepo.GetById((int)model.FromSafeCode);
-                if (_unitOfWork.SafeRepo.GetBalance((int)model.FromSafeCode) < safe.OverDraftValue)
+                if (_unitOfWork.SafeRepo.GetBalance((int)model.FromSafeCode) < -safe.OverDraftValue)
                     throw new CustomException(GLCommonRes.SafeBalanceLessThanOverDraftValue);
             }
             if (model.FromBanksAccountCode != null)
             {
                 var bankAccount = _unitOfWork.BankRepo.GetBankAccountByCode((int)model.FromBanksAccountCode);
-                if (_unitOfWork.BankRepo.GetBalance((int)model.FromBanksAccountCode) < bankAccount.OverDraftValue)
+                if (_unitOfWork.BankRepo.GetBalance((int)model.FromBanksAccountCode) < -bankAccount.OverDraftValue)
                     throw new CustomException(GLCommonRes.BankAccountBalanceLessThanOverDraftValue);
             }
 

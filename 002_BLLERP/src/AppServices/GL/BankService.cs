@@ -120,9 +120,10 @@ public class BankService(IUnitOfWork unitOfWork, IMapper mapper) : IBankService,
             // and the overdraft checks.
             model.BankAccounts.ForEach(modelBankAcc =>
             {
-                // Each submitted account is matched to its stored account by code before the
-                // stored account's currency and transactions are read.
+                // Each submitted account is matched to its stored account by code; an account added
+                // in this edit has none and skips both checks.
                 var dbAccountItem = dbItem.BankAccounts.FirstOrDefault(p => p.BanksAccountCode == modelBankAcc.BanksAccountCode);
+                if (dbAccountItem == null) return;
 
                 //Check if the selected currency differs from the registered one and the account is already used
                 if (dbAccountItem.CurrencyCode != modelBankAcc.CurrencyCode && (dbAccountItem.FromCashTransactions.Count != 0 ||dbAccountItem.ToCashTransactions.Count != 0))

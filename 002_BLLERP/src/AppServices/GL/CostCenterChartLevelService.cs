@@ -61,7 +61,7 @@ namespace BLL.ERP.AppServices.GL
             foreach (var item in model.Items.OrderBy(p => p.CostCenterChartLevelSerial))
             {
                 // A level counts as editable only while CheckLevelUsed reports no use of its code.
-                if(_unitOfWork.AccountsChartRepo.CheckLevelUsed(item.CostCenterChartLevelCode.GetValueOrDefault()) == false)
+                if(_unitOfWork.CostCenterChartRepo.CheckLevelUsed(item.CostCenterChartLevelCode.GetValueOrDefault()) == false)
                 {
                     item.IsEditable = true;
                 }
@@ -126,7 +126,7 @@ namespace BLL.ERP.AppServices.GL
             var entity = _unitOfWork.CostCenterChartLevelRepo.GetById(id);
             // The used-level check runs before the existence check, so an unknown but used id
             // reports the used-level error.
-            if (_unitOfWork.AccountsChartRepo.CheckLevelUsed(id) == true)
+            if (_unitOfWork.CostCenterChartRepo.CheckLevelUsed(id) == true)
             {
                 throw new CustomException(GLCommonRes.CanotDeleteLevelUsed);
             }

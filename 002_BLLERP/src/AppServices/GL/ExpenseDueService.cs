@@ -232,6 +232,7 @@ namespace BLL.ERP.AppServices.GL
             // The serial text may carry a prefix before a '-'. When it does, only the part after
             // the first '-' is parsed, and it must be numeric or int.Parse throws.
             model.ExpenseDueSerial = int.Parse(expenseDueSerial.Length > 1 ? expenseDueSerial[1] : expenseDueSerial[0]);
+            model.YearMonth = expenseDueSerial.Length > 1 ? int.Parse(expenseDueSerial[0]) : null;
         }
         public int Remove(int id)
         {

@@ -24,5 +24,6 @@ namespace DAL.ERP.IRepositories.GL
         bool CheckSerialNoExistInCostCenterChart(string storeSerial, int? costCenterChartCode, int? parentId);
         IEnumerable<CostCenterChart> GetCostCenterChartsNotMain();
         CostCenterChart GetLastOne(int? parentId);
+        bool CheckLevelUsed(int costCenterChartLevelCode);
     }
 }

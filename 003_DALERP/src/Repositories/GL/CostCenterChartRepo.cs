@@ -218,5 +218,7 @@ namespace DAL.ERP.Repositories.GL
             return _context.CostCenterCharts.Where(p => p.ParentId == parentId).OrderBy(p=>p.SerialNo).LastOrDefault();
 
         }
+
+        public bool CheckLevelUsed(int costCenterChartLevelCode) => _context.CostCenterCharts.Any(p => p.CostCenterChartLevelCode == costCenterChartLevelCode);
     }
 }
