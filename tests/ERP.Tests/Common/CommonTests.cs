@@ -157,7 +157,7 @@ namespace ERP.Tests.Common
                 ("Persons", Seed.Person(1, 2, "Ali")), ("Persons", Seed.Person(2, 1, "Nile")),
                 ("Safes", new { SafeCode = 1, Name = "Box", Arabic_Name = "Box", AccountsChartCode = 1, IsVisible = true, OverDraftValue = 0.0, CurrencyCode = 0, IsDefaultPurchases = false, IsDefaultSales = false }),
                 ("Banks", new { BankCode = 1, Name = "NBE", Arabic_Name = "NBE", SwiftCode = "X" }),
-                ("BanksAccounts", new { BanksAccountCode = 1, AccountNumber = "100", BankCode = 1, CurrencyCode = 0, AccountsChartCode = 1, OverDraftValue = -50.0 }),
+                ("BanksAccounts", new { BanksAccountCode = 1, AccountNumber = "100", BankCode = 1, CurrencyCode = 0, AccountsChartCode = 1, OverDraftValue = 50.0 }),
                 ("CashTransactions", new { CashTransactionTypeCode = 2, CashTransactionSerial = 1, CashTransactionDate = Seed.Day, Amount = 80.0, CurrencyCode = 0, FromFinancialBranchCode = 1, Notes = "", FinancialYearCode = 1, FromSafeCode = 1, FromBanksAccountCode = 1 }));
             var common = host.Get<ICommonAppService>();
             CashTransactionDto Model(int? safe, int? bank, int person) => new()
