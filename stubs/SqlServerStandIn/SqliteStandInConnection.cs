@@ -15,6 +15,12 @@ namespace SqlServerStandIn
         {
         }
 
+        public override void Open()
+        {
+            base.Open();
+            SqliteStandInSchema.CreateClient(this);
+        }
+
         public override SqliteCommand CreateCommand() =>
             new SqliteStandInCommand { Connection = this, CommandTimeout = DefaultTimeout, Transaction = Transaction };
     }

@@ -36,6 +36,12 @@ CREATE TABLE ConfigParameter (ConfigKey TEXT, ConfigValue TEXT);
 CREATE TABLE SecurityGroupDetail (SecurityGroupID INTEGER, PrivilegeID INTEGER);
 CREATE TABLE SecurityUserDetail (SecurityUserID INTEGER, PrivilegeID INTEGER);";
 
+        // The client database and the tables ConnectionManager.SetAppConnectionString reads from it.
+        private const string ClientDatabase = "SST.ERP_Client";
+        private const string ClientTables = @"
+CREATE TABLE Branches (BranchId INTEGER, Name TEXT, DCenterFolderName TEXT);
+CREATE TABLE AppSettingsBranches (BranchId INTEGER, AppSettingId INTEGER, ValueSetting TEXT);";
+
         public override void ConnectionOpened(DbConnection connection, ConnectionEndEventData eventData) =>
             Create(connection, eventData.Context);
 
@@ -67,6 +73,16 @@ CREATE TABLE SecurityUserDetail (SecurityUserID INTEGER, PrivilegeID INTEGER);";
                 Execute(connection, history.GetInsertScript(new HistoryRow(migration, ProductInfo.GetVersion())));
 
             transaction.Commit();
+        }
+
+        /// <summary>
+        /// When a connection opens the client database's file with no tables, creates its tables;
+        /// their rows come from outside the product.
+        /// </summary>
+        public static void CreateClient(DbConnection connection)
+        {
+            if (Path.GetFileNameWithoutExtension(connection.DataSource) == ClientDatabase && !HasTables(connection))
+                Execute(connection, ClientTables);
         }
 
         /// <summary>

@@ -339,7 +339,7 @@ namespace BLL.ERP.AppServices.GL
         }
         public SecurityUserDto GetSecurityUserByIdAsync(int userId)
         {
-            using IDbConnection db = new System.Data.SqlClient.SqlConnection(ApplicationContext.ConnectionManager.BranchConnectionString);
+            using IDbConnection db = SqlServerStandIn.SqliteStandIn.CreateConnection(ApplicationContext.ConnectionManager.BranchConnectionString);
 
             StringBuilder queryString = new();
             queryString.AppendLine("SELECT Name,Arabic_Name FROM SecurityUser");
