@@ -87,6 +87,31 @@ namespace ERP.Tests.Common
         }
 
         [Fact]
+        public void A_person_without_accounts_is_saved_and_quick_search_keeps_to_its_row_type()
+        {
+            using var host = new ErpHost();
+            var acc = Seed.Accounts(host, 1);
+            var group = new PersonGroupDto { Name = "Any", Arabic_Name = "Any", AccountsChartCode = acc[0] };
+            host.Get<ICustomerGroupAppService>().Save(group);
+            PersonDto NoAccounts(string name)
+            {
+                var person = Person("1", name, group.PersonGroupCode.Value, 0, 0);
+                person.AccountsChartCode = person.AdvancePaymentsAccountChartCode = null;
+                return person;
+            }
+            var customers = host.Get<ICustomerAppService>();
+            var suppliers = host.Get<ISupplierAppService>();
+            var cairo = NoAccounts("Cairo Foods Co");
+            customers.Save(cairo);
+            suppliers.Save(NoAccounts("Nile Paper Co"));
+
+            Assert.Equal(acc[0], customers.GetById(cairo.PersonCode.Value).AccountsChartCode);
+            Assert.Empty(customers.GetCustomer(new SearchPersonModel { IsQuickSearch = true, SrchQuickSearch = "Paper" }).Items);
+            Assert.Empty(suppliers.GetSupplier(new SearchPersonModel { IsQuickSearch = true, SrchQuickSearch = "Foods" }).Items);
+            Assert.Equal("Nile Paper Co", Assert.Single(suppliers.GetSupplier(new SearchPersonModel { IsQuickSearch = true, SrchQuickSearch = "Paper" }).Items).Name);
+        }
+
+        [Fact]
         public void Customer_group_job_and_its_account_lock()
         {
             using var host = new ErpHost();

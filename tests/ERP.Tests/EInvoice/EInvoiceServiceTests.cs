@@ -1,3 +1,4 @@
+using System.Globalization;
 using BLL.ERP._IAppServices.eInvoice;
 using BLL.ERP._IAppServices.PUR;
 using EInvoicePortalStandIn;
@@ -43,6 +44,17 @@ namespace ERP.Tests.EInvoice
             Assert.Equal(2, (await Search(svc, issueDateFrom: new DateTime(2026, 12, 3))).Count);
             Assert.Equal(2, (await Search(svc, pageSize: 2)).Count);
             Assert.Single(await Search(svc, pageSize: 2, continuationToken: "2"));
+        }
+
+        [Fact]
+        public async Task The_search_dates_go_out_in_one_form_whatever_the_culture()
+        {
+            var (portal, host) = await Start("s3cret");
+            await using var _ = portal;
+            using var __ = host;
+            // As Startup sets it for a request with "Culture: ar".
+            CultureInfo.CurrentCulture = new CultureInfo("ar-EG");
+            Assert.Equal(2, (await Search(host.Get<IEInvoiceService>(), issueDateFrom: new DateTime(2026, 12, 3))).Count);
         }
 
         [Fact]

@@ -86,9 +86,8 @@ namespace BLL.ERP.AppServices.Common
                 throw new SST.Exceptions.CustomException(INVCommonRes.CustomerShouldContianAtLeastOneContactData);
 
 
-            // The receivable account and the advance payment account must differ; two null values
-            // also count as equal and are rejected.
-            if (model.AccountsChartCode == model.AdvancePaymentsAccountChartCode)
+            // The receivable account and the advance payment account, when both are chosen, must differ.
+            if (model.AccountsChartCode.HasValue && model.AccountsChartCode == model.AdvancePaymentsAccountChartCode)
                 throw new SST.Exceptions.CustomException(INVCommonRes.AccountNoShouldnotEqualAdvancePaymentNo);
 
             // The serial must be unique among customers; the current PersonCode is passed so the

@@ -86,9 +86,8 @@ namespace BLL.ERP.AppServices.Common
             if (model.PersonContactData.Count == 0)
                 throw new SST.Exceptions.CustomException(INVCommonRes.SupplierShouldContianAtLeastOneContactData);
 
-            // The payable account and the advance payment account must differ; two null values
-            // also count as equal and are rejected.
-            if (model.AccountsChartCode == model.AdvancePaymentsAccountChartCode)
+            // The payable account and the advance payment account, when both are chosen, must differ.
+            if (model.AccountsChartCode.HasValue && model.AccountsChartCode == model.AdvancePaymentsAccountChartCode)
                 throw new SST.Exceptions.CustomException(INVCommonRes.AccountNoShouldnotEqualAdvancePaymentNo);
 
             // The serial must be unique among suppliers; the current PersonCode is passed so the

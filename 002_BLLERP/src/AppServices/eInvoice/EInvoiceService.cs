@@ -69,21 +69,20 @@ namespace BLL.ERP.AppServices.eInvoice
             var searchTerms = new StringBuilder();
             if (submissionDateFrom.HasValue)
             {
-                // The dates go in through string interpolation, so their text follows the current
-                // culture's DateTime format.
-                searchTerms.Append($"&submissionDateFrom={submissionDateFrom}");
+                // The dates go in the sortable form ("s"), which no culture changes.
+                searchTerms.Append($"&submissionDateFrom={submissionDateFrom:s}");
             }
             if (submissionDateTo.HasValue)
             {
-                searchTerms.Append($"&submissionDateTo={submissionDateTo}");
+                searchTerms.Append($"&submissionDateTo={submissionDateTo:s}");
             }
             if (issueDateFrom.HasValue)
             {
-                searchTerms.Append($"&issueDateFrom={issueDateFrom}");
+                searchTerms.Append($"&issueDateFrom={issueDateFrom:s}");
             }
             if (issueDateTo.HasValue)
             {
-                searchTerms.Append($"&issueDateTo={issueDateTo}");
+                searchTerms.Append($"&issueDateTo={issueDateTo:s}");
             }
             // Issuer filters are sent only for received documents and receiver filters only for
             // sent ones. With no direction, issuerType, issuerId, receiverType and receiverId are

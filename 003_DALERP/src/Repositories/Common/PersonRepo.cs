@@ -76,13 +76,13 @@ namespace DAL.ERP.Repositories.Common
         }
         public PagingResult<Person> GetPerson(SearchPersonModel search)
         {
-            IQueryable<Person> lstEntities = _context.Persons.AsQueryable();
+            // The row type applies to both searches.
+            IQueryable<Person> lstEntities = _context.Persons.WhereIf(search.SrchRowType.HasValue, p => p.RowType == search.SrchRowType);
             // Detailed search uses exact matches. Each filter is skipped when its value is null or
             // empty.
             if (!search.IsQuickSearch)
             {
-                lstEntities = lstEntities.WhereIf(search.SrchRowType.HasValue, p => p.RowType == search.SrchRowType)
-                .Where(p => String.IsNullOrEmpty(search.SrchPersonCode) || p.PersonSerial == search.SrchPersonCode)
+                lstEntities = lstEntities.Where(p => String.IsNullOrEmpty(search.SrchPersonCode) || p.PersonSerial == search.SrchPersonCode)
                 .Where(p => String.IsNullOrEmpty(search.SrchPersonName) || p.Arabic_Name == search.SrchPersonName || p.Name == search.SrchPersonName)
                 .Where(p => String.IsNullOrEmpty(search.TaxIdNo) || p.TaxIdNo == search.TaxIdNo)
                 .Where(p => String.IsNullOrEmpty(search.TaxFileNo) || p.TaxFileNo == search.TaxFileNo)
