@@ -132,7 +132,7 @@ namespace BLL.ERP.AppServices.Common
             }
 
             var suspendPeriod = financialYear.FinancialYearsSuspendPeriod.OrderByDescending(p => p.SuspendPeriodActionCode).FirstOrDefault();
-            if (suspendPeriod.SuspendPeriodDate >= currentDate)
+            if (suspendPeriod?.SuspendPeriodDate >= currentDate)
             {
                 throw new CustomException(string.Format(GLCommonRes.MsgSuspendPeriod, suspendPeriod.SuspendPeriodDate.Value.ToString("{yyyy-MM-dd}")));
             }
@@ -457,7 +457,7 @@ namespace BLL.ERP.AppServices.Common
                     }
                 }
 
-                if (cashTransaction.CashTransactionExpenses.Count > 0)
+                if (cashTransaction.CashTransactionExpenses.Count > 0 || cashTransaction.ExpenseDueCode != null)
                 {
                     if (cashTransaction.ExpenseDueCode != null)
                     {
@@ -628,7 +628,7 @@ namespace BLL.ERP.AppServices.Common
                     }
                 }
 
-                if (cashTransaction.CashTransactionExpenses.Count > 0)
+                if (cashTransaction.CashTransactionExpenses.Count > 0 || cashTransaction.ExpenseDueCode != null)
                 {
                     if (cashTransaction.ExpenseDueCode != null)
                     {
