@@ -168,9 +168,10 @@ namespace BLL.ERP.AppServices.GL
             // This second commit persists the attachment rows. It is added to the count returned
             // by the first commit.
             commitValue += _unitOfWork.Commit();
-            // When auto-posting is enabled, posting data is required. A save without it throws,
-            // and the whole transaction is rolled back.
-            if (_unitOfWork.CommonRepo.GetAutoPostingExpensesDueValue())
+            // When auto-posting is enabled, posting data is required for a due that is not yet
+            // posted. A save without it throws, and the whole transaction is rolled back.
+            bool isAlreadyPosted = id != 0 && _unitOfWork.ExpenseDueRepo.GetAsQueryable().Any(p => p.ExpenseDueCode == id && p.ExpenseDueJournalHeaders.Any());
+            if (_unitOfWork.CommonRepo.GetAutoPostingExpensesDueValue() && !isAlreadyPosted)
             {
                 if (model.ExpenseDuesPosting != null)
                 {
