@@ -82,7 +82,11 @@ namespace BLL.ERP.AppServices.GL
             var dtoResult = _mapper.Map<PagingResult<FinancialYearGridDto>>(entityResult);
             var firstFinancialYear = _unitOfWork.FinancialYearRepo.GetFirstFinancialYear();
 
-            dtoResult.Items.Where(p => p.FinancialYearCode == firstFinancialYear.FinancialYearCode).FirstOrDefault().IsFirstYear = true;
+            var firstYearItem = dtoResult.Items.Where(p => p.FinancialYearCode == firstFinancialYear.FinancialYearCode).FirstOrDefault();
+            if (firstYearItem != null)
+            {
+                firstYearItem.IsFirstYear = true;
+            }
 
 
             return dtoResult;
@@ -307,7 +311,7 @@ namespace BLL.ERP.AppServices.GL
                 throw new CustomException(GLCommonRes.FinancialYearClosedOrDisActive);
 
             }
-            if (result.FinancialYearsSuspendPeriod.OrderByDescending(p => p.SuspendPeriodActionCode).FirstOrDefault() is var validateFinancialYearsSuspendPeriod && validateFinancialYearsSuspendPeriod.SuspendPeriodDate >= currentDate)
+            if (result.FinancialYearsSuspendPeriod.OrderByDescending(p => p.SuspendPeriodActionCode).FirstOrDefault() is { } validateFinancialYearsSuspendPeriod && validateFinancialYearsSuspendPeriod.SuspendPeriodDate >= currentDate)
             {
                 throw new CustomException(string.Format(GLCommonRes.MsgSuspendPeriod, validateFinancialYearsSuspendPeriod.SuspendPeriodDate?.ToString("{yyyy-MM-dd}")));
             }
