@@ -87,6 +87,7 @@ namespace BLL.ERP.AppServices.GL
             else
             {
                 //Update
+                model.TaxesTypeCode = id;
                 ValidateEditData(model);
 
                 entity.TaxesTypeCode = id;
@@ -110,8 +111,8 @@ namespace BLL.ERP.AppServices.GL
         }
         private void ValidateEditData(TaxesTypeDto model)
         {
-            // The lookup uses the model's TaxesTypeCode, not the id argument, so the model must
-            // carry its own code when updating.
+            // The lookup uses the model's TaxesTypeCode, which Save sets to the id argument
+            // before calling this when updating.
             var taxesType = _unitOfWork.TaxesTypeRepo.GetById(model.TaxesTypeCode.GetValueOrDefault());
 
             // The rate cannot change once any person, expense or advance-payment cash transaction
