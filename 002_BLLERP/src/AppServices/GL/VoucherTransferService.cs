@@ -156,7 +156,7 @@ public class VoucherTransferService(IUnitOfWork unitOfWork, IMapper mapper) : Co
             // Committed before the attachments are saved so that a new voucher has its generated
             // CashTransactionCode for the attachment rows. Both commits run inside the same
             // TransactionScope, so a failure before Complete rolls back the voucher as well.
-            _unitOfWork.Commit();
+            result = _unitOfWork.Commit();
 
             model.CashTransactionCode = modelEntity.CashTransactionCode;
             model.CashTransactionSerial = modelEntity.CashTransactionSerial;
@@ -172,8 +172,7 @@ public class VoucherTransferService(IUnitOfWork unitOfWork, IMapper mapper) : Co
             }
             #endregion
 
-            // Only the second commit's count is returned; the first commit's rows are not added to
-            // the result.
+            // The second commit's count is added to the first commit's count.
             result += _unitOfWork.Commit();
             transaction.Complete();
         }
@@ -199,6 +198,10 @@ public class VoucherTransferService(IUnitOfWork unitOfWork, IMapper mapper) : Co
         // the entity is removed.
         var dbObjToDto = GetById(id);
         var dbObj = _unitOfWork.CashTransactionRepo.GetById(id) ?? throw new CustomException(GLCommonRes.NotExistdata);
+        if (dbObj.CashTransactionTypeCode != (int)CashTransactionTypeEnum.VoucherTransfer)
+        {
+            throw new CustomException(GLCommonRes.NotExistdata);
+        }
         if (dbObj.CashTransactionJournalHeaders.Count > 0)
         {
             // Deletion is refused if any linked journal header is in any status other than
