@@ -177,6 +177,10 @@ namespace BLL.ERP.AppServices.INV
             // Runs before mapping and before branching, so both new and edited cards must pass the
             // unit, barcode, alternative and serial checks before anything is queued for the
             // commit.
+            if (id != 0)
+            {
+                model.ItemCardCode = id;
+            }
             ValidateBeforeSave(model);
             _unitOfWork.LogData = LogData;
             var itemCard = _mapper.Map<ItemCard>(model);
