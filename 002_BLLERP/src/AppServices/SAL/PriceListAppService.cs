@@ -154,7 +154,7 @@ public class PriceListAppService : CommonAppService, IPriceListAppService, ILogD
 			return 0;
 		}
 		// all Prices  Lists details must have the same Audit of the PricelList Header
-		model.PriceListDetails.ForEach(p =>
+		(model.PriceListDetails ??= []).ForEach(p =>
 		{
 			// The model's Audit, with CreatedBy and CreationDate on add or ModifiedBy and
 			// ModificationDate on edit, must be set, because .Value throws on null. The branch
