@@ -154,7 +154,17 @@ namespace BLL.ERP.AppServices.SAL
         public int Save(SalesInvoiceDto model, int id = 0)
         {
             _unitOfWork.LogData = LogData;
+            if (id != 0 && !model.SalesInvoiceCode.HasValue)
+            {
+                model.SalesInvoiceCode = id;
+            }
+
+            var exchangeRate = model.ExchangeRate;
             InitializeSalesInvoice(model);
+            if (exchangeRate > 0)
+            {
+                model.ExchangeRate = exchangeRate;
+            }
 
             if (model.SalesOrderCode.HasValue)
             {
@@ -163,9 +173,11 @@ namespace BLL.ERP.AppServices.SAL
                 details.ForEach(p =>
                 {
                     // Each order line copies store, notes, count and discount from the first
-                    // posted line with the same item and quantity. Two posted lines with equal
-                    // item and quantity both feed from that first one.
-                    var x = model.SalesInvoiceDetails.FirstOrDefault(x => x.Quantity == p.Quantity && x.ItemCardCode == p.ItemCardCode);
+                    // posted line with the same item and quantity, or else the first with the same item.
+                    // Two posted lines with equal item and quantity both feed from that first one.
+                    var x = model.SalesInvoiceDetails.FirstOrDefault(x => x.Quantity == p.Quantity && x.ItemCardCode == p.ItemCardCode)
+                            ?? model.SalesInvoiceDetails.FirstOrDefault(x => x.ItemCardCode == p.ItemCardCode)
+                            ?? throw new CustomException(SALCommonRes.SalesInvoiceDetailsRequired);
                     p.StoreCode = x.StoreCode;
                     p.Notes = x.Notes;
                     p.Count = x.Count;
@@ -229,16 +241,18 @@ namespace BLL.ERP.AppServices.SAL
             entity.Tax4Type = null;
             entity.Tax5Type = null;
             // FillTaxesTypesValues gives every line the same tax types, so the first line's codes
-            // stand for the whole invoice. The values are summed over all lines.
-            entity.Tax1TypeCode = model.SalesInvoiceDetails.FirstOrDefault().Tax1TypeCode;
+            // stand for the whole invoice. The values are summed over all lines. A draft without
+            // lines takes the code of the first tax slot.
+            var firstDetail = model.SalesInvoiceDetails.FirstOrDefault() ?? new SalesInvoiceDetailDto { Tax1TypeCode = model.Tax1Type?.TaxesTypeCode ?? 0 };
+            entity.Tax1TypeCode = firstDetail.Tax1TypeCode;
             entity.Tax1TypeValue = model.SalesInvoiceDetails.Sum(p => p.Tax1TypeValue);
-            entity.Tax2TypeCode = model.SalesInvoiceDetails.FirstOrDefault().Tax2TypeCode;
+            entity.Tax2TypeCode = firstDetail.Tax2TypeCode;
             entity.Tax2TypeValue = model.SalesInvoiceDetails.Sum(p => p.Tax2TypeValue);
-            entity.Tax3TypeCode = model.SalesInvoiceDetails.FirstOrDefault().Tax3TypeCode;
+            entity.Tax3TypeCode = firstDetail.Tax3TypeCode;
             entity.Tax3TypeValue = model.SalesInvoiceDetails.Sum(p => p.Tax3TypeValue);
-            entity.Tax4TypeCode = model.SalesInvoiceDetails.FirstOrDefault().Tax4TypeCode;
+            entity.Tax4TypeCode = firstDetail.Tax4TypeCode;
             entity.Tax4TypeValue = model.SalesInvoiceDetails.Sum(p => p.Tax4TypeValue);
-            entity.Tax5TypeCode = model.SalesInvoiceDetails.FirstOrDefault().Tax5TypeCode;
+            entity.Tax5TypeCode = firstDetail.Tax5TypeCode;
             entity.Tax5TypeValue = model.SalesInvoiceDetails.Sum(p => p.Tax5TypeValue);
 
             // The detail entities keep only their foreign-key codes. Item, unit and tax-type
@@ -531,25 +545,28 @@ namespace BLL.ERP.AppServices.SAL
                 // posts a credit, and a negative one posts a debit with the sign flipped back.
                 // Example: a line of 1000 at rate 0.14 with effect −1 has a value of −140, which
                 // becomes a debit of 140. An effect of 0 posts neither side.
-                journalHeader.JournalFooters.Add(new JournalFooter
+                if (invoice.Tax1Type is not null)
                 {
-                    CostCenterChartCode1 = costCenter.Key,
-                    AccountsChartCode = invoice.Tax1Type.AccountsChartCode,
-                    Credit = invoice.Tax1Type.EffectOnSalesInvoice <= 0 ? default(double?) :
-                        (double?)costCenter.Sum(p => p.Tax1TypeValue),
-                    EqCredit = invoice.Tax1Type.EffectOnSalesInvoice <= 0 ? default(double?) :
-                        (double?)(invoice.ExchangeRate * costCenter.Sum(p => p.Tax1TypeValue)),
+                    journalHeader.JournalFooters.Add(new JournalFooter
+                    {
+                        CostCenterChartCode1 = costCenter.Key,
+                        AccountsChartCode = invoice.Tax1Type.AccountsChartCode,
+                        Credit = invoice.Tax1Type.EffectOnSalesInvoice <= 0 ? default(double?) :
+                            (double?)costCenter.Sum(p => p.Tax1TypeValue),
+                        EqCredit = invoice.Tax1Type.EffectOnSalesInvoice <= 0 ? default(double?) :
+                            (double?)(invoice.ExchangeRate * costCenter.Sum(p => p.Tax1TypeValue)),
 
-                    Debit = invoice.Tax1Type.EffectOnSalesInvoice >= 0 ? default(double?) :
-                        (double?)costCenter.Sum(p => p.Tax1TypeValue) * -1,
-                    EqDebit = invoice.Tax1Type.EffectOnSalesInvoice >= 0 ? default(double?) :
-                        (double?)(invoice.ExchangeRate * costCenter.Sum(p => p.Tax1TypeValue)) * -1,
+                        Debit = invoice.Tax1Type.EffectOnSalesInvoice >= 0 ? default(double?) :
+                            (double?)costCenter.Sum(p => p.Tax1TypeValue) * -1,
+                        EqDebit = invoice.Tax1Type.EffectOnSalesInvoice >= 0 ? default(double?) :
+                            (double?)(invoice.ExchangeRate * costCenter.Sum(p => p.Tax1TypeValue)) * -1,
 
-                    CurrencyCode = invoice.CurrencyCode,
-                    ExchangeRate = (double)invoice.ExchangeRate,
-                    JournalDescription = $"{invoice.Tax1Type.Name} - {invoice.Tax1Type.TaxRate * 100}%",
-                    JournalArabicDescription = $"{invoice.Tax1Type.Arabic_Name} - {invoice.Tax1Type.TaxRate * 100}%",
-                });
+                        CurrencyCode = invoice.CurrencyCode,
+                        ExchangeRate = (double)invoice.ExchangeRate,
+                        JournalDescription = $"{invoice.Tax1Type.Name} - {invoice.Tax1Type.TaxRate * 100}%",
+                        JournalArabicDescription = $"{invoice.Tax1Type.Arabic_Name} - {invoice.Tax1Type.TaxRate * 100}%",
+                    });
+                }
 
                 //invoice tax 2
                 if (invoice.Tax2Type is not null)
@@ -946,6 +963,9 @@ namespace BLL.ERP.AppServices.SAL
 
             if (dbEntity.Status != 1)
                 throw new CustomException(SALCommonRes.SalesInvoiceNotApproved);
+
+            if (dbEntity.SalesInvoiceJournalHeaders.Any(p => p.JournalHeader.JournalStatus != (int)JournalStatusEnum.Cancelled))
+                throw new CustomException(SALCommonRes.SalesInvoiceRelatedToUnCancelledJournalHeader);
 
             // Existing links are dropped so that only the newly generated journal is saved for the
             // invoice.
