@@ -194,9 +194,6 @@ namespace BLL.ERP.AppServices.SAL
             InitializeSalesInvoiceReturn(model);
 
             var salesInvoice = _unitOfWork.SalesInvoiceRepo.GetById(model.SalesInvoiceCode);
-            // Tax values are computed from the unit price, discount and quantity as submitted.
-            // This happens before the loop below takes the discount from the invoice line.
-            FillTaxesTypesValues(model.SalesInvoiceReturnDetails);
 
             // Lines of every other return on the same invoice. For a new return (id 0) no existing
             // return is excluded.
@@ -223,6 +220,7 @@ namespace BLL.ERP.AppServices.SAL
                 // A discount rate on the invoice takes precedence over a fixed unit discount. Unit
                 // price 50 at rate 0.1 gives a unit discount of 5.
                 p.UnitDiscountValue = salesInvoiceDetail.DiscountRate > 0 ? salesInvoiceDetail.UnitPrice * salesInvoiceDetail.DiscountRate : salesInvoiceDetail.UnitDiscountValue;
+                p.UnitPrice = salesInvoiceDetail.UnitPrice;
                 p.CostCenterChartCode = salesInvoiceDetail.CostCenterChartCode;
                 p.StoreCode = salesInvoiceDetail.StoreCode;
                 // Worked example: quantity 3 at 50 gives QuantityPrice 150. A unit discount of 5
@@ -230,8 +228,8 @@ namespace BLL.ERP.AppServices.SAL
                 p.QuantityPrice = salesInvoiceDetail.UnitPrice * p.Quantity;
                 p.QuantityDiscountValue = p.UnitDiscountValue * p.Quantity;
 
-                // Navigation objects are cleared, so the mapped entity carries only the codes and
-                // not the referenced tax, item or unit objects.
+                // Navigation objects are cleared. Tax objects are set again by FillTaxesTypesValues
+                // below and are cleared on the mapped lines before saving.
                 p.Tax1Type = null;
                 p.Tax2Type = null;
                 p.Tax3Type = null;
@@ -241,6 +239,10 @@ namespace BLL.ERP.AppServices.SAL
                 p.ItemUnit = null;
 
             });
+
+            // Tax values are computed from the unit price, discount and quantity set by the loop
+            // above from the invoice line.
+            FillTaxesTypesValues(model.SalesInvoiceReturnDetails);
 
             // Header totals are the sums of the recomputed lines. NetPrice is the sum of price
             // minus discount, e.g. 150 - 15 = 135.
@@ -272,16 +274,17 @@ namespace BLL.ERP.AppServices.SAL
             entity.Tax5Type = null;
 
             // Header tax codes come from the first line. Every line receives the same codes from
-            // FillTaxesTypesValues.
-            entity.Tax1TypeCode = model.SalesInvoiceReturnDetails.FirstOrDefault().Tax1TypeCode;
+            // FillTaxesTypesValues. A draft without lines takes the code of the first tax slot.
+            var firstDetail = model.SalesInvoiceReturnDetails.FirstOrDefault() ?? new SalesInvoiceReturnDetailDto { Tax1TypeCode = model.Tax1Type?.TaxesTypeCode ?? 0 };
+            entity.Tax1TypeCode = firstDetail.Tax1TypeCode;
             entity.Tax1TypeValue = model.SalesInvoiceReturnDetails.Sum(p => p.Tax1TypeValue);
-            entity.Tax2TypeCode = model.SalesInvoiceReturnDetails.FirstOrDefault().Tax2TypeCode;
+            entity.Tax2TypeCode = firstDetail.Tax2TypeCode;
             entity.Tax2TypeValue = model.SalesInvoiceReturnDetails.Sum(p => p.Tax2TypeValue);
-            entity.Tax3TypeCode = model.SalesInvoiceReturnDetails.FirstOrDefault().Tax3TypeCode;
+            entity.Tax3TypeCode = firstDetail.Tax3TypeCode;
             entity.Tax3TypeValue = model.SalesInvoiceReturnDetails.Sum(p => p.Tax3TypeValue);
-            entity.Tax4TypeCode = model.SalesInvoiceReturnDetails.FirstOrDefault().Tax4TypeCode;
+            entity.Tax4TypeCode = firstDetail.Tax4TypeCode;
             entity.Tax4TypeValue = model.SalesInvoiceReturnDetails.Sum(p => p.Tax4TypeValue);
-            entity.Tax5TypeCode = model.SalesInvoiceReturnDetails.FirstOrDefault().Tax5TypeCode;
+            entity.Tax5TypeCode = firstDetail.Tax5TypeCode;
             entity.Tax5TypeValue = model.SalesInvoiceReturnDetails.Sum(p => p.Tax5TypeValue);
 
             entity.SalesInvoiceReturnDetails.ToList().ForEach(p =>
@@ -697,8 +700,8 @@ namespace BLL.ERP.AppServices.SAL
 
             invoiceReturn.SalesInvoiceReturnDetails.ToList().ForEach(salesInvoiceReturnDetail =>
             {
-                // An item card with code 0 is treated as not loaded and is fetched by its code.
-                salesInvoiceReturnDetail.ItemCard = salesInvoiceReturnDetail.ItemCard.ItemCardCode == 0 ? _unitOfWork.ItemCardRepo.GetById(salesInvoiceReturnDetail.ItemCardCode) : salesInvoiceReturnDetail.ItemCard;
+                // A missing item card, or one with code 0, is treated as not loaded and is fetched by its code.
+                salesInvoiceReturnDetail.ItemCard = (salesInvoiceReturnDetail.ItemCard?.ItemCardCode ?? 0) == 0 ? _unitOfWork.ItemCardRepo.GetById(salesInvoiceReturnDetail.ItemCardCode) : salesInvoiceReturnDetail.ItemCard;
 
                 // Every returned item needs a sales return account. The error message names the
                 // item's serial.
@@ -729,10 +732,10 @@ namespace BLL.ERP.AppServices.SAL
                 {
                     CostCenterChartCode1 = costCenter.Key,
                     AccountsChartCode = invoiceReturn.Tax1Type.AccountsChartCode,
-                    Debit = invoiceReturn.Tax1Type.EffectOnSalesInvoice > 0 ? (double)costCenter.Sum(p => p.Tax1TypeValue) : null,
-                    EqDebit = invoiceReturn.Tax1Type.EffectOnSalesInvoice > 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax1TypeValue)) : null,
-                    Credit = invoiceReturn.Tax1Type.EffectOnSalesInvoice < 0 ? (double)(costCenter.Sum(p => p.Tax1TypeValue)) * -1 : null,
-                    EqCredit = invoiceReturn.Tax1Type.EffectOnSalesInvoice < 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax1TypeValue)) * -1 : null,
+                    Debit = invoiceReturn.Tax1Type.EffectOnSalesInvoice > 0 ? (double)costCenter.Sum(p => p.Tax1TypeValue) * -1 : null,
+                    EqDebit = invoiceReturn.Tax1Type.EffectOnSalesInvoice > 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax1TypeValue)) * -1 : null,
+                    Credit = invoiceReturn.Tax1Type.EffectOnSalesInvoice < 0 ? (double)(costCenter.Sum(p => p.Tax1TypeValue)) : null,
+                    EqCredit = invoiceReturn.Tax1Type.EffectOnSalesInvoice < 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax1TypeValue)) : null,
                     CurrencyCode = invoiceReturn.CurrencyCode,
                     ExchangeRate = (double)invoiceReturn.ExchangeRate,
                     JournalDescription = $"{invoiceReturn.Tax1Type.Name} - {invoiceReturn.Tax1Type.TaxRate * 100}%",
@@ -746,10 +749,10 @@ namespace BLL.ERP.AppServices.SAL
                     {
                         CostCenterChartCode1 = costCenter.Key,
                         AccountsChartCode = invoiceReturn.Tax2Type.AccountsChartCode,
-                        Debit = invoiceReturn.Tax2Type.EffectOnSalesInvoice > 0 ? (double)costCenter.Sum(p => p.Tax2TypeValue) : null,
-                        EqDebit = invoiceReturn.Tax2Type.EffectOnSalesInvoice > 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax2TypeValue)) : null,
-                        Credit = invoiceReturn.Tax2Type.EffectOnSalesInvoice < 0 ? (double)(costCenter.Sum(p => p.Tax2TypeValue)) * -1 : null,
-                        EqCredit = invoiceReturn.Tax2Type.EffectOnSalesInvoice < 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax2TypeValue)) * -1: null,
+                        Debit = invoiceReturn.Tax2Type.EffectOnSalesInvoice > 0 ? (double)costCenter.Sum(p => p.Tax2TypeValue) * -1 : null,
+                        EqDebit = invoiceReturn.Tax2Type.EffectOnSalesInvoice > 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax2TypeValue)) * -1 : null,
+                        Credit = invoiceReturn.Tax2Type.EffectOnSalesInvoice < 0 ? (double)(costCenter.Sum(p => p.Tax2TypeValue)) : null,
+                        EqCredit = invoiceReturn.Tax2Type.EffectOnSalesInvoice < 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax2TypeValue)) : null,
                         CurrencyCode = invoiceReturn.CurrencyCode,
                         ExchangeRate = (double)invoiceReturn.ExchangeRate,
                         JournalDescription = $"{invoiceReturn.Tax2Type.Name} - {invoiceReturn.Tax2Type.TaxRate * 100}%",
@@ -764,10 +767,10 @@ namespace BLL.ERP.AppServices.SAL
                     {
                         CostCenterChartCode1 = costCenter.Key,
                         AccountsChartCode = invoiceReturn.Tax3Type.AccountsChartCode,
-                        Debit = invoiceReturn.Tax3Type.EffectOnSalesInvoice > 0 ? (double)costCenter.Sum(p => p.Tax3TypeValue) : null,
-                        EqDebit = invoiceReturn.Tax3Type.EffectOnSalesInvoice > 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax3TypeValue)) : null,
-                        Credit = invoiceReturn.Tax3Type.EffectOnSalesInvoice < 0 ? (double)(costCenter.Sum(p => p.Tax3TypeValue)) * -1 : null,
-                        EqCredit = invoiceReturn.Tax3Type.EffectOnSalesInvoice < 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax3TypeValue)) * -1 : null,
+                        Debit = invoiceReturn.Tax3Type.EffectOnSalesInvoice > 0 ? (double)costCenter.Sum(p => p.Tax3TypeValue) * -1 : null,
+                        EqDebit = invoiceReturn.Tax3Type.EffectOnSalesInvoice > 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax3TypeValue)) * -1 : null,
+                        Credit = invoiceReturn.Tax3Type.EffectOnSalesInvoice < 0 ? (double)(costCenter.Sum(p => p.Tax3TypeValue)) : null,
+                        EqCredit = invoiceReturn.Tax3Type.EffectOnSalesInvoice < 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax3TypeValue)) : null,
                         CurrencyCode = invoiceReturn.CurrencyCode,
                         ExchangeRate = (double)invoiceReturn.ExchangeRate,
                         JournalDescription = $"{invoiceReturn.Tax3Type.Name} - {invoiceReturn.Tax3Type.TaxRate * 100}%",
@@ -782,10 +785,10 @@ namespace BLL.ERP.AppServices.SAL
                     {
                         CostCenterChartCode1 = costCenter.Key,
                         AccountsChartCode = invoiceReturn.Tax4Type.AccountsChartCode,
-                        Debit = invoiceReturn.Tax4Type.EffectOnSalesInvoice > 0 ? (double)costCenter.Sum(p => p.Tax4TypeValue) : null,
-                        EqDebit = invoiceReturn.Tax4Type.EffectOnSalesInvoice > 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax4TypeValue)) : null,
-                        Credit = invoiceReturn.Tax4Type.EffectOnSalesInvoice < 0 ? (double)(costCenter.Sum(p => p.Tax4TypeValue)) * -1 : null,
-                        EqCredit = invoiceReturn.Tax4Type.EffectOnSalesInvoice < 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax4TypeValue)) * -1 : null,
+                        Debit = invoiceReturn.Tax4Type.EffectOnSalesInvoice > 0 ? (double)costCenter.Sum(p => p.Tax4TypeValue) * -1 : null,
+                        EqDebit = invoiceReturn.Tax4Type.EffectOnSalesInvoice > 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax4TypeValue)) * -1 : null,
+                        Credit = invoiceReturn.Tax4Type.EffectOnSalesInvoice < 0 ? (double)(costCenter.Sum(p => p.Tax4TypeValue)) : null,
+                        EqCredit = invoiceReturn.Tax4Type.EffectOnSalesInvoice < 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax4TypeValue)) : null,
                         CurrencyCode = invoiceReturn.CurrencyCode,
                         ExchangeRate = (double)invoiceReturn.ExchangeRate,
                         JournalDescription = $"{invoiceReturn.Tax4Type.Name} - {invoiceReturn.Tax4Type.TaxRate * 100}%",
@@ -800,10 +803,10 @@ namespace BLL.ERP.AppServices.SAL
                     {
                         CostCenterChartCode1 = costCenter.Key,
                         AccountsChartCode = invoiceReturn.Tax5Type.AccountsChartCode,
-                        Debit = invoiceReturn.Tax5Type.EffectOnSalesInvoice > 0 ? (double)costCenter.Sum(p => p.Tax5TypeValue) : null,
-                        EqDebit = invoiceReturn.Tax5Type.EffectOnSalesInvoice > 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax5TypeValue)) : null,
-                        Credit = invoiceReturn.Tax5Type.EffectOnSalesInvoice < 0 ? (double)(costCenter.Sum(p => p.Tax5TypeValue)) * -1  : null,
-                        EqCredit = invoiceReturn.Tax5Type.EffectOnSalesInvoice < 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax5TypeValue)) * -1 : null,
+                        Debit = invoiceReturn.Tax5Type.EffectOnSalesInvoice > 0 ? (double)costCenter.Sum(p => p.Tax5TypeValue) * -1 : null,
+                        EqDebit = invoiceReturn.Tax5Type.EffectOnSalesInvoice > 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax5TypeValue)) * -1 : null,
+                        Credit = invoiceReturn.Tax5Type.EffectOnSalesInvoice < 0 ? (double)(costCenter.Sum(p => p.Tax5TypeValue)) : null,
+                        EqCredit = invoiceReturn.Tax5Type.EffectOnSalesInvoice < 0 ? (double)(invoiceReturn.ExchangeRate * costCenter.Sum(p => p.Tax5TypeValue)) : null,
                         CurrencyCode = invoiceReturn.CurrencyCode,
                         ExchangeRate = (double)invoiceReturn.ExchangeRate,
                         JournalDescription = $"{invoiceReturn.Tax5Type.Name} - {invoiceReturn.Tax5Type.TaxRate * 100}%",
