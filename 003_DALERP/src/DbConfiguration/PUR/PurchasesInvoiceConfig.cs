@@ -35,7 +35,7 @@ namespace DAL.ERP.DbConfiguration.PUR
             builder.Property(c => c.CurrencyCode).IsRequired(true).HasDefaultValue((byte)0);
             // With this default an invoice saved without a rate is treated as one-to-one with the
             // base currency.
-            builder.Property(c => c.ExchangeRate).IsRequired(true).HasDefaultValue(1).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_18_04);
+            builder.Property(c => c.ExchangeRate).IsRequired(true).HasDefaultValue(1m).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_18_04);
             builder.Property(p => p.Tax1TypeCode).IsRequired(true);
             builder.Property(p => p.Tax1TypeValue).IsRequired(true).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_18_04);
             // Only the first tax type code is mandatory; codes two to five may be null, but each
@@ -48,7 +48,7 @@ namespace DAL.ERP.DbConfiguration.PUR
             builder.Property(p => p.Tax4TypeValue).IsRequired(true).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_18_04);
             builder.Property(p => p.Tax5TypeCode).IsRequired(false);
             builder.Property(p => p.Tax5TypeValue).IsRequired(true).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_18_04);
-            builder.Property(p => p.InvoiceItemsDiscountValue).IsRequired(true).HasDefaultValue(0).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_18_04);
+            builder.Property(p => p.InvoiceItemsDiscountValue).IsRequired(true).HasDefaultValue(0m).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_18_04);
             // A decimal(4,3) column holds at most 9.999, so a rate stored as 0.150 fits, while a
             // whole percentage such as 15 would overflow on save.
             builder.Property(p => p.InvoiceDiscountRate).IsRequired(true).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_04_03);
@@ -56,7 +56,7 @@ namespace DAL.ERP.DbConfiguration.PUR
             builder.Property(p => p.TotalAdditionalCosts).IsRequired(true).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_18_04);
             builder.Property(p => p.NetPrice).IsRequired(true).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_18_04);
             builder.Property(p => p.TotalPrice).IsRequired(true).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_18_04);
-            builder.Property(p => p.PaidAmount).IsRequired(true).HasDefaultValue(0).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_18_04);
+            builder.Property(p => p.PaidAmount).IsRequired(true).HasDefaultValue(0m).HasColumnType(PropertiesDataTypeSQL.DataTypeDecimal_18_04);
             builder.Property(p => p.Status).IsRequired(true);
             builder.Property(p => p.StatusDate).IsRequired(true).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime);
 
