@@ -158,7 +158,7 @@ namespace DAL.ERP.Repositories
                 // The date filter compares calendar dates only, so a bill dated later in the day
                 // on the search date still matches.
                 queryableEntities = queryableEntities.
-                    Where(p => (search.SrchDate == null || p.Date.Date >= search.SrchDate.GetValueOrDefault().Date)).
+                    Where(p => (search.SrchDate == null || p.Date.Date == search.SrchDate.GetValueOrDefault().Date)).
                     Where(p => (search.SerialNo == null || p.SerialNo == search.SerialNo)).
                     Where(p => (search.SrchItemCardCode == null || p.ItemCardCode == search.SrchItemCardCode)).
                     Where(p => (search.ItemUnitCode == null || p.ItemUnitCode == search.ItemUnitCode)).
