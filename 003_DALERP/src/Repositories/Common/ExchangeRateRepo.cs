@@ -85,6 +85,8 @@ namespace DAL.ERP.Repositories.Common
                        .WhereIf(exchangeDate != null, x => x.RateDate <= exchangeDate)
                        .OrderByDescending(x => x.RateDate)
                        .FirstOrDefault();
+            if (rate == null)
+                throw new InvalidOperationException($"No exchange rate found for currency {currencyCode} on or before the given date.");
             return rate.Rate;
         }
     }
