@@ -177,7 +177,7 @@ public class AccountsChartRepo : IAccountsChartRepo<AccountsChart>
         }
         else
         {
-            var accountancyChartLast = _context.AccountsCharts.Where(p => p.ParentId == null).OrderBy(x => x.SerialNo).LastOrDefault();
+            var accountancyChartLast = _context.AccountsCharts.Where(p => p.ParentId == null).OrderBy(x => x.SerialNo.Length).ThenBy(x => x.SerialNo).LastOrDefault();
             if (accountancyChartLast == null)
                 return "1";
             else
@@ -196,7 +196,7 @@ public class AccountsChartRepo : IAccountsChartRepo<AccountsChart>
 
     public AccountsChart GetLastOne(int? parentId)
     {
-        var accountancyChartLast = _context.AccountsCharts.Where(p => p.ParentId == parentId).OrderBy(p => p.SerialNo).LastOrDefault();
+        var accountancyChartLast = _context.AccountsCharts.Where(p => p.ParentId == parentId).OrderBy(p => p.SerialNo.Length).ThenBy(p => p.SerialNo).LastOrDefault();
         return accountancyChartLast;
     }
 
