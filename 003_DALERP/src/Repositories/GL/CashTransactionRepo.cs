@@ -292,21 +292,26 @@ namespace DAL.ERP.Repositories.GL
                                                 .GroupBy(p => p.ToSafeCode)
                                                 .Where(p => p.Key != null).ToList();
 
-            // These two sets of lines are added for every transaction type, before the
-            // type-specific lines below.
-            journalFooters.AddRange(toSafesInCredit.Select(p => p.Select(x => new JournalFooter
+            // These two sets of lines are added only for transaction types that the switch below
+            // does not handle.
+            if (cashTransactionTypeCode != (int)CashTransaction.CashTransactionTypes.SafeToBanksAccount
+                && cashTransactionTypeCode != (int)CashTransaction.CashTransactionTypes.BanksAccountToSafe
+                && cashTransactionTypeCode != (int)CashTransaction.CashTransactionTypes.BanksAccountToBanksAccount)
             {
-                AccountsChartCode = x.FromSafe.AccountsChartCode,
-                CurrencyCode = x.CurrencyCode,
-                Credit = x.Amount
-            })).SelectMany(p => p).ToList());
+                journalFooters.AddRange(toSafesInCredit.Select(p => p.Select(x => new JournalFooter
+                {
+                    AccountsChartCode = x.FromSafe.AccountsChartCode,
+                    CurrencyCode = x.CurrencyCode,
+                    Credit = x.Amount
+                })).SelectMany(p => p).ToList());
 
-            journalFooters.AddRange(fromSafesInDebit.Select(p => p.Select(x => new JournalFooter
-            {
-                AccountsChartCode = x.FromBanksAccount.AccountsChartCodePayable ?? 0,
-                CurrencyCode = x.CurrencyCode,
-                Debit = x.Amount
-            })).SelectMany(p => p).ToList());
+                journalFooters.AddRange(fromSafesInDebit.Select(p => p.Select(x => new JournalFooter
+                {
+                    AccountsChartCode = x.FromBanksAccount.AccountsChartCodePayable ?? 0,
+                    CurrencyCode = x.CurrencyCode,
+                    Debit = x.Amount
+                })).SelectMany(p => p).ToList());
+            }
 
             // The lines added here depend on the transaction type. Any other type keeps only the
             // lines above.
