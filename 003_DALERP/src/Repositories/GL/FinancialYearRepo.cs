@@ -149,7 +149,7 @@ namespace DAL.ERP.Repositories.GL
             {
                 if (_context.FinancialYears.Any(p => p.EndingYearDate >= startingDate && p.StartingYearDate <= startingDate || p.EndingYearDate >= startingDate.AddYears(1).AddDays(-1) && p.StartingYearDate <= startingDate.AddYears(1).AddDays(-1))) { return true; }
             }
-            else if (_context.FinancialYears.Any(p => p.EndingYearDate >= startingDate && p.StartingYearDate <= startingDate || p.EndingYearDate >= startingDate.AddYears(1).AddDays(-1) && p.StartingYearDate <= startingDate.AddYears(1).AddDays(-1) && p.FinancialYearCode == id)) return true;
+            else if (_context.FinancialYears.Any(p => (p.EndingYearDate >= startingDate && p.StartingYearDate <= startingDate || p.EndingYearDate >= startingDate.AddYears(1).AddDays(-1) && p.StartingYearDate <= startingDate.AddYears(1).AddDays(-1)) && p.FinancialYearCode != id)) return true;
             return false;
         }
 
