@@ -63,7 +63,7 @@ namespace DAL.ERP.Repositories.GL
         public void SaveGeneralPreparation(List<GeneralPreparation> entities, int? modifiedBy, DateTime? modificationDate)
         {
             List<GeneralPreparation> entityGeneralPreparations = _context.GeneralPreparations.ToList();
-            entityGeneralPreparations.ForEach(x => _context.Entry(x).Reference(p => p.Audit));
+            entityGeneralPreparations.ForEach(x => _context.Entry(x).Reference(p => p.Audit).Load());
 
             // With an empty table every incoming row is inserted as is.
             if (entityGeneralPreparations.Count() > 0)
