@@ -88,10 +88,12 @@ namespace DAL.ERP.Repositories.GL
    
         public List<JournalType> GetAll()
         {
-            // Sorts numerically, so "10" comes after "9". Every SerialNo must convert to an
-            // integer.
+            // Sorts numerically, so "10" comes after "9". Non-numeric serials come after the
+            // numeric ones, in text order.
             return _context.JournalTypes
-                 .OrderBy(p => Convert.ToInt32(p.SerialNo))
+                 .AsEnumerable()
+                 .OrderBy(p => int.TryParse(p.SerialNo, out var n) ? n : int.MaxValue)
+                 .ThenBy(p => p.SerialNo)
                  .ToList();
         }
 
