@@ -73,6 +73,7 @@ namespace DAL.ERP.Repositories.SAL
             entity.Audit.CreatedBy = oldEntity.Audit.CreatedBy;
             // Incoming details are marked as new rows; details already stored for this list are
             // not touched here.
+            entity.PriceListDetails.ForAll(d => { d.PriceListDetailCode = 0; d.PriceList = null; });
             _context.PriceListDetails.AddRange(entity.PriceListDetails);
 
             // SetValues copies scalar values only, so Audit needs its own call on the next line.
