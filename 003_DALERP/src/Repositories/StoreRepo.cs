@@ -126,10 +126,10 @@ namespace DAL.ERP.Repositories
                 }
                 try
                 {
-                    // Child serials look like "parent-n", and the part after the first dash is
+                    // Child serials look like "parent-n", and the part after the last dash is
                     // incremented, e.g. parent "3" with last child "3-4" gives "3-5".
                     var lastSerial = lastStore.StoreSerial.Split('-');
-                    return parentSerial + "-" + (Convert.ToInt32(lastSerial[1]) + 1).ToString();
+                    return parentSerial + "-" + (Convert.ToInt32(lastSerial[lastSerial.Length > 1 ? lastSerial.Length - 1 : 1]) + 1).ToString();
                 }
                 catch (Exception)
                 {
