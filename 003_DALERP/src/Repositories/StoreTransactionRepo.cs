@@ -132,7 +132,7 @@ public class StoreTransactionRepo : IStoreTransactionRepo<StoreTransactionMaster
         // All is true on an empty set, so having no matching journal rows counts as "none synced".
         // Once any matching entry is synced, the journals are left unchanged.
         var check = _context.SyncJournals
-                .Where(p => p.StoreTransactionMasterCode == entity.MasterRequestCode)
+                .Where(p => p.StoreTransactionMasterCode == entity.StoreTransactionMasterCode)
                 .All(p => !p.IsSynced);
         if (check)
         {
@@ -180,7 +180,7 @@ public class StoreTransactionRepo : IStoreTransactionRepo<StoreTransactionMaster
         // The same rule as in Edit applies: journals are swapped only while none of the matching
         // entries is synced.
         var check = _context.SyncJournals
-                .Where(p => p.StoreTransactionMasterCode == entity.MasterRequestCode)
+                .Where(p => p.StoreTransactionMasterCode == entity.StoreTransactionMasterCode)
                 .All(p => !p.IsSynced);
         if (check)
         {
@@ -338,7 +338,7 @@ public class StoreTransactionRepo : IStoreTransactionRepo<StoreTransactionMaster
         // Journals are deleted only while none of the matching entries is synced. Synced entries
         // stay, and the details and header are still removed.
         var check = _context.SyncJournals
-            .Where(p => p.StoreTransactionMasterCode == entity.MasterRequestCode)
+            .Where(p => p.StoreTransactionMasterCode == entity.StoreTransactionMasterCode)
             .All(p => !p.IsSynced);
         if (check)
         {
