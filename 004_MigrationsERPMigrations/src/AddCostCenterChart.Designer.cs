@@ -25,7 +25,7 @@ namespace Migrations.ERP.Migrations
                 {
                     CostCenterChartCode = table.Column<int>(nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
-                    Name = table.Column<string>(maxLength: 100, nullable: false),
+                    Name = table.Column<string>(maxLength: 150, nullable: false),
                     Arabic_Name = table.Column<string>(maxLength: 150, nullable: false),
                     SerialNo = table.Column<string>(maxLength: 150, nullable: false),
                     ParentId = table.Column<int>(nullable: true),
