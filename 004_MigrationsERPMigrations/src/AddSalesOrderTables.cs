@@ -76,9 +76,9 @@ namespace Migrations.ERP.Migrations
                     SalesOrderCode = table.Column<int>(type: "int", nullable: false),
                     ItemCardCode = table.Column<int>(type: "int", nullable: false),
                     ItemUnitCode = table.Column<int>(type: "int", nullable: false),
-                    UnitPrice = table.Column<decimal>(type: "decimal(18,4)", nullable: false),
-                    ItemUnitQuantity = table.Column<decimal>(type: "decimal(18,4)", nullable: false),
-                    DepotQuantity = table.Column<decimal>(type: "decimal(18,4)", nullable: false)
+                    UnitPrice = table.Column<decimal>(type: "decimal(18,4)", nullable: false, defaultValue: 0m),
+                    ItemUnitQuantity = table.Column<decimal>(type: "decimal(18,4)", nullable: false, defaultValue: 0m),
+                    DepotQuantity = table.Column<decimal>(type: "decimal(18,4)", nullable: false, defaultValue: 0m)
                 },
                 constraints: table =>
                 {
