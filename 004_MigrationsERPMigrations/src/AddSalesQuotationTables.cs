@@ -30,9 +30,9 @@ namespace Migrations.ERP.Migrations
                     PaymentTermCode = table.Column<int>(type: "int", nullable: true),
                     DocumentNote = table.Column<string>(type: "nvarchar(1000)", maxLength: 1000, nullable: true),
                     Status = table.Column<byte>(type: "tinyint", nullable: false),
-                    CreatedUserID = table.Column<DateTime>(type: "datetime", nullable: false),
+                    CreatedUserID = table.Column<int>(type: "int", nullable: false),
                     LastUpdateUserID = table.Column<int>(type: "int", nullable: false),
-                    LastUpdateComputerName = table.Column<int>(type: "int", nullable: false),
+                    LastUpdateComputerName = table.Column<string>(type: "nvarchar(max)", nullable: false),
                     LastUpdateDate = table.Column<DateTime>(type: "datetime", nullable: false),
                     DeletedUserID = table.Column<int>(type: "int", nullable: true),
                     DeletedDate = table.Column<DateTime>(type: "datetime", nullable: true)
