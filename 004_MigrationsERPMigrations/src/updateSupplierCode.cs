@@ -40,12 +40,10 @@ namespace Migrations.ERP.Migrations
                 schema: "Inv",
                 table: "Supplier");
 
-            // Dropping this column discards every contact row's link to its supplier. Nothing in
-            // this method carries the old values across to the new columns.
-            migrationBuilder.DropColumn(
-                name: "SupplierId",
-                schema: "Inv",
-                table: "SupplierContactData");
+            // The old supplier ids are copied to a temporary column so contacts can be linked to
+            // the new codes once they exist.
+            migrationBuilder.Sql("ALTER TABLE [Inv].[Supplier] ADD [OldSupplierId] int NULL;");
+            migrationBuilder.Sql("UPDATE [Inv].[Supplier] SET [OldSupplierId] = [SupplierId];");
 
             // The old supplier key values are discarded here. The new SupplierCode column added
             // below numbers the rows afresh, so the old ids are not kept.
@@ -82,6 +80,17 @@ namespace Migrations.ERP.Migrations
                 nullable: false,
                 defaultValue: 0)
                 .Annotation("SqlServer:Identity", "1, 1");
+
+            // Each contact is linked to the new code of the supplier it referenced before, then
+            // the old contact column and the temporary copy are removed.
+            migrationBuilder.Sql("UPDATE c SET c.[SupplierCode] = s.[SupplierCode], c.[SupplierCode1] = s.[SupplierCode] FROM [Inv].[SupplierContactData] c INNER JOIN [Inv].[Supplier] s ON s.[OldSupplierId] = c.[SupplierId];");
+
+            migrationBuilder.DropColumn(
+                name: "SupplierId",
+                schema: "Inv",
+                table: "SupplierContactData");
+
+            migrationBuilder.Sql("ALTER TABLE [Inv].[Supplier] DROP COLUMN [OldSupplierId];");
 
             // Same constraint name as the key dropped above. Code that looks up the key by name
             // still finds PK_Supplier, now on SupplierCode.
@@ -140,28 +149,21 @@ namespace Migrations.ERP.Migrations
                 schema: "Inv",
                 table: "Supplier");
 
-            // Both contact-side supplier columns are removed, together with whatever links were
-            // stored in them.
-            migrationBuilder.DropColumn(
-                name: "SupplierCode",
-                schema: "Inv",
-                table: "SupplierContactData");
+            // The supplier codes are copied to a temporary column so contacts can be linked to
+            // the renumbered ids below.
+            migrationBuilder.Sql("ALTER TABLE [Inv].[Supplier] ADD [OldSupplierCode] int NULL;");
+            migrationBuilder.Sql("UPDATE [Inv].[Supplier] SET [OldSupplierCode] = [SupplierCode];");
 
-            migrationBuilder.DropColumn(
-                name: "SupplierCode1",
-                schema: "Inv",
-                table: "SupplierContactData");
-
-            // Dropping this column discards the supplier codes. Nothing outside this table that
-            // stored a code is updated here.
+            // Dropping this column discards the supplier codes; only the temporary copy above
+            // keeps them until contacts are relinked.
             migrationBuilder.DropColumn(
                 name: "SupplierCode",
                 schema: "Inv",
                 table: "Supplier");
 
-            // Every existing contact row gets SupplierId 0. The foreign key added at the end of
-            // this method requires each contact's SupplierId to match an existing supplier, so
-            // rows left at 0 meet that requirement only if a supplier with id 0 exists.
+            // Every existing contact row starts at SupplierId 0 and is relinked below. The foreign
+            // key added at the end of this method requires each contact's SupplierId to match an
+            // existing supplier, so a contact with no supplier code stays at 0 and fails it.
             migrationBuilder.AddColumn<int>(
                 name: "SupplierId",
                 schema: "Inv",
@@ -180,6 +182,23 @@ namespace Migrations.ERP.Migrations
                 nullable: false,
                 defaultValue: 0)
                 .Annotation("SqlServer:Identity", "1, 1");
+
+            // Each contact gets the new id of the supplier its code pointed at.
+            migrationBuilder.Sql("UPDATE c SET c.[SupplierId] = s.[SupplierId] FROM [Inv].[SupplierContactData] c INNER JOIN [Inv].[Supplier] s ON s.[OldSupplierCode] = COALESCE(c.[SupplierCode1], c.[SupplierCode]);");
+
+            // Both contact-side supplier columns are removed, together with whatever links were
+            // stored in them.
+            migrationBuilder.DropColumn(
+                name: "SupplierCode",
+                schema: "Inv",
+                table: "SupplierContactData");
+
+            migrationBuilder.DropColumn(
+                name: "SupplierCode1",
+                schema: "Inv",
+                table: "SupplierContactData");
+
+            migrationBuilder.Sql("ALTER TABLE [Inv].[Supplier] DROP COLUMN [OldSupplierCode];");
 
             // Re-created under the name PK_Supplier, matching the constraint name used before Up
             // ran.
