@@ -72,9 +72,9 @@ namespace Models.ERP.GL
             // An account number is required and limited to PropertiesLengthFields._200_
             // characters.
             RuleFor(x => x.AccountNumber).NotNull().NotEmpty().WithMessage(GLCommonRes.AccountNumberRequired).Length(0, PropertiesLengthFields._200_).WithMessage(GLCommonRes.AccountNumberExceededMaxLength);
-            // NotEmpty on a double rejects the default 0, so a zero overdraft fails even though
-            // InclusiveBetween allows 0. Negative values are also rejected.
-            RuleFor(x => x.OverDraftValue).NotNull().NotEmpty().InclusiveBetween(0,double.MaxValue).WithMessage(GLCommonRes.OverDraftValueNotValid);
+            // A zero overdraft is allowed through InclusiveBetween.
+            // Negative values are rejected.
+            RuleFor(x => x.OverDraftValue).NotNull().InclusiveBetween(0,double.MaxValue).WithMessage(GLCommonRes.OverDraftValueNotValid);
         }
     }
 }
