@@ -19,8 +19,8 @@ namespace Models.ERP.GL
                 * Nullable : true 
             */
             RuleFor(x => x.Debit)
-                .NotNull().NotEmpty()
-                .When(x => x.Credit.HasValue == true)
+                .Empty()
+                .When(x => x.Credit.HasValue == true && x.Credit != 0)
                 .WithMessage(GLCommonRes.JournalFooterSameAccountsChartDebitCredit);
             /*
                 * Field : Credit 
@@ -28,8 +28,8 @@ namespace Models.ERP.GL
                 * Nullable : true 
             */
             RuleFor(x => x.Credit)
-                .NotNull().NotEmpty()
-                .When(x => x.Debit.HasValue == true)
+                .Empty()
+                .When(x => x.Debit.HasValue == true && x.Debit != 0)
                 .WithMessage(GLCommonRes.JournalFooterSameAccountsChartDebitCredit);
             /*
                 * Field : EqDebit 
@@ -37,8 +37,8 @@ namespace Models.ERP.GL
                 * Nullable : true 
             */
             RuleFor(x => x.EqDebit)
-               .NotNull().NotEmpty()
-               .When(x => x.EqCredit.HasValue == true)
+               .Empty()
+               .When(x => x.EqCredit.HasValue == true && x.EqCredit != 0)
                .WithMessage(GLCommonRes.JournalFooterSameAccountsChartDebitCredit);
             /*
                 * Field : EqCredit 
@@ -46,8 +46,8 @@ namespace Models.ERP.GL
                 * Nullable : true 
             */
             RuleFor(x => x.EqCredit)
-                .NotNull().NotEmpty()
-                .When(x => x.EqDebit.HasValue == true)
+                .Empty()
+                .When(x => x.EqDebit.HasValue == true && x.EqDebit != 0)
                 .WithMessage(GLCommonRes.JournalFooterSameAccountsChartDebitCredit);
             /*
                 * Field : CurrencyCode 
