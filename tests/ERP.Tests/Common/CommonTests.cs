@@ -100,6 +100,11 @@ namespace ERP.Tests.Common
             Assert.Equal(new[] { (1, 10, 0.0), (2, 30, 60.0), (3, 31, 40.0) }, payment.JournalFooters.Select(f => (f.LineNumber, f.AccountsChartCode, f.Debit ?? 0)));
             Assert.Equal(7, payment.JournalFooters.ElementAt(1).CustomerCode);
             Assert.Equal(((int)JournalStatus.Pending, "12", 5), (payment.JournalStatus, payment.ActualNumber, payment.CashTransactionJournalHeaders.Single().CashTransactionCode));
+            // paying an expense due with no expense rows debits the due's account
+            var due = Voucher(2, 100);
+            due.CashTransactionPersons = [];
+            (due.ExpenseDueCode, due.ExpenseDue) = (1, new ExpenseDue { DueAccountsChartCode = 40, DueAmount = 100, ExchangeRate = 1 });
+            Assert.Equal((100.0, 100.0), Sides(Assert.Single(common.GenerateJournalHeaderFromVoucherPaymentForPosting(1, 4, Seed.Day, "P", "P", audit, [due]))));
 
             var receipt = Assert.Single(common.GenerateJournalHeaderFromVoucherReceiptForPosting(1, 4, Seed.Day, "R", "R", audit, [Voucher(1, 100)]));
             Assert.Equal((100.0, 100.0), Sides(receipt));

@@ -59,6 +59,14 @@ namespace ERP.Tests.GL
             Assert.Equal("Cash", svc.GetById(codes[2]).Name);
             svc.Remove(codes[1]);
             Assert.Equal(2, svc.GetList().Count);
+            // top-level serials run on past "9": "10" is followed by "11"
+            for (var i = 2; i <= 10; i++)
+            {
+                var top = svc.GetNextAccountsChartSerialNo(null);
+                (top.Name, top.Arabic_Name, top.IsMain, top.IsVisible, top.FollowListCode, top.CostCenterStatusCode, top.Audit) = ("T" + i, "T" + i, true, true, 1, 1, Gl.Modified);
+                svc.Save(top);
+            }
+            Assert.Equal("11", svc.GetNextAccountsChartSerialNo(null).SerialNo);
         }
 
         [Fact]

@@ -144,6 +144,7 @@ namespace ERP.Tests.GL
             Assert.Equal(string.Format(GLCommonRes.MsgSuspendPeriod, suspended.ToString("{yyyy-MM-dd}")), Assert.Throws<CustomException>(() => svc.GetFinancialYearByDate(suspended)).Message);
             Assert.Equal(2, svc.GetList().Count);
             Assert.Equal(2, svc.GetAll(new QuickSearchDto()).TotalCount);
+            Assert.Equal(second.FinancialYearCode, Assert.Single(svc.GetAll(new QuickSearchDto { PagingRequest = { PageSize = 1 } }).Items).FinancialYearCode);
             svc = Gl.NewRequest<IFinancialYearService>(host);
             var edit = svc.GetById(second.FinancialYearCode.Value);
             (edit.Name, edit.Audit) = ("Second", Gl.Modified);
