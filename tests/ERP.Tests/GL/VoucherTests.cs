@@ -77,7 +77,7 @@ namespace ERP.Tests.GL
             Assert.Equal("1", svc.GetVoucherTransferSerial(day));
             CashTransactionDto Transfer(decimal amount) => new() { CashTransactionTypeCode = 3, CashTransactionDate = day, Amount = amount, CurrencyCode = 1, ExchangeRate = 1, EqAmount = amount, FromFinancialBranchCode = 1, ToFinancialBranchCode = 1, FromSafeCode = from.SafeCode, ToSafeCode = to.SafeCode, Notes = "move", Audit = CreateModifyDto.CreateFactory(1, DateTime.Now) };
             var first = Transfer(300);
-            svc.Save(first);
+            Assert.True(svc.Save(first) > 0);
             var second = Transfer(200);
             svc.Save(second);
             Assert.Equal((1, 2), (first.CashTransactionSerial, second.CashTransactionSerial));
@@ -136,6 +136,7 @@ namespace ERP.Tests.GL
             (edit.Notes, edit.Audit) = ("fuel", Gl.Modified);
             svc.Save(edit, second.CashTransactionCode.Value);
             Assert.Equal("fuel", Gl.NewRequest<IVoucherPaymentService>(host).GetById(second.CashTransactionCode.Value).Notes);
+            Assert.Equal(GLCommonRes.NotExistdata, Assert.Throws<CustomException>(() => Gl.NewRequest<IVoucherTransferService>(host).Remove(second.CashTransactionCode.Value)).Message);
             svc.Remove(first.CashTransactionCode.Value);
             Assert.Single(Gl.NewRequest<IVoucherPaymentService>(host).GetAll());
             ConnectionManager.Branch = null;
@@ -200,6 +201,10 @@ namespace ERP.Tests.GL
             var posted = Due(50, 50);
             posted.ExpenseDuesPosting = new ExpenseDuesPostingDto { PostingDate = day, Description = "d", ArabicDescription = "d", FinancialBranchCode = 1, JournalTypeCode = 4, Audit = CreateModifyDto.CreateFactory(1, DateTime.Now) };
             Gl.NewRequest<IExpenseDueService>(host).Save(posted);
+            svc = Gl.NewRequest<IExpenseDueService>(host);
+            var postedEdit = svc.GetById(posted.ExpenseDueCode.Value);
+            (postedEdit.Notes, postedEdit.Audit, postedEdit.ExpenseDuesPosting) = ("paid", Gl.Modified, posted.ExpenseDuesPosting);
+            svc.Save(postedEdit, posted.ExpenseDueCode.Value);
             var footers = Gl.NewRequest<InventoryContext>(host).JournalFooters.ToList();
             Assert.Equal((50d, 50d), (footers.Sum(f => f.Debit ?? 0), footers.Sum(f => f.Credit ?? 0)));
             Assert.Equal(GLCommonRes.NoPostingData, Assert.Throws<CustomException>(() => Gl.NewRequest<IExpenseDueService>(host).Save(Due(5, 5))).Message);
