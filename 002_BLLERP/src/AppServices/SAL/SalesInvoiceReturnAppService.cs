@@ -191,6 +191,11 @@ namespace BLL.ERP.AppServices.SAL
         public int Save(SalesInvoiceReturnDto model, int id = 0)
         {
             _unitOfWork.LogData = LogData;
+            if (id != 0 && model.SalesInvoiceReturnCode == null)
+            {
+                model.SalesInvoiceReturnCode = id;
+            }
+
             InitializeSalesInvoiceReturn(model);
 
             var salesInvoice = _unitOfWork.SalesInvoiceRepo.GetById(model.SalesInvoiceCode);
@@ -867,7 +872,8 @@ namespace BLL.ERP.AppServices.SAL
             return _unitOfWork.Commit();
         }
         /// <summary>
-        /// Creates a journal entry for an existing return. Only approved returns qualify.
+        /// Creates a journal entry for an existing return. Only approved returns qualify, and only
+        /// while every journal already linked to the return is cancelled.
         /// </summary>
         public int SaveInvoiceReturnJournalHeader(SalesInvoiceReturnDto model)
         {
@@ -877,6 +883,11 @@ namespace BLL.ERP.AppServices.SAL
             if (salesInvoiceReturn.Status != 1)
             {
                 throw new CustomException(SALCommonRes.SalesInvoiceReturnNotApproved);
+            }
+
+            if (salesInvoiceReturn.SalesInvoiceReturnJournalHeaders.Any(p => p.JournalHeader.JournalStatus != (int)SharedKernel.ERP.JournalStatusEnum.Cancelled))
+            {
+                throw new CustomException(SALCommonRes.SalesInvoiceReturnRelatedToUnCancelledJournalHeader);
             }
 
             // The loaded links are cleared, so the generated list holds only the new entry.
