@@ -35,8 +35,8 @@ namespace ERP.Tests.SAL
             host.Next<ISalesInvoiceReturnAppService>().Save(b);
             var svc = host.Next<ISalesInvoiceReturnAppService>();
             var got = svc.GetById(a.SalesInvoiceReturnCode.Value);
-            // 3 x 25 less the invoice's 10% = 67.5; tax on the submitted price (no discount yet), carried negative
-            Assert.Equal((1, 67.5m, -10.5m, 1m, s.Customer), (got.SalesInvoiceReturnSerial, got.NetPrice, got.Tax1TypeValue, got.SalesInvoiceReturnDetails.Single().QuantityReturned, got.CustomerCode));
+            // 3 x 25 less the invoice's 10% = 67.5; tax on that net price, carried negative
+            Assert.Equal((1, 67.5m, -9.45m, 1m, s.Customer), (got.SalesInvoiceReturnSerial, got.NetPrice, got.Tax1TypeValue, got.SalesInvoiceReturnDetails.Single().QuantityReturned, got.CustomerCode));
             Assert.Equal(3, svc.GetSalesInvoiceReturnDetails(a.SalesInvoiceReturnCode.Value).Single().Quantity);
             Assert.Equal(2, svc.SearchSalesInvoiceReturns(new SearchSalesInvoiceModel()).Count);
             var page = svc.SearchSalesInvoiceReturnsPaged(new SearchSalesInvoiceModel());
@@ -44,6 +44,7 @@ namespace ERP.Tests.SAL
             var journal = page.Items.Single(p => p.SalesInvoiceReturnCode == a.SalesInvoiceReturnCode).JournalHeaderCode;
             var footers = host.Get<InventoryContext>().JournalFooters.Where(p => p.JournalHeaderCode == journal).ToList();
             Assert.Equal(67.5, footers.Single(p => p.AccountsChartCode == s.ReturnAcc).Debit);
+            Assert.Equal(76.95, footers.Single(p => p.AccountsChartCode == s.CustomerAcc).Credit.Value, 6);
             Assert.Equal(footers.Sum(p => p.Debit ?? 0), footers.Sum(p => p.Credit ?? 0), 6);
 
             // only what is still unreturned may be returned: 4 invoiced, 3 returned by a
@@ -75,6 +76,8 @@ namespace ERP.Tests.SAL
             host.Next<ISalesInvoiceReturnAppService>().ChangeInvoiceReturnStatus(code);
             Assert.Equal(1, host.Next<ISalesInvoiceReturnAppService>().GetById(r.SalesInvoiceReturnCode.Value).Status);
             host.Next<ISalesInvoiceReturnAppService>().SaveInvoiceReturnJournalHeader(code);
+            ex = Assert.Throws<CustomException>(() => host.Next<ISalesInvoiceReturnAppService>().SaveInvoiceReturnJournalHeader(code));
+            Assert.Equal(SALCommonRes.SalesInvoiceReturnRelatedToUnCancelledJournalHeader, ex.Message);
             var row = host.Next<ISalesInvoiceReturnAppService>().SearchSalesInvoiceReturnsPaged(new SearchSalesInvoiceModel()).Items.Single();
             Assert.False(row.IsEditable);
             Assert.Equal(45, host.Get<InventoryContext>().JournalFooters.Single(p => p.JournalHeaderCode == row.JournalHeaderCode && p.AccountsChartCode == s.ReturnAcc).Debit);

@@ -29,7 +29,7 @@ namespace ERP.Tests.SAL
             var svc = host.Get<ISalesInvoiceAppService>();
             var a = Invoice(s);
             svc.Save(a);
-            var b = Invoice(s, 0);
+            var b = Invoice(s, 0); b.ExchangeRate = 2;
             host.Next<ISalesInvoiceAppService>().Save(b);
             svc = host.Next<ISalesInvoiceAppService>();
             var got = svc.GetById(a.SalesInvoiceCode.Value);
@@ -37,6 +37,7 @@ namespace ERP.Tests.SAL
             Assert.Equal((1, 190m, 10m, 26.6m, 216.6m), (got.SalesInvoiceSerial, got.TotalPrice, got.InvoiceItemsDiscountValue, got.Tax1TypeValue, got.NetPrice));
             Assert.Equal(new[] { 102.6m, 114m }, svc.GetSalesInvoiceDetails(a.SalesInvoiceCode.Value).Select(p => p.TotalPrice));
             Assert.Equal(2, svc.GetById(b.SalesInvoiceCode.Value).SalesInvoiceSerial);
+            Assert.Equal(2m, svc.GetById(b.SalesInvoiceCode.Value).ExchangeRate);
             Assert.Single(svc.GetSalesInvoices(s.Customer, 0));
             Assert.Equal(2, svc.SearchSalesInvoices(new SearchSalesInvoiceModel { SrchCustomerCode = s.Customer }).Count);
             var page = svc.SearchSalesInvoicesPaged(new SearchSalesInvoiceModel());
@@ -62,6 +63,10 @@ namespace ERP.Tests.SAL
             var paid = Invoice(s); paid.PaidAmount = 10;
             ex = Assert.Throws<CustomException>(() => host.Next<ISalesInvoiceAppService>().Save(paid));
             Assert.Equal(SALCommonRes.SafeDefaultSalesNotExist, ex.Message);
+            // a draft may be saved without lines
+            var empty = Invoice(s, 0); empty.SalesInvoiceDetails = [];
+            host.Next<ISalesInvoiceAppService>().Save(empty);
+            Assert.Empty(host.Next<ISalesInvoiceAppService>().GetSalesInvoiceDetails(empty.SalesInvoiceCode.Value));
         }
     
 
@@ -80,6 +85,8 @@ namespace ERP.Tests.SAL
             ex = Assert.Throws<CustomException>(() => host.Next<ISalesInvoiceAppService>().CancelInvoiceJournalHeader(code));
             Assert.Equal(SALCommonRes.SalesInvoiceJournalHeaderCreateFirst, ex.Message);
             host.Next<ISalesInvoiceAppService>().SaveInvoiceJournalHeader(code);
+            ex = Assert.Throws<CustomException>(() => host.Next<ISalesInvoiceAppService>().SaveInvoiceJournalHeader(code));
+            Assert.Equal(SALCommonRes.SalesInvoiceRelatedToUnCancelledJournalHeader, ex.Message);
             var journal = host.Next<ISalesInvoiceAppService>().SearchSalesInvoicesPaged(new SearchSalesInvoiceModel()).Items.Single().JournalHeaderCode;
             Assert.Equal(216.6, Math.Round(host.Get<InventoryContext>().JournalFooters.Where(p => p.JournalHeaderCode == journal).Sum(p => p.Debit ?? 0), 2));
             ex = Assert.Throws<CustomException>(() => host.Next<ISalesInvoiceAppService>().Remove(d.SalesInvoiceCode.Value));
@@ -147,6 +154,10 @@ namespace ERP.Tests.SAL
             Assert.Equal((2500m, 10000m, 2000m, 9120m), (line.UnitPrice, line.QuantityPrice, line.QuantityDiscountValue, line.TotalPrice));
             Assert.Empty(host.Next<ISalesOrderAppService>().GetSalesOrderWithoutInvoices(0));
             Assert.Equal("Retail", host.Next<ISalesInvoiceAppService>().GetById(inv.SalesInvoiceCode.Value).PriceList.Name);
+            // a posted quantity other than the order's still takes the order line of that item
+            inv.SalesInvoiceCode = null; inv.SalesInvoiceDetails = [new() { StoreCode = s.Store, ItemCardCode = s.Item1, ItemUnitCode = s.Unit1, Quantity = 3, UnitPrice = 1, DiscountTypeCode = s.Discount }];
+            host.Next<ISalesInvoiceAppService>().Save(inv);
+            Assert.Equal(4m, host.Next<ISalesInvoiceAppService>().GetSalesInvoiceDetails(inv.SalesInvoiceCode.Value).Single().Quantity);
         }
     }
 }
