@@ -71,6 +71,8 @@ namespace ERP.Tests.INV
             var child = Inv.Store(host, "1-1", root);
             Assert.Equal("1-2", svc.GetNextSerialNo(root));
             Inv.Store(host, "1-1-1", child);
+            Inv.Store(host, "1-1-2", child);
+            Assert.Equal("1-1-3", svc.GetNextSerialNo(child));
             var other = Inv.Store(host, "2");
             Assert.Equal("3", svc.GetNextSerialNo(null));
             Assert.Equal(INVCommonRes.MsgStoreCodeAlreadyExist, Assert.Throws<CustomException>(() => Inv.Store(host, "2")).Message);

@@ -44,6 +44,18 @@ namespace ERP.Tests.INV
             svc.Save(issue);
             svc.SaveStoreTransactionSignature(new StoreTransactionSignatureDto { StoreTransactionMasterCode = issue.StoreTransactionMasterCode.Value, TransactionStatus = 1 });
             Assert.Equal("", Lines(issue.StoreTransactionMasterCode.Value));
+            // journals already synced stay as they are through an edit and a removal
+            var synced = Doc(1, store.StoreCode.Value, date, Line(a, pc, 1, 2));
+            synced.AccountsChartCode = accounts[1];
+            svc.Save(synced);
+            var sid = synced.StoreTransactionMasterCode.Value;
+            ctx.SyncJournals.Where(p => p.StoreTransactionMasterCode == sid).ExecuteUpdate(s => s.SetProperty(p => p.IsSynced, true));
+            var again = svc.GetById(sid);
+            again.StoreTransactionDetails[0].Quantity = 3;
+            svc.Save(again, sid);
+            Assert.Equal($"C{accounts[1]}:2 D{accounts[0]}:2", Lines(sid));
+            svc.Remove(sid);
+            Assert.Equal(2, ctx.SyncJournals.AsNoTracking().Count(p => p.IsSynced));
         }
     }
 }
