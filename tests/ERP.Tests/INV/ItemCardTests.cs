@@ -147,6 +147,7 @@ namespace ERP.Tests.INV
             var svc = host.Get<IItemCardAppService>();
             string Fails(Action<ItemCardDto> change) { var c = svc.GetById(code); change(c); return Assert.Throws<CustomException>(() => svc.Save(c, code)).Message; }
             Assert.Equal(INVCommonRes.MsgCantChangeHaveExpireDate, Fails(c => { c.HaveExpireDate = true; c.ExpireAlarm = 5; }));
+            Assert.Equal(INVCommonRes.MsgCantChangeHaveExpireDate, Fails(c => { c.ItemCardCode = null; c.HaveExpireDate = true; c.ExpireAlarm = 5; }));
             Assert.Equal(INVCommonRes.MsgCantChangeDefaultUnit, Fails(c => { c.ItemCardUnit[0].IsDefault = false; c.ItemCardUnit[1].IsDefault = true; }));
             Assert.Equal(INVCommonRes.MsgCantDeleteUnit, Fails(c => c.ItemCardUnit.RemoveAt(1)));
         }

@@ -49,6 +49,8 @@ namespace ERP.Tests.SAL
             Assert.Equal("Retail2", got.Name);
             Assert.Equal(12, got.PriceListDetails.Single().Price);
             Assert.Equal(12, svc.GetNewestItemPriceFromPriceList(a.PriceListCode.Value, s.Item1, s.Unit1));
+            svc.Save(got, a.PriceListCode.Value); // resending the read details adds them as newer rows
+            Assert.Equal(12, svc.GetById(a.PriceListCode.Value).PriceListDetails.Single().Price);
 
             svc = host.Next<IPriceListAppService>();
             svc.Remove(b.PriceListCode.Value);
@@ -84,6 +86,8 @@ namespace ERP.Tests.SAL
             var list = new PriceListDto { Name = "Template", Arabic_Name = "T", Audit = Audit, PostedFile = template };
             Assert.True(host.Next<IPriceListAppService>().Save(list) > 0);
             Assert.Equal(new[] { 10m, 100m, 10m, 100m }, host.Next<IPriceListAppService>().GetPriceListDetails(list.PriceListCode.Value).Select(p => p.Price));
+            // a new list may come with neither file nor details
+            Assert.True(host.Next<IPriceListAppService>().Save(new PriceListDto { Name = "Empty", Arabic_Name = "E", Audit = Audit }) > 0);
         }
     }
 }
