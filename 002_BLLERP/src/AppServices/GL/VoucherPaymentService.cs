@@ -197,7 +197,7 @@ namespace BLL.ERP.AppServices.GL
                         entity.CashTransactionExpenses.ToList().ForEach(p => p.CashTransactionCode = model.CashTransactionCode.GetValueOrDefault());
                     _unitOfWork.CashTransactionRepo.Edit(entity);
                 }
-                _unitOfWork.Commit();
+                result = _unitOfWork.Commit();
                 model.CashTransactionCode = entity.CashTransactionCode;
                 model.CashTransactionSerial = entity.CashTransactionSerial;
                 ProcessAttachment(model, entity);
@@ -352,6 +352,10 @@ namespace BLL.ERP.AppServices.GL
             // also throws when the id does not exist.
             var entityDTO = GetById(id);
             var entity = _unitOfWork.CashTransactionRepo.GetById(id) ?? throw new CustomException(GLCommonRes.NotExistdata);
+            if (entity.CashTransactionTypeCode != (int)CashTransactionTypeEnum.Pay)
+            {
+                throw new CustomException(GLCommonRes.NotExistdata);
+            }
             // A voucher posted to any journal that is not canceled cannot be removed.
             if (entity.CashTransactionJournalHeaders.Count > 0)
             {
