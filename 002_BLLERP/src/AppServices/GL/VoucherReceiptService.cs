@@ -189,7 +189,7 @@ namespace BLL.ERP.AppServices.GL
             // This first commit is what assigns the generated CashTransactionCode. The attachment
             // rows and the auto-pay lookups below both key on that code, so they must run after
             // it.
-            _unitOfWork.Commit();
+            result = _unitOfWork.Commit();
             model.CashTransactionCode = entity.CashTransactionCode;
             model.CashTransactionSerial = entity.CashTransactionSerial;
             ProcessAttachment(model, entity);
@@ -342,6 +342,10 @@ namespace BLL.ERP.AppServices.GL
             // already throws when the id does not exist.
             var model = GetById(id);
             var entity = _unitOfWork.CashTransactionRepo.GetById(id) ?? throw new CustomException(GLCommonRes.NotExistdata);
+            if (entity.CashTransactionTypeCode != (int)CashTransactionTypeEnum.Receipt)
+            {
+                throw new CustomException(GLCommonRes.NotExistdata);
+            }
             // A voucher can be removed only if it has no journal, or if every one of its journals
             // is cancelled.
             if (entity.CashTransactionJournalHeaders.Count > 0 && entity.CashTransactionJournalHeaders.Any(p => p.JournalHeader.JournalStatus != (int)JournalStatusEnum.Cancelled))
