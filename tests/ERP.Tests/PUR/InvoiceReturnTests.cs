@@ -64,6 +64,8 @@ namespace ERP.Tests.PUR
             Assert.Equal(1, Seed.NextRequest<IPurchasesInvoiceReturnAppService>(host).GetById(third.PurchasesInvoiceReturnCode.Value).Status);
             Assert.Equal(2, Seed.NextRequest<InventoryContext>(host).JournalHeaders.Count());
             Seed.NextRequest<IPurchasesInvoiceReturnAppService>(host).SaveInvoiceReturnJournalHeader(third);
+            var again = Assert.Throws<CustomException>(() => Seed.NextRequest<IPurchasesInvoiceReturnAppService>(host).SaveInvoiceReturnJournalHeader(third));
+            Assert.Equal(INVCommonRes.PurchasesInvoiceReturnRelatedToUnCancelledJournalHeader, again.Message);
             var posted = Seed.NextRequest<InventoryContext>(host).JournalHeaders.OrderBy(h => h.JournalHeaderCode).ToList();
             Assert.Equal(3, posted.Count);
             Assert.Equal(posted[2].EqTotalDebit, posted[2].EqTotalCredit, 4);

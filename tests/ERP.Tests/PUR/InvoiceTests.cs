@@ -39,7 +39,7 @@ namespace ERP.Tests.PUR
             var (seed, term, _) = Setup(host);
             var service = host.Get<IPurchasesInvoiceAppService>();
             var first = Invoice(seed, term, 0);
-            var second = Invoice(seed, term, 0);
+            var second = Invoice(seed, term, 0).With(i => i.ExchangeRate = 2);
             service.Save(first);
             service.Save(second);
             Assert.Equal((1, 2), (first.PurchasesInvoiceSerial, second.PurchasesInvoiceSerial));
@@ -54,6 +54,7 @@ namespace ERP.Tests.PUR
             Assert.Equal(2, page.Items.Count);
             Assert.All(page.Items, p => Assert.True(p.IsEditable));
             Assert.Equal(2, service.GetPurchasesInvoices(seed.Supplier, 0).Count);
+            Assert.Equal(2, service.GetById(second.PurchasesInvoiceCode.Value).ExchangeRate);
 
             service = Seed.NextRequest<IPurchasesInvoiceAppService>(host);
             // The client sends the lines by code, without their display objects, and an empty journal list.
@@ -122,6 +123,8 @@ namespace ERP.Tests.PUR
             Assert.Equal(INVCommonRes.PurchasesInvoiceJournalHeaderCreateFirst, none.Message);
 
             Next().SaveInvoiceJournalHeader(a);
+            var again = Assert.Throws<CustomException>(() => Next().SaveInvoiceJournalHeader(a));
+            Assert.Equal(INVCommonRes.PurchasesInvoiceRelatedToUnCancelledJournalHeader, again.Message);
             var db = Seed.NextRequest<InventoryContext>(host);
             Assert.Equal(107.6 - 5, db.JournalHeaders.Single().EqTotalCredit, 4);
             var blocked = Assert.Throws<CustomException>(() => Next().Remove(a.PurchasesInvoiceCode.Value));

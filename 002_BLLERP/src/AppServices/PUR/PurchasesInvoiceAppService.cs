@@ -200,8 +200,13 @@ public class PurchasesInvoiceAppService(IUnitOfWork unitOfWork, IMapper mapper)
     {
         _unitOfWork.LogData = LogData;
         // Loads tax types, settings and default costs into the incoming model; for a new invoice
-        // this also replaces the serial and resets the exchange rate to 1.
+        // this also replaces the serial. A submitted exchange rate is kept; a missing one becomes 1.
+        var exchangeRate = model.ExchangeRate;
         InitializePurchasesInvoice(model);
+        if (exchangeRate > 0)
+        {
+            model.ExchangeRate = exchangeRate;
+        }
         if (model.PurchasesOrderCode != null)
         {
             // Line prices and quantities come from the purchase order, not the client. Each client
@@ -1112,6 +1117,11 @@ public class PurchasesInvoiceAppService(IUnitOfWork unitOfWork, IMapper mapper)
         if (entity.Status != 1) // approved
         {
             throw new CustomException(INVCommonRes.PurchasesInvoiceNotApproved);
+        }
+
+        if (entity.PurchasesInvoiceJournalHeaders.Any(p => p.JournalHeader.JournalStatus != (int)JournalStatusEnum.Cancelled))
+        {
+            throw new CustomException(INVCommonRes.PurchasesInvoiceRelatedToUnCancelledJournalHeader);
         }
 
         // Cleared so that generation and saving produce a new link and do not carry the existing

@@ -733,6 +733,11 @@ public class PurchasesInvoiceReturnAppService : CommonAppService, IPurchasesInvo
             throw new CustomException(INVCommonRes.PurchasesInvoiceReturnNotApproved);
         }
 
+        if (invoice.PurchasesInvoiceReturnJournalHeaders.Any(p => p.JournalHeader.JournalStatus != (int)JournalStatusEnum.Cancelled))
+        {
+            throw new CustomException(INVCommonRes.PurchasesInvoiceReturnRelatedToUnCancelledJournalHeader);
+        }
+
         invoice.PurchasesInvoiceReturnJournalHeaders = null;
         var purchasesInvoiceReturnJournalHeader = GenerateJournalHeaderForPurchasesInvoiceReturn(invoice);
         _unitOfWork.PurchasesInvoiceReturnRepo.SaveInvoiceJournalHeader(purchasesInvoiceReturnJournalHeader);
