@@ -117,7 +117,7 @@ namespace ERP.Tests.GL
             var first = Payment(150, 100, 50);
             svc.Save(first);
             var second = Payment(70, 70);
-            svc.Save(second);
+            Assert.True(svc.Save(second) > 0);
             Assert.Equal((1, 2), (first.CashTransactionSerial, second.CashTransactionSerial));
             Assert.Equal(2, svc.GetAll().Count);
             Assert.Equal(2, svc.SearchVoucherPaymentsPaged(new SearchCashTransactionModel()).TotalCount);
@@ -137,6 +137,7 @@ namespace ERP.Tests.GL
             svc.Save(edit, second.CashTransactionCode.Value);
             Assert.Equal("fuel", Gl.NewRequest<IVoucherPaymentService>(host).GetById(second.CashTransactionCode.Value).Notes);
             Assert.Equal(GLCommonRes.NotExistdata, Assert.Throws<CustomException>(() => Gl.NewRequest<IVoucherTransferService>(host).Remove(second.CashTransactionCode.Value)).Message);
+            Assert.Equal(GLCommonRes.NotExistdata, Assert.Throws<CustomException>(() => Gl.NewRequest<IVoucherReceiptService>(host).Remove(second.CashTransactionCode.Value)).Message);
             svc.Remove(first.CashTransactionCode.Value);
             Assert.Single(Gl.NewRequest<IVoucherPaymentService>(host).GetAll());
             ConnectionManager.Branch = null;
@@ -153,7 +154,7 @@ namespace ERP.Tests.GL
             var first = Receipt(400);
             svc.Save(first);
             var second = Receipt(100);
-            svc.Save(second);
+            Assert.True(svc.Save(second) > 0);
             Assert.Equal((1, 2), (first.CashTransactionSerial, second.CashTransactionSerial));
             Assert.Equal(500d, host.Get<ISafeService>().GetSafeBalance(safe.SafeCode.Value));
             Assert.Equal(2, svc.SearchVoucherReceiptsPaged(new SearchCashTransactionModel()).TotalCount);
@@ -165,6 +166,7 @@ namespace ERP.Tests.GL
             var edit = svc.GetById(second.CashTransactionCode.Value);
             (edit.Amount, edit.EqAmount, edit.Audit) = (50, 50, Gl.Modified);
             svc.Save(edit, second.CashTransactionCode.Value);
+            Assert.Equal(GLCommonRes.NotExistdata, Assert.Throws<CustomException>(() => Gl.NewRequest<IVoucherPaymentService>(host).Remove(second.CashTransactionCode.Value)).Message);
             svc.Remove(second.CashTransactionCode.Value);
             Assert.Equal(400d, host.Get<ISafeService>().GetSafeBalance(safe.SafeCode.Value));
             Assert.Equal(GLCommonRes.NotExistdata, Assert.Throws<CustomException>(() => svc.Remove(second.CashTransactionCode.Value)).Message);
