@@ -197,13 +197,13 @@ namespace API.ERP
 
                 if (!string.IsNullOrWhiteSpace(reqCulture))
                 {
-                    var cils = new System.Globalization.CultureInfo("en-US");
+                    var cultureInfo = new System.Globalization.CultureInfo("en-US");
                     if (reqCulture.ToLower() == "ar")
                     {
-                        cils = new System.Globalization.CultureInfo("ar-EG");
+                        cultureInfo = new System.Globalization.CultureInfo("ar-EG");
                     }
-                    System.Globalization.CultureInfo.CurrentCulture = cils;
-                    System.Globalization.CultureInfo.CurrentUICulture = cils;
+                    System.Globalization.CultureInfo.CurrentCulture = cultureInfo;
+                    System.Globalization.CultureInfo.CurrentUICulture = cultureInfo;
                 }
 
 

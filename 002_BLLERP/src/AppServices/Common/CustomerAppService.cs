@@ -54,9 +54,8 @@ namespace BLL.ERP.AppServices.Common
         #region GetAll
         public List<PersonDto> GetAll()
         {
-            // Filters on the literal 2, the customer row type used by Save through
-            // PersonTypeEnum.Customer.
-            var model = _unitOfWork.PersonRepo.GetAll().Where(p => p.RowType == 2);
+            // Filters on the customer row type, the one Save sets.
+            var model = _unitOfWork.PersonRepo.GetAll().Where(p => p.RowType == (int)PersonTypeEnum.Customer);
             var targetMethod = _mapper.Map<List<PersonDto>>(model);
 
             // Display names are prefixed with the serial, e.g. serial "C-15" and name "Ali" give

@@ -55,9 +55,8 @@ namespace BLL.ERP.AppServices.Common
         #region GetAll
         public List<PersonDto> GetAll()
         {
-            // Filters on the literal 1, the supplier row type used by Save through
-            // PersonTypeEnum.Supplier.
-            var model = _unitOfWork.PersonRepo.GetAll().Where(p => p.RowType == 1);
+            // Filters on the supplier row type, the one Save sets.
+            var model = _unitOfWork.PersonRepo.GetAll().Where(p => p.RowType == (int)PersonTypeEnum.Supplier);
             var targetMethod = _mapper.Map<List<PersonDto>>(model);
 
             // Display names are prefixed with the serial, e.g. serial "S-7" and name "Nile" give

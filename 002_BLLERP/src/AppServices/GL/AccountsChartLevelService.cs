@@ -113,20 +113,20 @@ namespace BLL.ERP.AppServices.GL
         public int Save(ds.AccountsChartLevelDto model, int id = 0)
         {
             _unitOfWork.LogData = LogData;
-            var categorie = _mapper.Map<ds.AccountsChartLevelDto, detail.AccountsChartLevel>(model);
+            var accountsChartLevel = _mapper.Map<ds.AccountsChartLevelDto, detail.AccountsChartLevel>(model);
             if (id == 0)
             {
-                _unitOfWork.AccountsChartLevelRepo.Add(categorie);
+                _unitOfWork.AccountsChartLevelRepo.Add(accountsChartLevel);
             }
             else
             {
                 // The route id overrides any code sent in the model.
-                categorie.AccountsChartLevelCode = id;
-                _unitOfWork.AccountsChartLevelRepo.Edit(categorie);
+                accountsChartLevel.AccountsChartLevelCode = id;
+                _unitOfWork.AccountsChartLevelRepo.Edit(accountsChartLevel);
             }
             var res = _unitOfWork.Commit();
             // Read after commit so an added level reports its generated code.
-            model.AccountsChartLevelCode = categorie.AccountsChartLevelCode;
+            model.AccountsChartLevelCode = accountsChartLevel.AccountsChartLevelCode;
             return res;
 
         }
@@ -134,18 +134,18 @@ namespace BLL.ERP.AppServices.GL
         public int Remove(int id)
         {
             _unitOfWork.LogData = LogData;
-            var categorie = _unitOfWork.AccountsChartLevelRepo.GetById(id);
+            var accountsChartLevel = _unitOfWork.AccountsChartLevelRepo.GetById(id);
             // The usage check runs before the existence check, so an unknown id that no account
             // uses gets the not-exist message.
             if (_unitOfWork.AccountsChartRepo.CheckLevelUsed(id))
             {
                 throw new CustomException(Models.ERP.Resource.GLCommonRes.CanotDeleteLevelUsed);
             }
-            if (categorie == null)
+            if (accountsChartLevel == null)
             {
                 throw new CustomException(Models.ERP.Resource.GLCommonRes.NotExistdata);
             }
-            _unitOfWork.AccountsChartLevelRepo.Remove(categorie);
+            _unitOfWork.AccountsChartLevelRepo.Remove(accountsChartLevel);
             return _unitOfWork.Commit();
         }
 

@@ -93,10 +93,10 @@ namespace BLL.ERP.AppServices.GL
             }
 
             // Returns the Commit result, not the account code.
-            var befor_commit_result = _unitOfWork.Commit();
+            var result = _unitOfWork.Commit();
             // Read after Commit so a key assigned on add is copied back to the caller's model.
             model.AccountsChartCode = entity.AccountsChartCode;
-            return befor_commit_result;
+            return result;
 
 
         }

@@ -53,8 +53,8 @@ public class BillMaterialAppService : IBillMaterialAppService, ILogData
     {
         // The header item must be a semi-finished or finished product; a bill for any other item
         // kind is rejected.
-        var ctgry = _unitOfWork.ItemCardRepo.GetById(model.ItemCardCode);
-        if (ctgry.NatureItemCode != ItemNatureType.SemiFinishedProduct && ctgry.NatureItemCode != ItemNatureType.FinishedProduct)
+        var itemCard = _unitOfWork.ItemCardRepo.GetById(model.ItemCardCode);
+        if (itemCard.NatureItemCode != ItemNatureType.SemiFinishedProduct && itemCard.NatureItemCode != ItemNatureType.FinishedProduct)
             throw new CustomException(BillMaterialRes.ItemCardShouldBeSimiFinishOrFinishProduct);
 
         // Passes the bill's own code so that editing a bill does not count as a duplicate of
@@ -142,8 +142,8 @@ public class BillMaterialAppService : IBillMaterialAppService, ILogData
 
     public PagingResult<BillMaterialDto> GetBillMaterial(SearchBillMaterialModel search)
     {
-        var prod = _unitOfWork.BillMaterialRepo.GetBillMaterial(search);
-        return _mapper.Map<PagingResult<BillMaterialDto>>(prod);
+        var billMaterials = _unitOfWork.BillMaterialRepo.GetBillMaterial(search);
+        return _mapper.Map<PagingResult<BillMaterialDto>>(billMaterials);
     }
 
     public int GetNextSerialNo()

@@ -79,16 +79,16 @@ namespace BLL.ERP.AppServices.PUR
         {
             IList<PurchasesQuotationDetail>? entities = _unitOfWork.PurchasesQuotationRepo.GetByConslidatedCodeForCompare(conslidatedPurchasesRequestCode);
 
-            List<ComparePurchasesQuotationDetailDto> emps = entities != null
+            List<ComparePurchasesQuotationDetailDto> details = entities != null
                 ? _mapper.Map<List<ComparePurchasesQuotationDetailDto>>(entities)
                 : throw new SST.Exceptions.CustomException(INVCommonRes.PurchasesQuotationNotExist);
 
-            emps.ForEach(p =>
+            details.ForEach(p =>
             {
-                p.IsBest = emps.Where(x => x.ItemCardCode == p.ItemCardCode).Min(x => x.UnitPrice) == p.UnitPrice;
+                p.IsBest = details.Where(x => x.ItemCardCode == p.ItemCardCode).Min(x => x.UnitPrice) == p.UnitPrice;
             });
 
-            return emps;
+            return details;
         }
 
         public List<PurchasesQuotationDetailDto> GetPurchasesQuotationDetails(int purchasesQuotationCode)
