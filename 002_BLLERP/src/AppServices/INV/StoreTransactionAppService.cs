@@ -813,9 +813,9 @@ namespace BLL.ERP.AppServices.INV
 
                 var itemCardSFromBillMaterial = _unitOfWork.ItemCardRepo.GetByIds(itemCardCodeFromBillMaterial);
 
-                // Recurses into content items that are themselves of nature 4 or 5, so nested
-                // assemblies are checked down every level.
-                itemCardSerials.AddRange(ValidateItemOperation(itemCardSFromBillMaterial.Where(x => x.NatureItemCode == 5 || x.NatureItemCode == 4).Select(x => x.ItemCardCode).ToList(), itemCardSerials));
+                // Recurses into content items that are themselves finished or semi-finished, so
+                // nested assemblies are checked down every level.
+                itemCardSerials.AddRange(ValidateItemOperation(itemCardSFromBillMaterial.Where(x => x.NatureItemCode == ItemNatureType.FinishedProduct || x.NatureItemCode == ItemNatureType.SemiFinishedProduct).Select(x => x.ItemCardCode).ToList(), itemCardSerials));
             });
             return itemCardSerials;
         }

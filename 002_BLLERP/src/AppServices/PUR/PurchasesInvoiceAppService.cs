@@ -795,10 +795,10 @@ public class PurchasesInvoiceAppService(IUnitOfWork unitOfWork, IMapper mapper)
         // edits where creation data was not carried in.
         var cashTransaction = new CashTransactionDto
         {
-            CashTransactionTypeCode = 2, //CashTransactionTypeEnum.Voucher
-            CashTransReasonCode = 3, //CashTransactionReasonsEnum.Payment
+            CashTransactionTypeCode = (int)CashTransactionTypeEnum.Voucher,
+            CashTransReasonCode = (int)CashTransReasonEnum.PurchaseInvoice,
             CashTransactionDate = invoice.PurchasesInvoiceDate,
-            CashTransactionSerial = _unitOfWork.CashTransactionRepo.GetCashTransactionSerial(2, financialYearCode,
+            CashTransactionSerial = _unitOfWork.CashTransactionRepo.GetCashTransactionSerial((int)CashTransactionTypeEnum.Voucher, financialYearCode,
                 SharedKernel.ERP.HelperFunctions.GetYearMonth(invoice.PurchasesInvoiceDate)),
             YearMonth = SharedKernel.ERP.HelperFunctions.GetYearMonth(invoice.PurchasesInvoiceDate),
             FromSafeCode = safe.SafeCode,
