@@ -1,8 +1,0 @@
-using Microsoft.EntityFrameworkCore.Migrations;
-
-namespace Migrations.ERP.Migrations
-{
-    public partial class AddAccountsChart : Migration
-    {
-    }
-}

@@ -1,8 +1,0 @@
-namespace Migrations.ERP.Migrations
-{
-    using Microsoft.EntityFrameworkCore.Migrations;
-
-    public partial class ModifyCashTransTablesRelattionToInvoices : Migration
-    {
-    }
-}
