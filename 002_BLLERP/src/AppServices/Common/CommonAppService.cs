@@ -710,8 +710,8 @@ namespace BLL.ERP.AppServices.Common
 
             cashTransactions.Where(p => p.FromFinancialBranchCode == p.ToFinancialBranchCode && p.CashTransactionTypeCode == (int)CashTransactionTypeEnum.VoucherTransfer).ToList().ForEach(cashTransaction =>
             {
-                var google = new List<JournalFooter>();
-                google.Add(new JournalFooter
+                var journalFooters = new List<JournalFooter>();
+                journalFooters.Add(new JournalFooter
                 {
                     LineNumber = 1,
                     AccountsChartCode = cashTransaction.FromBanksAccountCode != null ? cashTransaction.FromBanksAccount.AccountsChartCode : cashTransaction.FromSafe.AccountsChartCode,
@@ -723,7 +723,7 @@ namespace BLL.ERP.AppServices.Common
                     CurrencyCode = cashTransaction.CurrencyCode,
                     ExchangeRate = cashTransaction.ExchangeRate
                 });
-                google.Add(new JournalFooter
+                journalFooters.Add(new JournalFooter
                 {
                     LineNumber = 2,
                     AccountsChartCode = cashTransaction.ToBanksAccountCode != null ? cashTransaction.ToBanksAccount.AccountsChartCode : cashTransaction.ToSafe.AccountsChartCode,
@@ -749,7 +749,7 @@ namespace BLL.ERP.AppServices.Common
                     EqTotalCredit = cashTransaction.EqAmount,
                     EqTotalDebit = cashTransaction.EqAmount,
                     FinancialYearCode = financialYearCode,
-                    JournalFooters = google,
+                    JournalFooters = journalFooters,
                     CashTransactionJournalHeaders = new List<CashTransactionJournalHeader> { new CashTransactionJournalHeader { PostingDate = postingDate, CashTransactionCode = cashTransaction.CashTransactionCode } },
                 };
 
@@ -762,8 +762,8 @@ namespace BLL.ERP.AppServices.Common
 
             cashTransactions.Where(p => p.FromFinancialBranchCode != p.ToFinancialBranchCode && p.CashTransactionTypeCode == (int)CashTransactionTypeEnum.VoucherTransfer).ToList().ForEach(cashTransaction =>
             {
-                var lis = new List<JournalFooter>();
-                lis.Add(new JournalFooter
+                var fromFinancialBranchJournalFooters = new List<JournalFooter>();
+                fromFinancialBranchJournalFooters.Add(new JournalFooter
                 {
                     LineNumber = 1,
                     AccountsChartCode = cashTransaction.FromBanksAccountCode != null ? cashTransaction.FromBanksAccount.AccountsChartCode : cashTransaction.FromSafe.AccountsChartCode,
@@ -775,7 +775,7 @@ namespace BLL.ERP.AppServices.Common
                     CurrencyCode = cashTransaction.CurrencyCode,
                     ExchangeRate = cashTransaction.ExchangeRate
                 });
-                lis.Add(new JournalFooter
+                fromFinancialBranchJournalFooters.Add(new JournalFooter
                 {
                     LineNumber = 2,
                     AccountsChartCode = cashTransaction.ToBanksAccountCode != null ? cashTransaction.ToBanksAccount.AccountsChartCode : cashTransaction.ToSafe.AccountsChartCode,
@@ -788,11 +788,8 @@ namespace BLL.ERP.AppServices.Common
                     ExchangeRate = cashTransaction.ExchangeRate
                 });
 
-                var _18337Part1 = lis;
-
-
-                var google = new List<JournalFooter>();
-                google.Add(new JournalFooter
+                var toFinancialBranchJournalFooters = new List<JournalFooter>();
+                toFinancialBranchJournalFooters.Add(new JournalFooter
                 {
                     LineNumber = 1,
                     AccountsChartCode = cashTransaction.FromBanksAccountCode != null ? cashTransaction.FromBanksAccount.AccountsChartCode : cashTransaction.FromSafe.AccountsChartCode,
@@ -804,7 +801,7 @@ namespace BLL.ERP.AppServices.Common
                     CurrencyCode = cashTransaction.CurrencyCode,
                     ExchangeRate = cashTransaction.ExchangeRate
                 });
-                google.Add(new JournalFooter
+                toFinancialBranchJournalFooters.Add(new JournalFooter
                 {
                     LineNumber = 2,
                     AccountsChartCode = cashTransaction.ToBanksAccountCode != null ? cashTransaction.ToBanksAccount.AccountsChartCode : cashTransaction.ToSafe.AccountsChartCode,
@@ -817,9 +814,7 @@ namespace BLL.ERP.AppServices.Common
                     ExchangeRate = cashTransaction.ExchangeRate
                 });
 
-                var _18337Part2 = google;
-
-                var _18336Part1 = new JournalHeader()
+                var fromFinancialBranchJournalHeader = new JournalHeader()
                 {
                     JournalDate = postingDate,
                     FinancialBranchCode = cashTransaction.FromFinancialBranchCode,
@@ -832,13 +827,13 @@ namespace BLL.ERP.AppServices.Common
                     EqTotalCredit = cashTransaction.EqAmount,
                     EqTotalDebit = cashTransaction.EqAmount,
                     FinancialYearCode = financialYearCode,
-                    JournalFooters = _18337Part1,
+                    JournalFooters = fromFinancialBranchJournalFooters,
                     CashTransactionJournalHeaders = new List<CashTransactionJournalHeader> { new CashTransactionJournalHeader { PostingDate = postingDate, CashTransactionCode = cashTransaction.CashTransactionCode } },
                 };
 
-                journalHeaders.Add(_18336Part1);
+                journalHeaders.Add(fromFinancialBranchJournalHeader);
 
-                var _18336Part2 = new JournalHeader()
+                var toFinancialBranchJournalHeader = new JournalHeader()
                 {
                     JournalDate = postingDate,
                     FinancialBranchCode = cashTransaction.ToFinancialBranchCode.GetValueOrDefault(),
@@ -851,11 +846,11 @@ namespace BLL.ERP.AppServices.Common
                     EqTotalCredit = cashTransaction.EqAmount,
                     EqTotalDebit = cashTransaction.EqAmount,
                     FinancialYearCode = financialYearCode,
-                    JournalFooters = _18337Part2,
+                    JournalFooters = toFinancialBranchJournalFooters,
                     CashTransactionJournalHeaders = new List<CashTransactionJournalHeader> { new CashTransactionJournalHeader { PostingDate = postingDate, CashTransactionCode = cashTransaction.CashTransactionCode } },
                 };
 
-                journalHeaders.Add(_18336Part2);
+                journalHeaders.Add(toFinancialBranchJournalHeader);
             });
 
             #endregion
