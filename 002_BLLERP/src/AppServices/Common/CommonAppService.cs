@@ -254,15 +254,15 @@ namespace BLL.ERP.AppServices.Common
                             throw new CustomException(GLCommonRes.CashTransactionCustomerAdvPayAccountChart);
 
                         var person = _unitOfWork.PersonRepo.GetById(customer.PersonCode);
-                        if (person != null && person.RowType != 2)
+                        if (person != null && person.RowType != (int)PersonTypeEnum.Customer)
                             throw new CustomException(GLCommonRes.CashTransactionCustomerNotMatchCustomer);
 
                         model.CashTransactionExpenses.Clear();
 
-                        if(model.CashTransactionTypeCode == 1)
+                        if(model.CashTransactionTypeCode == (int)CashTransactionTypeEnum.Receipt)
                             model.AccountsChartCodeC=null;
 
-                        if (model.CashTransactionTypeCode == 2)
+                        if (model.CashTransactionTypeCode == (int)CashTransactionTypeEnum.Pay)
                         {
                              model.AccountsChartCodeD = null;
                         }
@@ -279,15 +279,15 @@ namespace BLL.ERP.AppServices.Common
                             throw new CustomException(GLCommonRes.CashTransactionSupplierAdvPayAccountChart);
 
                         var person = _unitOfWork.PersonRepo.GetById(supplier.PersonCode);
-                        if (person != null && person.RowType != 1)
+                        if (person != null && person.RowType != (int)PersonTypeEnum.Supplier)
                             throw new CustomException(GLCommonRes.CashTransactionSupplierNotMatchSupplier);
 
                         model.CashTransactionExpenses.Clear();
 
-                        if (model.CashTransactionTypeCode == 1)
+                        if (model.CashTransactionTypeCode == (int)CashTransactionTypeEnum.Receipt)
                             model.AccountsChartCodeC = null;
 
-                        if (model.CashTransactionTypeCode == 2)
+                        if (model.CashTransactionTypeCode == (int)CashTransactionTypeEnum.Pay)
                         {
                             model.AccountsChartCodeD = null;
                         }
@@ -303,10 +303,10 @@ namespace BLL.ERP.AppServices.Common
                     {
                         model.CashTransactionPersons.Clear();
 
-                        if (model.CashTransactionTypeCode == 1)
+                        if (model.CashTransactionTypeCode == (int)CashTransactionTypeEnum.Receipt)
                             model.AccountsChartCodeC = null;
 
-                        if (model.CashTransactionTypeCode == 2)
+                        if (model.CashTransactionTypeCode == (int)CashTransactionTypeEnum.Pay)
                             model.AccountsChartCodeD = null;
 
                         if (model.CashTransactionExpenses.Count == 0)
@@ -317,10 +317,10 @@ namespace BLL.ERP.AppServices.Common
                     {
                         model.CashTransactionPersons.Clear();
 
-                        if (model.CashTransactionTypeCode == 1)
+                        if (model.CashTransactionTypeCode == (int)CashTransactionTypeEnum.Receipt)
                             model.AccountsChartCodeC = null;
 
-                        if (model.CashTransactionTypeCode == 2)
+                        if (model.CashTransactionTypeCode == (int)CashTransactionTypeEnum.Pay)
                             model.AccountsChartCodeD = null;
 
                         if(model.ExpenseDueCode == null)
