@@ -100,7 +100,7 @@ namespace BLL.ERP.AppServices.GL
         {
             // When the caller gives no sort, the newest dues by date come first.
             search.PagingRequest.Sort ??= new[] { new SortObject { ColumnName = nameof(ExpenseDue.ExpenseDueDate), SortDirection = SortDirection.desc } };
-            var result2 = _unitOfWork.ExpenseDueRepo.SearchExpenseDues(search)
+            var result = _unitOfWork.ExpenseDueRepo.SearchExpenseDues(search)
                               .Select(p=> new ExpenseDueGridDto { 
                                   ExpenseDueCode           = p.ExpenseDueCode,
                                   ExpenseDueSerial         = p.ExpenseDueSerial,
@@ -117,8 +117,6 @@ namespace BLL.ERP.AppServices.GL
                                   IsPosted                 = p.ExpenseDueJournalHeaders.Any()
                               })
                               .ToPagingResult(search.PagingRequest);
-
-            var result = result2;
 
             // An empty page counts as an error. Both a search with no matches and a page number
             // past the end throw NotExistdata instead of returning an empty result.
@@ -298,7 +296,7 @@ namespace BLL.ERP.AppServices.GL
                                          ActualNumber = expenseDue.ExpenseDueSerial.ToString(),
                                          EqTotalCredit = expenseDue.EqDueAmount,
                                          EqTotalDebit = expenseDue.EqDueAmount,
-                                         JournalStatus = 1,
+                                         JournalStatus = (int)JournalStatus.Approved,
                                          FinancialYearCode = financialYearCode,
                                          JournalFooters = new List<JournalFooter>
                                          {
@@ -329,7 +327,7 @@ namespace BLL.ERP.AppServices.GL
                                                                                                 new JournalFooter
                                                                                                 {           // مدين
                                                                                                     AccountsChartCode = expenseDueDetail.AccountsChartCode,
-                                                                                                    AccountsChartCategoryCode = 6,
+                                                                                                    AccountsChartCategoryCode = (int)AccountsChartCategory.Expenses,
                                                                                                     ExpenseCode = expenseDueDetail.ExpenseCode,
                                                                                                     Debit = expenseDueDetail.ExpenseAmount,
                                                                                                     EqDebit = expenseDueDetail.ExpenseAmount,
