@@ -98,13 +98,13 @@ public class AccountsChartRepo : IAccountsChartRepo<AccountsChart>
         var subAccountCodes = _context.AccountsCharts.Where(x => x.ParentId == accountsChartCode).Select(x => x.AccountsChartCode).ToList();
         foreach (var accountCode in subAccountCodes)
         {
-            var v = _context.AccountsCharts.SingleOrDefault(x => x.AccountsChartCode == accountCode);
-            _context.Entry(v).Reference(p => p.Audit).Load();
-            v.IsVisible = false;
-            _context.AccountsCharts.Attach(v);
+            var subAccount = _context.AccountsCharts.SingleOrDefault(x => x.AccountsChartCode == accountCode);
+            _context.Entry(subAccount).Reference(p => p.Audit).Load();
+            subAccount.IsVisible = false;
+            _context.AccountsCharts.Attach(subAccount);
             // Only IsVisible is flagged as modified on each sub-account.
-            _context.Entry(v).Property(x => x.IsVisible).IsModified = true;
-            this.SetChildNotActive(v.AccountsChartCode);
+            _context.Entry(subAccount).Property(x => x.IsVisible).IsModified = true;
+            this.SetChildNotActive(subAccount.AccountsChartCode);
         }
     }
 
