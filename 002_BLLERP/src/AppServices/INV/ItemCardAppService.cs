@@ -71,10 +71,10 @@ namespace BLL.ERP.AppServices.INV
             #region validations BarCode
             if (model.ItemCardUnitBarCode.Count > 0)
             {
-                var ss = model.ItemCardUnitBarCode.Select(p => p.BarCode).ToList();
+                var barCodes = model.ItemCardUnitBarCode.Select(p => p.BarCode).ToList();
                 // The barcodes are checked as one list against other cards; the card's own code is
                 // passed so its existing barcodes are not reported as clashes.
-                if (_unitOfWork.ItemCardRepo.CheckBarCodeExistInCard(ss, model.ItemCardCode))
+                if (_unitOfWork.ItemCardRepo.CheckBarCodeExistInCard(barCodes, model.ItemCardCode))
                 {
                     throw new CustomException(INVCommonRes.BarCodeExistInCard);
                 }
@@ -133,8 +133,8 @@ namespace BLL.ERP.AppServices.INV
         private bool ValidateBeforeEditing(ItemCardDto model)
         {
 
-            var ss = _unitOfWork.StoreTransactionRepo.GetStoreTransByItemCode(model.ItemCardCode.GetValueOrDefault()).ToList();
-            if (ss.Count >0)
+            var storeTransactions = _unitOfWork.StoreTransactionRepo.GetStoreTransByItemCode(model.ItemCardCode.GetValueOrDefault()).ToList();
+            if (storeTransactions.Count >0)
             {
                 var itemCardInDataBase = _unitOfWork.ItemCardRepo.GetById(model.ItemCardCode.GetValueOrDefault());
                 if (itemCardInDataBase.HaveExpireDate != model.HaveExpireDate)
@@ -152,7 +152,7 @@ namespace BLL.ERP.AppServices.INV
                 // Collects every unit this card was moved in, across all its transactions. Other
                 // items' lines in the same transaction are filtered out by ItemCode.
                 List<int> ItemCardUnitCodesInTransactin = new List<int>();
-                foreach (var storeTran in ss)
+                foreach (var storeTran in storeTransactions)
                 {
                     ItemCardUnitCodesInTransactin.AddRange(storeTran.StoreTransactionDetails.Where(w => w.ItemCode == model.ItemCardCode).Select(p => p.UnitCode).ToList());
                 }
