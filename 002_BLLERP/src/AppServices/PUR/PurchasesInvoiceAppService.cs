@@ -201,12 +201,7 @@ public class PurchasesInvoiceAppService(IUnitOfWork unitOfWork, IMapper mapper)
         _unitOfWork.LogData = LogData;
         // Loads tax types, settings and default costs into the incoming model; for a new invoice
         // this also replaces the serial. A submitted exchange rate is kept; a missing one becomes 1.
-        var exchangeRate = model.ExchangeRate;
         InitializePurchasesInvoice(model);
-        if (exchangeRate > 0)
-        {
-            model.ExchangeRate = exchangeRate;
-        }
         if (model.PurchasesOrderCode != null)
         {
             // Line prices and quantities come from the purchase order, not the client. Each client
@@ -880,7 +875,7 @@ public class PurchasesInvoiceAppService(IUnitOfWork unitOfWork, IMapper mapper)
         if (model.PurchasesInvoiceCode == null)
         {
             model.PurchasesInvoiceSerial = GetPurchasesInvoiceSerial();
-            model.ExchangeRate = 1;
+            if (model.ExchangeRate <= 0) model.ExchangeRate = 1;
         }
 
         // A new form lists every extra-cost type with no amount, so the user can distribute across

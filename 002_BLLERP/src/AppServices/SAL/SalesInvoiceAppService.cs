@@ -159,12 +159,7 @@ namespace BLL.ERP.AppServices.SAL
                 model.SalesInvoiceCode = id;
             }
 
-            var exchangeRate = model.ExchangeRate;
             InitializeSalesInvoice(model);
-            if (exchangeRate > 0)
-            {
-                model.ExchangeRate = exchangeRate;
-            }
 
             if (model.SalesOrderCode.HasValue)
             {
@@ -745,7 +740,8 @@ namespace BLL.ERP.AppServices.SAL
 
         /// <summary>
         /// Prepares an invoice for entry or saving. A new invoice (no code) gets the next serial
-        /// and an exchange rate of 1. Tax slots and sales settings are filled in both cases.
+        /// and, when none is given, an exchange rate of 1. Tax slots and sales settings are filled
+        /// in both cases.
         /// </summary>
         public SalesInvoiceDto InitializeSalesInvoice(SalesInvoiceDto model = null)
         {
@@ -755,7 +751,7 @@ namespace BLL.ERP.AppServices.SAL
             {
                 var serial = GetSalesInvoiceSerial();
                 model.SalesInvoiceSerial = serial;
-                model.ExchangeRate = 1;
+                if (model.ExchangeRate <= 0) model.ExchangeRate = 1;
             }
 
             var taxTypes = _unitOfWork.TaxesTypeRepo.GetAllQueryable()
