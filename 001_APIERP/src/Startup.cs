@@ -283,9 +283,9 @@ namespace API.ERP
 
             app.UseRouting();
 
-            app.UseAuthorization();
-
             app.UseAuthentication();
+
+            app.UseAuthorization();
 
             app.UseMiddleware<JWTMiddleware>();
 

@@ -13,13 +13,6 @@ namespace Migrations.ERP.Migrations
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Posting dates already stored here are dropped and not copied into the new table, so
-            // after this step existing cash transactions have no posting date anywhere.
-            migrationBuilder.DropColumn(
-            name: "PostingDate",
-            table: "CashTransactions",
-            schema: "Acc");
-
             migrationBuilder.CreateTable(
                 name: "CashTransactionJournalHeaders",
                 columns: table => new
@@ -68,6 +61,15 @@ namespace Migrations.ERP.Migrations
                 table: "CashTransactionJournalHeaders",
                 column: "JournalHeaderCode",
                 schema: "Acc");
+
+            // Posting dates already stored are copied into the new table, with the journal each
+            // transaction points at, before the column is dropped.
+            migrationBuilder.Sql("INSERT INTO [Acc].[CashTransactionJournalHeaders] ([CashTransactionCode], [JournalHeaderCode], [PostingDate]) SELECT [CashTransactionCode], [JournalHeaderCode], [PostingDate] FROM [Acc].[CashTransactions] WHERE [JournalHeaderCode] IS NOT NULL AND [PostingDate] IS NOT NULL;");
+
+            migrationBuilder.DropColumn(
+            name: "PostingDate",
+            table: "CashTransactions",
+            schema: "Acc");
         }
 
         protected override void Down(MigrationBuilder migrationBuilder)
