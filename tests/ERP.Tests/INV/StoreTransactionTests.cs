@@ -62,6 +62,11 @@ namespace ERP.Tests.INV
             var edit = svc.GetById(a);
             edit.StoreTransactionDetails[0].Quantity = 12;
             svc.Save(edit, a);
+            // moving a pending document later leaves the model on the earlier date, where the recalculation starts
+            var later = svc.GetById(b);
+            later.TransactionDate = D.AddDays(5);
+            svc.Save(later, b);
+            Assert.Equal(D, later.TransactionDate);
             svc.Remove(b);
             Assert.Single(svc.GetAll());
             svc.SaveStoreTransactionSignature(new StoreTransactionSignatureDto { StoreTransactionMasterCode = a, TransactionStatus = 1, TransactionStatusBy = 1, TransactionStatusDate = D });

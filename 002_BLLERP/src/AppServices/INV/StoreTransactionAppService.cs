@@ -293,11 +293,13 @@ namespace BLL.ERP.AppServices.INV
                 }
 
                 entity.StoreTransactionMasterCode = id;
+                // Edit copies the new values onto the stored row, so its old date is kept first.
+                var oldTransactionDate = oldEntity.TransactionDate;
                 if (transactionType.IsMakeJournalEntry && model.TransactionTypeCode != 8) { GenerateSyncJournal(entity); }
                 _unitOfWork.StoreTransactionRepo.Edit(entity);
                 // After an edit, the model keeps the earlier of the new and old dates. Example:
                 // moving a document from the 10th to the 15th leaves the 10th.
-                model.TransactionDate = DateTime.Compare(model.TransactionDate, oldEntity.TransactionDate) >= 0 ? model.TransactionDate : oldEntity.TransactionDate;
+                model.TransactionDate = DateTime.Compare(model.TransactionDate, oldTransactionDate) <= 0 ? model.TransactionDate : oldTransactionDate;
             }
             int retVal = _unitOfWork.Commit();
             // Writes back the key, which is assigned on commit for new documents.
