@@ -30,6 +30,11 @@ namespace ERP.Tests.INV
             svc.Save(receipt);
             svc.HandleOldStoreTransactions(receipt);
             Assert.Equal(3, svc.GetItemWeightedAverageCost(date, rice, store, pc), 6);
+            // an issue of the item on the same date leaves its cost row in place
+            var issue = Doc(4, store, date, Line(rice, pc, 1));
+            svc.Save(issue);
+            svc.HandleOldStoreTransactions(issue);
+            Assert.Equal(3, svc.GetItemWeightedAverageCost(date, rice, store, pc), 6);
         }
     }
 }

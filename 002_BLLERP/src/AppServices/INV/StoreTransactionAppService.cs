@@ -442,9 +442,9 @@ namespace BLL.ERP.AppServices.INV
                     });
                 }
             });
-            // Clears each item's cost at this date before recalculating, so the calculation below
-            // is not affected by a stale value.
-            model.StoreTransactionDetails.ForEach(x =>
+            // Clears the costs of only the items collected above, from this date on, before
+            // recalculating, so the calculation below is not affected by a stale value.
+            model.StoreTransactionDetails.Where(p => p.Indicator == 1 && p.TransactionStatus == 1).ToList().ForEach(x =>
             {
                 _unitOfWork.StoreItemWeightedAverageCostRepo.Remove(x.ItemCode, x.StoreCode, model.TransactionDate);
             });
