@@ -44,6 +44,8 @@ namespace ERP.Tests.EInvoice
             Assert.Equal(2, (await Search(svc, issueDateFrom: new DateTime(2026, 12, 3))).Count);
             Assert.Equal(2, (await Search(svc, pageSize: 2)).Count);
             Assert.Single(await Search(svc, pageSize: 2, continuationToken: "2"));
+            portal.AddDocument(new PortalDocument { uuid = "E", typeName = "ec", status = "Valid", issuerId = "100", receiverId = "400" });
+            Assert.Contains("\"uuid\":\"E\"", Assert.Single(await Search(svc, type: DocumentType.ExportCreditNote)));
         }
 
         [Fact]

@@ -177,10 +177,10 @@ namespace BLL.ERP.AppServices.eInvoice
                     searchTerms.Append($"&documentType=ei");
                     break;
                 case DocumentType.ExportDebitNote:
-                    searchTerms.Append($"&documentType=ec");
+                    searchTerms.Append($"&documentType=ed");
                     break;
                 case DocumentType.ExportCreditNote:
-                    searchTerms.Append($"&documentType=ed");
+                    searchTerms.Append($"&documentType=ec");
                     break;
                 default:
                     break;
