@@ -1,7 +1,6 @@
 // Stand-in for the tax authority's e-invoicing portal (not part of the product): its token endpoint and document search.
 using System.Collections.Concurrent;
 using System.Globalization;
-using System.Text.Json;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
@@ -64,11 +63,11 @@ namespace EInvoicePortalStandIn
         public void AddDocument(PortalDocument document) => _documents.Enqueue(document);
 
         /// <summary>
-        /// The body is read as JSON whatever its content type says (the service posts its token request that way).
+        /// The body is read as a form (application/x-www-form-urlencoded), as a token endpoint reads it.
         /// </summary>
         async Task<IResult> IssueToken(HttpRequest request)
         {
-            var body = await JsonSerializer.DeserializeAsync<Dictionary<string, string>>(request.Body);
+            var body = (await request.ReadFormAsync()).ToDictionary(field => field.Key, field => field.Value.ToString());
             if (body.GetValueOrDefault("grant_type") != "client_credentials")
                 return Results.Json(new { error = "unsupported_grant_type" }, statusCode: 400);
             if (!_clients.TryGetValue(body.GetValueOrDefault("client_id") ?? "", out var client) || client.Secret != body.GetValueOrDefault("client_secret"))

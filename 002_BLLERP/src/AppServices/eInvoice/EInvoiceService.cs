@@ -261,10 +261,9 @@ namespace BLL.ERP.AppServices.eInvoice
 #pragma warning disable CS0618 // Type or member is obsolete
                 var request = new RestSharp.RestRequest(tokenUrl, RestSharp.Method.Post);
 #pragma warning restore CS0618 // Type or member is obsolete
-                var jsonString = JsonSerializer.Serialize(postData);
                 request.AddHeader("content-type", "application/x-www-form-urlencoded");
 
-                request.AddParameter("application/x-www-form-urlencoded", jsonString, RestSharp.ParameterType.RequestBody);
+                request.AddObject(postData);
 #pragma warning disable CS0618 // Type or member is obsolete
                 var response = await client.ExecuteAsync(request);
 #pragma warning restore CS0618 // Type or member is obsolete
