@@ -67,6 +67,11 @@ namespace ERP.Tests.GL
                 svc.Save(top);
             }
             Assert.Equal("11", svc.GetNextAccountsChartSerialNo(null).SerialNo);
+            // a new account stores the serial and level worked out from its parent, not the ones sent
+            var late = svc.GetNextAccountsChartSerialNo(codes[0]);
+            (late.Name, late.Arabic_Name, late.IsVisible, late.CostCenterStatusCode, late.Audit, late.SerialNo, late.AccountsChartLevelCode) = ("Late", "Late", true, 1, Gl.Modified, "999", svc.GetById(codes[0]).AccountsChartLevelCode);
+            svc.Save(late);
+            Assert.Equal(("103", svc.GetById(codes[2]).AccountsChartLevelCode), (svc.GetById(late.AccountsChartCode.Value).SerialNo, svc.GetById(late.AccountsChartCode.Value).AccountsChartLevelCode));
         }
 
         [Fact]

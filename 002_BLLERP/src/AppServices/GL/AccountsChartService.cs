@@ -13,7 +13,8 @@ namespace BLL.ERP.AppServices.GL
 {
     /// <summary>
     /// Application service for the chart of accounts. The level, serial number and follow list of
-    /// an account are always worked out from its parent, never taken from the caller.
+    /// a new account are worked out from its parent, never taken from the caller; only a root
+    /// account keeps the follow list it is sent.
     /// </summary>
     public class AccountsChartService : IAccountsChartService, ILogData
     {
@@ -73,19 +74,19 @@ namespace BLL.ERP.AppServices.GL
         public int Save(AccountsChartDto model, int id = 0)
         {
             _unitOfWork.LogData = LogData;
-            // The entity is mapped before the model is overwritten below, so the entity keeps the
-            // values that came in.
+            // The entity is mapped before the model is overwritten below. A new account is mapped
+            // again from the model so it stores the recomputed values; an edit keeps the values sent.
             var entity = _mapper.Map<AccountsChartDto, AccountsChart>(model);
             // The checks below run against the level, follow list and serial worked out from
-            // ParentId.
+            // ParentId. A root account has no parent to take a follow list from, so it keeps its own.
             var lastOneDto = GetNextAccountsChartSerialNo(model.ParentId);
             model.AccountsChartLevelCode = lastOneDto.AccountsChartLevelCode;
-            model.FollowListCode = lastOneDto.FollowListCode;
+            model.FollowListCode = model.ParentId.HasValue ? lastOneDto.FollowListCode : model.FollowListCode;
             model.SerialNo = lastOneDto.SerialNo;
             ValidateAccountChart(model);
             CheckAddEditValidations(model);
             if (id == 0)
-                _unitOfWork.AccountsChartRepo.Add(entity);
+                _unitOfWork.AccountsChartRepo.Add(_mapper.Map(model, entity));
             else
             {
                 entity.AccountsChartCode = id;
