@@ -117,6 +117,11 @@ namespace ERP.Tests.GL
             Assert.Equal("Bee", svc.GetById(b.CostCenterChartCode.Value).Name);
             svc.Remove(a.CostCenterChartCode.Value);
             Assert.Equal(2, svc.GetList().Count);
+            // a new center stores the serial and level worked out from its parent, not the ones sent
+            var late = Next(main.CostCenterChartCode, "Late");
+            (late.SerialNo, late.CostCenterChartLevelCode) = ("999", svc.GetById(main.CostCenterChartCode.Value).CostCenterChartLevelCode);
+            svc.Save(late);
+            Assert.Equal(("103", "L2"), (svc.GetById(late.CostCenterChartCode.Value).SerialNo, svc.GetById(late.CostCenterChartCode.Value).CostCenterChartLevelName));
         }
     
         [Fact]

@@ -71,8 +71,8 @@ namespace BLL.ERP.AppServices.GL
             _unitOfWork.LogData = LogData;
             var entity = _mapper.Map<DAL.ERP.Entities.GL.CostCenterChart>(model);
 
-            // Serial and level are always recomputed from the parent, even on edit, so client
-            // values for them are ignored.
+            // Serial and level are recomputed from the parent, even on edit, and checked; a new
+            // center stores them, while an edit keeps the values sent.
             var nextCostCenterChartSerial = GetNextCostCenterChartSerialNo(model.ParentId);
             model.CostCenterChartLevelCode =    nextCostCenterChartSerial.CostCenterChartLevelCode;
             model.SerialNo =    nextCostCenterChartSerial.SerialNo;
@@ -84,7 +84,7 @@ namespace BLL.ERP.AppServices.GL
             }
 
             if (id == 0)
-                _unitOfWork.CostCenterChartRepo.Add(entity);
+                _unitOfWork.CostCenterChartRepo.Add(_mapper.Map(model, entity));
             else
             {
                 entity.CostCenterChartCode = id;
