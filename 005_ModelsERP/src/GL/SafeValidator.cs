@@ -22,11 +22,10 @@ namespace Models.ERP.GL
                 .NotEmpty().WithMessage(INVCommonRes.Arabic_NameRequired)
                 .Length(0, PropertiesLengthFields.Arabic_NameMaxLength).WithMessage(INVCommonRes.Arabic_NameExceededMaxLength);
 
-            // InclusiveBetween(0, double.MaxValue) allows zero, but NotEmpty rejects a default
-            // value, so an overdraft of exactly 0 still fails.
+            // InclusiveBetween(0, double.MaxValue) allows zero, so an overdraft of exactly 0 passes
+            // and only a negative value fails.
             RuleFor(x => x.OverDraftValue)
                 .NotNull()
-                .NotEmpty().WithMessage(INVCommonRes.OverDraftValueNotValid)
                 .InclusiveBetween(0, double.MaxValue).WithMessage(INVCommonRes.OverDraftValueNotValid);
         }
     }

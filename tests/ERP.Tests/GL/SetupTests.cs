@@ -74,6 +74,8 @@ namespace ERP.Tests.GL
             var main = new SafeDto { Name = "Main", Arabic_Name = "رئيسية", AccountsChartCode = acc[1], CurrencyCode = 1, IsVisible = true, IsDefaultSales = true, Audit = Now };
             svc.Save(main);
             svc.Save(new SafeDto { Name = "Petty", Arabic_Name = "نثرية", AccountsChartCode = acc[2], CurrencyCode = 1, IsVisible = true, Audit = Now });
+            // an overdraft of 0 (none allowed) is valid, a negative one is not
+            Assert.Equal((true, false), (new SafeValidator().Validate(new SafeDto { Name = "Z", Arabic_Name = "Z", OverDraftValue = 0 }).IsValid, new SafeValidator().Validate(new SafeDto { Name = "Z", Arabic_Name = "Z", OverDraftValue = -1 }).IsValid));
             Assert.Equal(GLCommonRes.SafeDefaultSalesNotValid, Assert.Throws<CustomException>(() => svc.Save(new SafeDto { Name = "X", Arabic_Name = "X", AccountsChartCode = acc[2], CurrencyCode = 1, IsDefaultSales = true, Audit = Now })).Message);
             Assert.Equal("Main - C1", svc.GetList().First().Name);
             Assert.Equal(2, svc.GetAll(new SafeSearchModel { SrchCurrencyCode = 1 }).TotalCount);
