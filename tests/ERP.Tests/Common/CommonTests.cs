@@ -115,6 +115,8 @@ namespace ERP.Tests.Common
             var twoBranches = common.GenerateJournalHeaderFromVoucherTransferForPosting(1, 4, Seed.Day, "T", "T", audit, [Voucher(3, 50, 1, 2)]);
             Assert.Equal(new[] { 1, 2 }, twoBranches.Select(h => h.FinancialBranchCode));
             Assert.All(twoBranches, h => Assert.Equal((50.0, 50.0), Sides(h)));
+            // both branches' journals credit the From account and debit the To account, as on one branch
+            Assert.All(twoBranches, h => Assert.Equal(new[] { (10, 0.0, 50.0), (20, 50.0, 0.0) }, h.JournalFooters.Select(f => (f.AccountsChartCode, f.Debit ?? 0, f.Credit ?? 0))));
         }
 
         [Fact]

@@ -796,8 +796,8 @@ namespace BLL.ERP.AppServices.Common
                     AccountsChartCategoryCode = cashTransaction.FromBanksAccountCode != null ? (int)AccountsChartCategory.Banks : (int)AccountsChartCategory.Saves,
                     BankAccountCode = cashTransaction.FromBanksAccountCode,
                     SafeCode = cashTransaction.FromSafeCode,
-                    Debit = cashTransaction.Amount,
-                    EqDebit = cashTransaction.ExchangeRate * cashTransaction.Amount,
+                    Credit = cashTransaction.Amount,
+                    EqCredit = cashTransaction.ExchangeRate * cashTransaction.Amount,
                     CurrencyCode = cashTransaction.CurrencyCode,
                     ExchangeRate = cashTransaction.ExchangeRate
                 });
@@ -808,8 +808,8 @@ namespace BLL.ERP.AppServices.Common
                     AccountsChartCategoryCode = cashTransaction.ToBanksAccountCode != null ? (int)AccountsChartCategory.Banks : (int)AccountsChartCategory.Saves,
                     BankAccountCode = cashTransaction.ToBanksAccountCode,
                     SafeCode = cashTransaction.ToSafeCode,
-                    Credit = cashTransaction.Amount,
-                    EqCredit = cashTransaction.ExchangeRate * cashTransaction.Amount,
+                    Debit = cashTransaction.Amount,
+                    EqDebit = cashTransaction.ExchangeRate * cashTransaction.Amount,
                     CurrencyCode = cashTransaction.CurrencyCode,
                     ExchangeRate = cashTransaction.ExchangeRate
                 });
