@@ -81,7 +81,7 @@ namespace BLL.ERP.AppServices.GL
             // ParentId. A root account has no parent to take a follow list from, so it keeps its own.
             var lastOneDto = GetNextAccountsChartSerialNo(model.ParentId);
             model.AccountsChartLevelCode = lastOneDto.AccountsChartLevelCode;
-            model.FollowListCode = model.ParentId.HasValue ? lastOneDto.FollowListCode : model.FollowListCode;
+            if (model.ParentId.HasValue) model.FollowListCode = lastOneDto.FollowListCode;
             model.SerialNo = lastOneDto.SerialNo;
             ValidateAccountChart(model);
             CheckAddEditValidations(model);

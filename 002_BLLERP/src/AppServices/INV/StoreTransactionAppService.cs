@@ -421,7 +421,8 @@ namespace BLL.ERP.AppServices.INV
             var storeItemWeightedAverageCostList = new List<StoreItemWeightedAverageCost>();
             // Only approved receipts (indicator 1, status 1) change the weighted average, so only
             // their items are recalculated.
-            model.StoreTransactionDetails.Where(p => p.Indicator == 1 && p.TransactionStatus == 1).ToList().ForEach(x =>
+            var approvedReceiptDetails = model.StoreTransactionDetails.Where(p => p.Indicator == 1 && p.TransactionStatus == 1).ToList();
+            approvedReceiptDetails.ForEach(x =>
             {
                 // The existing cost points are collected before the removal below deletes the rows
                 // at this date.
@@ -442,9 +443,9 @@ namespace BLL.ERP.AppServices.INV
                     });
                 }
             });
-            // Clears the costs of only the items collected above, from this date on, before
+            // Clears the costs of only those items, from this date on, before
             // recalculating, so the calculation below is not affected by a stale value.
-            model.StoreTransactionDetails.Where(p => p.Indicator == 1 && p.TransactionStatus == 1).ToList().ForEach(x =>
+            approvedReceiptDetails.ForEach(x =>
             {
                 _unitOfWork.StoreItemWeightedAverageCostRepo.Remove(x.ItemCode, x.StoreCode, model.TransactionDate);
             });
