@@ -6,8 +6,6 @@ using DAL.ERP.ApplicationContext;
 
 namespace Migrations.ERP.Migrations
 {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20241126115224_AddAttachmentsTables")]
     public partial class AddAttachmentsTables : Migration
     {
     }

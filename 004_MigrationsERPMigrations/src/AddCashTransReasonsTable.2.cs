@@ -9,8 +9,6 @@ using DAL.ERP.ApplicationContext;
 
 namespace Migrations.ERP.Migrations
 {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20251210082118_AddCashTransReasonsTable")]
     public partial class AddCashTransReasonsTable : Migration
     {
     }

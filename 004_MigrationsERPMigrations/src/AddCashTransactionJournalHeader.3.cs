@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.ERP.Migrations
 {
-    [DbContext(typeof(DAL.ERP.ApplicationContext.InventoryContext))]
-    [Migration("20220726103129_AddCashTransactionJournalHeader")]
     public partial class AddCashTransactionJournalHeader : Migration
     {
     }

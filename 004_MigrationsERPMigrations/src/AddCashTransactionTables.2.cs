@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.ERP.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20220404112615_AddCashTransactionTables")]
     public partial class AddCashTransactionTables : Migration
     {
     }

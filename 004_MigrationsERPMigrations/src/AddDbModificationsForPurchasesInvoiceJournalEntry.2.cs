@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Metadata;
 
 namespace Migrations.ERP.Migrations
 {
-    [DbContext(typeof(DAL.ERP.ApplicationContext.InventoryContext))]
-    [Migration("20250908114026_AddDbModificationsForPurchasesInvoiceJournalEntry")]
     public partial class AddDbModificationsForPurchasesInvoiceJournalEntry : Migration
     {
     }

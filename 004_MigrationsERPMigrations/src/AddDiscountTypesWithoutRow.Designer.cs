@@ -9,8 +9,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Migrations.ERP.Migrations;
 
-[DbContext(typeof(InventoryContext))]
-[Migration("20251030060506_AddDiscountTypesWithoutRow")]
 public partial class AddDiscountTypesWithoutRow : Migration
 {
 }

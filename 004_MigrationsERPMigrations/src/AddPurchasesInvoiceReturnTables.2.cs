@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.ERP.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20250728115038_AddPurchasesInvoiceReturnTables")]
     public partial class AddPurchasesInvoiceReturnTables : Migration
     {
     }

@@ -5,7 +5,5 @@ namespace Migrations.ERP.Migrations
     using Microsoft.EntityFrameworkCore.Infrastructure;
     using Microsoft.EntityFrameworkCore.Migrations;
 
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20250519121740_AddPurchasesSettingTable")]
     public partial class AddPurchasesSettingTable : Migration { }
 }

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 #nullable disable
 
 namespace Migrations.ERP.Migrations {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20251012105040_AddTablePriceLists")]
     public partial class AddTablePriceLists : Migration {
     }
 }

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.ERP.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20241106112044_AddingYearMonthAndModifyJournalHeader")]
     public partial class AddingYearMonthAndModifyJournalHeader : Migration
     {
     }

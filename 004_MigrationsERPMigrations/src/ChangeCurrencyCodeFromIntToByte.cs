@@ -9,8 +9,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.ERP.Migrations
 {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20260304143812_ChangeCurrencyCodeFromIntToByte")]
     /// <inheritdoc />
     public partial class ChangeCurrencyCodeFromIntToByte : Migration
     {

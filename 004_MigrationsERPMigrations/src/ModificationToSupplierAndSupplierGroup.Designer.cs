@@ -11,8 +11,6 @@ using Migrations.ERP.Migrations;
 
 namespace Migrations.ERP.Migrations
 {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20241119111156_ModificationToSupplierAndSupplierGroup")]
     partial class ModificationToSupplierAndSupplierGroup
     {
     }

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.ERP.Migrations;
 
-[DbContext(typeof(InventoryContext))]
-[Migration("20241104075002_ModifyAccountsChartTableAddCategoryCode")]
 public partial class ModifyAccountsChartTableAddCategoryCode : Migration
 {
 }

@@ -8,8 +8,6 @@ using DAL.ERP.ApplicationContext;
 
 namespace Migrations.ERP.Migrations
 {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20251217075414_ModifyCashTransactionPersonsAddIsAutoPayColumn")]
     public partial class ModifyCashTransactionPersonsAddIsAutoPayColumn : Migration
     {
     }

@@ -10,8 +10,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Migrations.ERP.Migrations
 {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20251026080549_ModifyChangeAccountCodeToAccountsChartCodeTables")]
     public partial class ModifyChangeAccountCodeToAccountsChartCodeTables : Migration
     {
     }

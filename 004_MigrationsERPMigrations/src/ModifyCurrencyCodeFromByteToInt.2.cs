@@ -9,8 +9,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 namespace Migrations.ERP.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20251214090117_ModifyCurrencyCodeFromByteToInt")]
     public partial class ModifyCurrencyCodeFromByteToInt : Migration
     {
     }

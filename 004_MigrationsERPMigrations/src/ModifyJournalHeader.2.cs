@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.ERP.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20220724102410_ModifyJournalHeader")]
     public partial class ModifyJournalHeader : Migration
     {
     }

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.ERP.Migrations;
 /// <inheritdoc />
-[DbContext(typeof(InventoryContext))]
-[Migration("20250521125819_ModifyPurchasesQuotationAddPaymentTermCode")]
 public partial class ModifyPurchasesQuotationAddPaymentTermCode : Migration
 {
 }

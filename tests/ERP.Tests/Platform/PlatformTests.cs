@@ -34,6 +34,8 @@ namespace ERP.Tests.Platform
             var migrations = ctx.Database.GetMigrations().ToList();
             Assert.Equal("20200825073027_AddItemCard", migrations.First());
             Assert.Equal("20260305100549_RepairDeleteBehavior", migrations.Last());
+            // Each migration is found once, whichever of its pieces carries its id.
+            Assert.Equal(118, migrations.Count);
             Assert.Equal(migrations.OrderBy(m => m, StringComparer.Ordinal), migrations);
 
             await ctx.Database.MigrateAsync();
